@@ -1,0 +1,162 @@
+using System;
+using System.Collections;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+ 
+public class FriendViewController : MonoBehaviour {
+    
+    public GameObject addfriendNode;
+    public GameObject applyBtn;
+    public GameObject friend_list_btn;
+    public GameObject add_list_btn;
+    public GameObject addFriendTips;
+    public GameObject clearBtn;
+    public GameObject tipsBtn;
+    public GameObject red_dot_0;
+    public GameObject red_dot_1;
+    public GridLayoutGroup Content;
+    public InputField Input;
+    public Text UID;
+    public Text Title;
+    
+    public Text apply_text;
+    public GameObject CellPrefabs;
+    public ArrayList searchList;
+    public string findId = "";
+    public int CurScelect = 1;
+    
+    void Start(){
+        Friend.Instance.isOpenFriendView = true;
+        Input.keyboardType = TouchScreenKeyboardType.NumberPad;
+        Input.onValueChanged.AddListener(OnValueChanged);  
+        Input.onEndEdit.AddListener(OnFind);
+        addFriendTips.SetActive(Friend.Instance.friendList.Count == 0);
+        UID.text = Me.userId.ToString();
+        this.InitTableViewData(Friend.Instance.friendList);
+        searchList = new ArrayList();
+        SetStartTab();
+        EventCenter.Trigger("evt_update_notice");
+        EventCenter.Listen("evt_update_notice", OnEventUpdateNotice);
+        EventCenter.Listen("refresh_friend_list", OnEvtRefreshList);
+        MessageCenter.Listen(Ball.Type.SearchFriend,OnMsgSearchFriend);
+    }
+    
+    void OnDestroy(){
+        Friend.Instance.isOpenFriendView = false;
+        EventCenter.Trigger("evt_update_notice");
+        EventCenter.Ignore("evt_update_notice", OnEventUpdateNotice);
+        EventCenter.Ignore("refresh_friend_list", OnEvtRefreshList);
+        MessageCenter.Ignore(Ball.Type.SearchFriend,OnMsgSearchFriend);
+    }
+    
+    void SetStartTab(){
+        if(Friend.Instance.friendList.Count <= 0){
+            Tools.SetImageView(friend_list_btn,"friendlist_btn_1","friend");
+            Tools.SetImageView(add_list_btn,"addlist_btn_0","friend");
+            applyBtn.SetActive(false);
+            addFriendTips.SetActive(false);
+            addfriendNode.SetActive(true);
+            CurScelect = 2;
+            OnEvtRefreshList(null);
+        }
+    }
+    
+    void OnMsgSearchFriend(params object[] datas){
+        searchList.Clear();
+        byte[] buffer = (byte[])datas[1];
+        Ball.search_friend mdg = Ball.search_friend.Parser.ParseFrom(buffer);
+        if(mdg.Code==1){
+            EventCenter.Trigger("msg_tips", BallLanguage.instance.str("search_friend_tips_0"));
+        }else{
+            for(int i = 0;i < mdg.SearchList.Count;i++){
+                searchList.Add(mdg.SearchList[i]);
+            }
+            this.InitTableViewData(searchList);
+            Title.text = BallLanguage.instance.str("search_result");
+        }
+    }
+    
+    public void OnTab(){
+        GameObject curNode = EventSystem.current.currentSelectedGameObject;
+        string spr1 = curNode.name == "friend_list_btn" ? "friendlist_btn_0" : "friendlist_btn_1";
+        string spr2 = curNode.name == "add_list_btn" ? "addlist_btn_0" : "addlist_btn_1";
+        Tools.SetImageView(friend_list_btn,spr1,"friend");
+        Tools.SetImageView(add_list_btn,spr2,"friend");
+        addFriendTips.SetActive(curNode.name == "friend_list_btn" && Friend.Instance.friendList.Count == 0);
+        applyBtn.SetActive(curNode.name == "friend_list_btn");
+        addfriendNode.SetActive(curNode.name == "add_list_btn");
+        CurScelect = curNode.name == "friend_list_btn" ? 1 : 2;
+        Input.text = "";
+        OnEvtRefreshList(null);
+    }
+    
+    void OnEvtRefreshList(params object[] args){
+        SetApplyText();
+        ArrayList tableData = CurScelect == 1 ? Friend.Instance.friendList : Friend.Instance.recommendList;
+        addFriendTips.SetActive(CurScelect == 1 && Friend.Instance.friendList.Count == 0);
+        this.InitTableViewData(tableData);
+    }
+
+    void InitTableViewData(ArrayList list){
+        this.ClearCell();
+        for(int i = 0;i < list.Count;i ++){
+            GameObject obj = GameObject.Instantiate(CellPrefabs);
+            obj.GetComponent<FriendCellController>().cellData = (Ball.friend_item)list[i];
+            obj.transform.SetParent(this.Content.transform);
+            obj.transform.localScale = new Vector3(1,1,1);
+        }
+    }
+    
+    void ClearCell(){
+        for(int i = 0;i < Content.transform.childCount;i ++){
+            GameObject.Destroy(Content.transform.GetChild(i).gameObject);
+        }
+        Content.transform.localPosition = Vector2.zero;
+    }
+    
+    public void OnApply(){
+        MessageProxy.ReqApplyList("open");
+        Notice.Instance.ReportModuleNotice("friendApply");
+    }
+    
+    public void OnEventUpdateNotice(params object[] args){
+        tipsBtn.SetActive(Notice.Instance.GetNoticeTipsByModule("friendApply"));
+        red_dot_0.SetActive(Notice.Instance.GetNoticeTipsByModule("friendApply"));
+        red_dot_1.SetActive(Notice.Instance.GetNoticeTipsByModule("friendApply"));
+        MessageProxy.ReqApplyList("update");
+    }
+    
+    public void OnFind(string text){
+        if(findId == ""){
+            EventCenter.Trigger("msg_tips", BallLanguage.instance.str("InputField_tips_0"));
+            return;
+        }
+        MessageProxy.ReqSearchfriend(Convert.ToInt32(findId));
+    }
+    
+    public  void OnValueChanged(string text){
+        this.ClearCell();
+        findId = text;
+        clearBtn.SetActive(text.Length > 0);
+    }
+    
+    public void ClearInput(){
+        Input.text = "";
+        Title.text = BallLanguage.instance.str("recommend_friend");
+        this.InitTableViewData(Friend.Instance.recommendList);
+    }
+
+    public void SetApplyText()
+    {
+        string str1 = "<color=#3188b5>" + BallLanguage.instance.str("apply_list") + "(</color>";
+        string str2 = "<color=#81d1fe>" + Friend.Instance.applyList.Count.ToString() + "</color>";
+        string str3 = "<color=#3188b5>)</color>";
+        apply_text.text = str1 + str2 + str3;
+    }
+
+    public void OnClose(){
+        GameObject.Destroy(this.gameObject);
+    }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class GameHall : MonoBehaviour
+{
+    private static GameHall instance;
+    public static ArrayList rewardSkin;
+    public static bool IsPopUpDebugLog;
+
+    public static GameHall Instance
+    {
+        get
+        {
+            if (instance == null)
+            {
+                GameObject gameObject = new GameObject("GameHall");
+                DontDestroyOnLoad(gameObject);
+                instance = gameObject.AddComponent<GameHall>();
+            }
+            return instance;
+        }
+    }
+
+    public void Init()
+    {
+        rewardSkin = new ArrayList();
+        Application.logMessageReceivedThreaded += OnDebugCallBackHandler;
+        EventCenter.Listen("popup_reward", OnEvtPopupReward);
+        EventCenter.Listen("popup_reward_skin", OnEvtPopupRewardSkin);
+    }
+
+    private void OnDebugCallBackHandler(string condition, string stackTrace, LogType type)
+    {
+        if (LogType.Error.Equals(type) || LogType.Exception.Equals(type))
+        {
+            if (!IsPopUpDebugLog)
+            {
+                GameObject original = Resources.Load("prefabs/common/debug_monitor") as GameObject;
+                GameObject gameObject = UnityEngine.Object.Instantiate(original, GameObject.Find("popup_view").transform);
+                gameObject.name = "debug_monitor";
+                gameObject.GetComponent<DebugMonitor>().LogStackTrace = condition + "\n" + stackTrace;
+                Tools.SetViewAdapter(gameObject);
+            }
+            else
+            {
+                EventCenter.Trigger("refresh_debug_log", condition + "\n" + stackTrace);
+            }
+        }
+    }
+
+    private void OnEvtPopupReward(object[] args)
+    {
+        MessageProxy.ReqUserInfo();
+        List<global::Ball.rewarditem> list = new List<global::Ball.rewarditem>();
+        global::Ball.rewarditem[] array = (global::Ball.rewarditem[])(object)args;
+        foreach (global::Ball.rewarditem rewarditem in array)
+        {
+            string[] array2 = rewarditem.ItemId.Split(':');
+            Config.Item item = Config.GetItem(Tools.ConvertItemId(array2[1]));
+            if (item.itemType == 2 || item.itemType == 3 || item.itemType == 4)
+            {
+                rewardSkin.Add(array2[1]);
+            }
+            else
+            {
+                list.Add(rewarditem);
+            }
+        }
+        if (list.Count > 0)
+        {
+            PopupReward(list);
+        }
+        if (rewardSkin.Count > 0)
+        {
+            EventCenter.Trigger("popup_reward_skin", rewardSkin[0]);
+            rewardSkin.RemoveAt(0);
+        }
+    }
+
+    private void PopupReward(List<global::Ball.rewarditem> itemAry)
+    {
+        UnityEngine.Object original = Resources.Load("prefabs/common/rewards");
+        GameObject gameObject = UnityEngine.Object.Instantiate(original as GameObject, GameObject.Find("common_view").transform) as GameObject;
+        gameObject.name = "rewardView";
+        gameObject.GetComponent<RewardController>().rewardData = itemAry;
+        Tools.SetViewAdapter(gameObject);
+    }
+
+    private void OnEvtPopupRewardSkin(object[] args)
+    {
+        UnityEngine.Object original = Resources.Load("prefabs/common/reward_skin");
+        GameObject gameObject = UnityEngine.Object.Instantiate(original as GameObject, GameObject.Find("common_view").transform) as GameObject;
+        gameObject.name = "rewardSkinView";
+        gameObject.GetComponent<RewardSkinController>().SkinId = Convert.ToInt32(args[0]);
+        Tools.SetViewAdapter(gameObject);
+    }
+}

@@ -1,0 +1,140 @@
+using Ball;
+using DG.Tweening;
+using Google.Protobuf.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class ThornController : MonoBehaviour
+{
+    private Dictionary<int, GameObject> thornViewDict;
+    private PlayerData playerData;
+
+    private void Start()
+    {
+        MessageCenter.Listen(Type.NewThorn, OnNewThorn);
+        MessageCenter.Listen(Type.EatThorn, OnEatThorn);
+        MessageCenter.Listen(Type.MoveThorn, OnMoveThorn);
+        MessageCenter.Listen(Type.SpraySpore, OnSpraySpore);
+        EventCenter.Listen("clear_scene", OnEvtClearScene);
+        thornViewDict = new Dictionary<int, GameObject>();
+        playerData = GameModel.Instance.playerData;
+        MessageProxy.ReqThorn();
+    }
+
+    private void OnDestroy()
+    {
+        MessageCenter.Ignore(Type.NewThorn, OnNewThorn);
+        MessageCenter.Ignore(Type.EatThorn, OnEatThorn);
+        MessageCenter.Ignore(Type.MoveThorn, OnMoveThorn);
+        MessageCenter.Ignore(Type.SpraySpore, OnSpraySpore);
+        EventCenter.Ignore("clear_scene", OnEvtClearScene);
+    }
+
+    private void OnEvtClearScene(object[] datas)
+    {
+        thornViewDict.Clear();
+        for (int i = 0; i < base.transform.childCount; i++)
+        {
+            UnityEngine.Object.Destroy(base.transform.GetChild(i).gameObject);
+        }
+    }
+
+    private void OnNewThorn(object[] datas)
+    {
+        byte[] bytes = (byte[])datas[1];
+        RepeatedField<thorn_info> repeatedField = new_thorn.Parser.ParseFrom(bytes).Thorns;
+        for (int i = 0; i < repeatedField.Count; i++)
+        {
+            thorn_info thorn_info = repeatedField[i];
+            AddThornView(thorn_info);
+        }
+    }
+
+    private void OnEatThorn(object[] datas)
+    {
+        byte[] bytes = (byte[])datas[1];
+        eat_thorn eat_thorn = eat_thorn.Parser.ParseFrom(bytes);
+        int uid = eat_thorn.Uid;
+        player_info playerInfo = GameModel.Instance.Players.GetPlayerInfo(uid);
+        DelThorn(eat_thorn.ThornId);
+        if (playerInfo == null)
+        {
+            return;
+        }
+        ball_info nowBallInfo = eat_thorn.Ball;
+        playerData.setBallPosition(uid, nowBallInfo.BallId, nowBallInfo.X, nowBallInfo.Y, false);
+        playerData.setBallRadius(uid, nowBallInfo.BallId, nowBallInfo.Radius, false);
+        playerData.setBallPushDir(uid, nowBallInfo.BallId, 0f, 0f);
+        RepeatedField<ball_info> balls = eat_thorn.Balls;
+        for (int i = 0; i < balls.Count; i++)
+        {
+            ball_info ball_info = balls[i];
+            playerData.addBall(uid, ball_info.BallId, ball_info.X, ball_info.Y, ball_info.Radius, ball_info.Mergeable);
+            playerData.setBallPushDir(uid, ball_info.BallId, ball_info.PushX, ball_info.PushY);
+            playerData.setBallParentSpeed(uid, ball_info.BallId, nowBallInfo.BallId);
+            EventCenter.Trigger("add_ball", playerInfo, ball_info);
+        }
+        EventCenter.Trigger("ball_hud", uid, System.Math.Round((double)eat_thorn.ThornWeight));
+        if (uid == Me.userId)
+        {
+            AudioManager.PlaySound("stab_ball");
+        }
+    }
+
+    private void OnMoveThorn(object[] datas)
+    {
+        byte[] bytes = (byte[])datas[1];
+        thorn_info thorn = move_thorn.Parser.ParseFrom(bytes).Thorn;
+        if (!thornViewDict.ContainsKey(thorn.ThornId))
+        {
+            return;
+        }
+        GameObject gameObject = thornViewDict[thorn.ThornId];
+        if (gameObject == null)
+        {
+            return;
+        }
+        float x = GameModel.Instance.View.ScreenX(thorn.X);
+        float y = GameModel.Instance.View.ScreenY(thorn.Y);
+        gameObject.transform.DOLocalMove(new Vector3(x, y, 9f), 0.2f, false).SetEase(Ease.OutQuad);
+    }
+
+    private void OnSpraySpore(object[] datas)
+    {
+        byte[] protobufData = (byte[])datas[1];
+        spray_spore spraySpore = spray_spore.Parser.ParseFrom(protobufData);
+        if (spraySpore.ThornId != 0)
+        {
+            DelThorn(spraySpore.ThornId);
+        }
+    }
+
+    private void AddThornView(thorn_info thornInfo)
+    {
+        if (thornViewDict.ContainsKey(thornInfo.ThornId))
+        {
+            return;
+        }
+        float num = (GameModel.Instance.Mode == 3) ? 1.5873016f : 0.568f;
+        string name = ((GameModel.Instance.Mode == 3) ? "thorn" : "thorn1");
+        float x = GameModel.Instance.View.ScreenX(thornInfo.X);
+        float y = GameModel.Instance.View.ScreenY(thornInfo.Y);
+        GameObject gameObject = new GameObject();
+        gameObject.name = "thorn_" + thornInfo.ThornId;
+        Sprite sprite = Resources.Load<Sprite>("atlas/game_board/" + name);
+        gameObject.AddComponent<SpriteRenderer>().sprite = sprite;
+        gameObject.transform.SetParent(base.transform);
+        gameObject.transform.localScale = new Vector3(num, num, num);
+        gameObject.transform.localPosition = new Vector3(x, y, 9f);
+        thornViewDict.Add(thornInfo.ThornId, gameObject);
+    }
+
+    private void DelThorn(int thornId)
+    {
+        if (thornViewDict.ContainsKey(thornId))
+        {
+            UnityEngine.Object.Destroy(thornViewDict[thornId]);
+            thornViewDict.Remove(thornId);
+        }
+    }
+}
