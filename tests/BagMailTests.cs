@@ -147,11 +147,12 @@ public class BagMailTests
         Assert.DoesNotContain("rewardSkinView", closed);
     }
 
-    // Welcome (unread, gold 100 and 5 gems) and Notice (read, nothing); every answer echoes the request's action and id
+    // Welcome (unread, gold 100, 5 gems, 2 cards and a gold card) and Notice (read, nothing); every answer echoes the request's action and id
     static JObject MailScript(int code = 0) => Scenario.Script("""
         {"on": {"ReqMailMessage": [{"send": "MailMessage", "echo": true, "body": {"code": CODE,
             "msgs": [{"id": 11, "title": "Welcome", "text": "Hello Ann", "time": "2026-12-18", "isRead": 0,
-                      "assets": [{"itemId": "user:chip", "count": 100}, {"itemId": "user:diamond", "count": 5}]},
+                      "assets": [{"itemId": "user:chip", "count": 100}, {"itemId": "user:diamond", "count": 5},
+                                 {"itemId": "user:coupon", "count": 2}, {"itemId": "item:601", "count": 1}]},
                      {"id": 12, "title": "Notice", "text": "Maintenance tonight", "time": "2026-12-17", "isRead": 1}],
             "assets": [{"itemId": "user:chip", "count": 300}]}}]}}
         """.Replace("CODE", code.ToString()));
@@ -173,7 +174,9 @@ public class BagMailTests
         Assert.Contains(Mail + "/info/open/reward_root/reward1/count text=\"100\"", read);
         Assert.Contains(Mail + "/info/open/reward_root/reward2/icon sprite=gem", read);
         Assert.Contains(Mail + "/info/open/reward_root/reward2/count text=\"5\"", read);
+        Assert.Contains(Mail + "/info/open/reward_root/reward4/icon sprite=card_gold2", read);
         Assert.Contains(Mail + "/info/open/reward ", read);
+        Assert.DoesNotContain("[Exception]", r.Host);
     }
 
     [Fact]
