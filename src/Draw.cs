@@ -64,7 +64,7 @@ public class Draw
                     qualityList_4.Add(msg.RewardList[i]);
 				    break;
                 case 5:
-                    curProbability = (msg.RewardList[i].Probability * 100).ToString();
+                    curProbability = (msg.RewardList[i].Probability * 100).ToString("G7");
                     qualityList_5.Add(msg.RewardList[i]);
 				    break;
 			}

@@ -157,11 +157,15 @@ public class PassActivityTests
     [Fact]
     public void D3_OddsListTheRewardsOfEachQuality()
     {
-        var r = Scenario.Play(Script("{}"), OpenDraw + "click " + Draw + "/desc\nwait 1\nscreen common_view/draw_desc");
+        var script = Script("{}");
+        script["on"]["ReqDrawInfo"][0]["body"]["rewardList"][0]["probability"] = 0.15;   // 15.000001 as a float
+        var r = Scenario.Play(script, OpenDraw + "screen " + Draw + "/tips\nclick " + Draw + "/desc\nwait 1\nscreen common_view/draw_desc");
+        r.Shows(Draw + "/tips text=\"Legend odds 15%\"");
         var cells = Regex.Split(After(r, "screen common_view/draw_desc"), "/draw_desc_cell\\(Clone\\) ");
         Assert.Equal(6, cells.Length);
         Assert.Contains("/quality text=\"Mythic\"", cells[1]);
-        Assert.Contains("/probability text=\"1%\"", cells[1]);
+        Assert.Contains("/probability text=\"15%\"", cells[1]);
+        Assert.Contains("/probability text=\"30%\"", cells[4]);
         Assert.Contains("/draw_item(Clone)/icon sprite=ball_fox", cells[1]);
         Assert.Contains("/quality text=\"Common\"", cells[5]);
         Assert.Contains("/probability text=\"50%\"", cells[5]);
