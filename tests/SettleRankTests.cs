@@ -133,7 +133,7 @@ public class SettleRankTests
     [Fact]
     public void S2_RankedResultShowsTierStarsAndProtectScoreThenSkipsToTheTopThree()
     {
-        var r = Scenario.Play(Match(4), ToSettle + "click " + Card + "/skip\nwait 0.5\nscreen " + Qualify + "\nclick " + Qualify + "/skip\nwait 1\nscreen common_view");
+        var r = Scenario.Play(Match(4), ToSettle + "click " + Card + "/skip\nwait 2\nscreen " + Qualify + "\nclick " + Qualify + "/skip\nwait 1\nscreen common_view");
         var step = r.Host.Split("> click " + Qualify + "/skip");
         // Gold II: three of four stars after +1, the protect score and its three non-zero parts
         Assert.Contains(Qualify + "/rank_Icon sprite=Gold", step[0]);
@@ -146,6 +146,10 @@ public class SettleRankTests
         Assert.Contains(Qualify + "/protect/idle text=", step[0]);   // no idle score
         Assert.Contains(Qualify + "/protect/tip2 text=", step[0]);
         Assert.DoesNotContain("/protect/tip3", step[0]);
+        // the view's animation event fills the slider: 40 -> 58 of 100, shields every 30
+        Assert.Contains(Qualify + "/protect/slider/value text=\"58/100\"", step[0]);
+        Assert.Contains(Qualify + "/protect/slider/icons/shield sprite=shield_1", step[0]);
+        Assert.Contains(Qualify + "/protect/slider/icons/more/protectStar_1 sprite=shield_0", step[0]);
         Assert.DoesNotContain("[Exception]", step[0]);
         // mode 4 goes on to the top three
         Assert.Contains(Top + "/podium/p2/name text=\"Cid\"", step[1]);

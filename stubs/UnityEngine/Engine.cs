@@ -19,6 +19,7 @@ namespace UnityEngine
         static readonly HashSet<Component> awoken = new HashSet<Component>(), started = new HashSet<Component>(), enabledCalled = new HashSet<Component>();
         static readonly ConcurrentQueue<Action> mainQueue = new ConcurrentQueue<Action>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+        internal static readonly List<Animator> animators = new List<Animator>();
         internal static string pendingScene;
         public static Action<string> SceneBuilder;
 
@@ -364,6 +365,7 @@ namespace UnityEngine
             ForEachBehaviour(c => { if (started.Contains(c)) Call(c, "Update"); });
             StepCoroutines(false);
             RunInvokes();
+            foreach (var a in animators.ToList()) if (a.isActiveAndEnabled) a.Tick();
             ForEachBehaviour(c => { if (started.Contains(c)) Call(c, "LateUpdate"); });
             EndOfFrame();
             Time.Advance();

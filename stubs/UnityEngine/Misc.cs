@@ -276,6 +276,15 @@ namespace UnityEngine
         public void SetBool(string n, bool v) { }
         public void SetInteger(string n, int v) { }
         public void SetFloat(string n, float v) { }
+        // animation events from the view, by time: once enabled, each is sent to the GameObject as SendMessage does
+        internal List<(float time, string function)> events = new List<(float, string)>();
+        float enabledAt; int next;
+        void OnEnable() { enabledAt = Time.time; next = 0; if (events.Count > 0) Engine.animators.Add(this); }
+        void OnDisable() => Engine.animators.Remove(this);
+        internal void Tick()
+        {
+            while (next < events.Count && Time.time - enabledAt >= events[next].time) gameObject.SendMessage(events[next++].function);
+        }
     }
     public class Animation : Behaviour
     {

@@ -152,6 +152,8 @@ namespace UnityEngine
                     var e = (m is FieldInfo fi ? fi.GetValue(p.comp) : ((PropertyInfo)m).GetValue(p.comp)) as UnityEventBase;
                     foreach (var call in calls) AddCall(e, (string)call, p.root, scene);
                 }
+            if (p.spec["events"] is JArray events && p.comp is Animator an)
+                an.events = events.Select(e => ((float)e["time"], (string)e["function"])).OrderBy(e => e.Item1).ToList();
             if (p.spec["triggers"] is JObject triggers && p.comp is EventTrigger et)
                 foreach (var t in triggers.Properties())
                 {
