@@ -233,6 +233,7 @@ public class PassActivityTests
         var before = Part(r, "screen " + Inherit + "\n");
         Assert.Contains(Inherit + "/DW_0/rank_value text=\"Gold2\"", before);
         Assert.Contains(Inherit + "/DW_1/rankIcon/master_star/num text=\"X3\"", before);
+        Assert.DoesNotContain(Inherit + "/DW_1/rankIcon/star/", before);   // a master grade shows no tier stars
         var later = Part(r, "screen " + Inherit + "\n", last: true);
         Assert.Contains(Inherit + "/DW_0/rank_value text=\"Silver1\"", later);
         Assert.Contains(Inherit + "/DW_1/rankIcon/star/star5_0", later);
