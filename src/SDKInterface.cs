@@ -421,7 +421,6 @@ public class SDKInterface
             (code, response) =>
             {
                 Debug.Log("sdk xoxo loginByToken response=" + response);
-                if (code != 0) { ShowError(BallLanguage.instance.str("netErrConnectError")); EventCenter.Trigger("event_hide_loading"); return; }
                 JObject json = JObject.Parse(response);
                 var result = (JObject) json["result"];
                 var resultCode = (int) result["code"];
