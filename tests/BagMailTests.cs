@@ -41,7 +41,7 @@ public class BagMailTests
         Assert.Contains(Grid + "/Cell5_401/name text=\"Spore dot\"", After(r, "click " + Bag + "/tabs/spore"));
         var items = After(r, "click " + Bag + "/tabs/item");
         Assert.Contains(Grid + "/Cell12_601/count text=\"拥有数量：2\"", items);
-        Assert.Contains(Grid + "/Cell14_603/name text=\"FoxFox skin card\"", items);
+        Assert.Contains(Grid + "/Cell14_603/name text=\"Fox skin card\"", items);
         Assert.DoesNotContain("Cell2_", items);
         Assert.DoesNotContain("[Exception]", r.Host);
     }
@@ -99,13 +99,14 @@ public class BagMailTests
             """, "propitems": [{"itemid": 601, "count": 1}, {"itemid": 603, "count": 1}]}}]""");
         const string Use = "common_view/PanelItemUse/bg";
         var r = Scenario.Play(script, OpenBag + $"click {Bag}/tabs/item\nwait 0.2\nclick {Grid}/Cell12_601\nwait 0.2\nscreen {Use}\n" +
-            $"click {Use}/use\nwait 1.1\nscreen common_view\nscreen popup_view");
-        r.Shows(Use + "/name text=\"Double gold card\"", Use + "/count text=\"拥有：2\"", Use + "/desc text=\"Doubles gold for a while\"");
+            $"click {Use}/use\nwait 1.1\nscreen common_view\nscreen popup_view\nclick {Grid}/Cell14_603\nwait 0.2\nscreen {Use}");
+        r.Shows(Use + "/name text=\"Double gold card\"", Use + "/count text=\"拥有：2\"", Use + "/desc text=\"Doubles match gold for 3600 s\"",
+                Use + "/name text=\"Fox skin card\"", Use + "/desc text=\"Try Fox for 7 days, or get 80 gold if owned\"");
         r.Got("<- ReqHallItem {\"actionType\":\"open\"", "\"itemId\":601,\"count\":1}");
         var used = After(r, "click " + Use + "/use");
         Assert.Contains(Grid + "/Cell12_601/count text=\"拥有数量：1\"", used);
         Assert.Contains("msg_tips/bg/txt text=\"使用成功\"", used);
-        Assert.DoesNotContain("PanelItemUse", After(r, "wait 1.1"));
+        Assert.DoesNotContain("PanelItemUse", After(r, "wait 1.1").Split("> click")[0]);
     }
 
     [Fact]

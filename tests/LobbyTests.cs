@@ -116,7 +116,7 @@ public class LobbyTests
         var r = Scenario.Play(s, Login + "click " + Ui + "cards/chip_btn\nscreen " + Ui + "cards\nwait 5\nscreen " + Ui + "cards");
         var p = Parts(r, "wait 5");
         Assert.Contains(Ui + "cards/exp_btn", p[0]);
-        var left = Regex.Matches(r.Host, "chip_tips/txt text=\"MatchGold \\+100%\\\\nLeft: (1:01:\\d\\d)\"");
+        var left = Regex.Matches(r.Host, "chip_tips/txt text=\"Match Gold \\+100%\\\\nLeft: (1:01:\\d\\d)\"");
         Assert.Equal(2, left.Count);
         Assert.True(string.CompareOrdinal(left[0].Groups[1].Value, left[1].Groups[1].Value) > 0, r.ToString());
         Assert.DoesNotContain("exp_btn", p[1]);                           // the exp card ran out

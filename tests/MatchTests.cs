@@ -186,15 +186,14 @@ public class MatchTests
                                       Tap + "wait 0.5\nclick " + Revive + "gem_revive\nwait 0.5\nscreen common_view\nscreen popup_view\nscreen " + B + "/players");
         var parts = r.Host.Split("> click " + Revive);
         Assert.Equal(3, parts.Length);
-        Assert.Contains(Revive + "rivalname text=\"<color=#fff0acff>", parts[0]);
-        Assert.Contains("<color=#ff7e00ff>Bob</color>", parts[0]);
+        Assert.Contains(Revive + "rivalname text=\"<color=#fff0acff>Eaten by </color><color=#ff7e00ff>Bob</color><color=#fff0acff>. Revive?</color>\"", parts[0]);
         Assert.Matches("bg/time text=\"[78]\"", parts[0]);
         Assert.Contains(Revive + "gem_revive/gem_num text=\"x 20\"", parts[0]);
         Assert.DoesNotContain(UI + "/weight", parts[0]);                 // the game's ui hides behind the popup
         Assert.DoesNotContain("game_revive", parts[1]);
         Assert.Contains(B + "/players/1001_5/name text=\"Ann\"", parts[1]);
         Assert.DoesNotContain("game_revive", parts[2]);
-        Assert.Contains("popup_view/msg_tips/bg/txt text=\"Revive?\"", parts[2]);
+        Assert.Contains("popup_view/msg_tips/bg/txt text=\"Revived with gems\"", parts[2]);
         Assert.Contains(B + "/players/1001_5/name text=\"Ann\"", parts[2]);
         r.Got("<- ResetBall {\"clientId\"", "\"isGemRevive\":true");
         Assert.Equal(2, Count(r.Server, "<- ResetBall"));
@@ -224,7 +223,7 @@ public class MatchTests
         r.Shows(UI + "/killtips/killtip(Clone) text=\"<color=#ffffffff>Ann</color><color=#ff0000ff>击杀了</color><color=#ffffffff>Bob</color>\"",
                 "common_view/killbroadcast/blue/name text=\"Ann\"", "common_view/killbroadcast/pink/name text=\"Bob\"",
                 "common_view/killbroadcast/noteboard sprite=", "killtips_1",
-                "common_view/KillAndWeightTips text=\"<color=#ff9c00ff>Bob</color><color=#fff9c4ff>Nice!</color><color=#ff9c00ff>5</color><color=#fff9c4ff>Kills</color>\"",
+                "common_view/KillAndWeightTips text=\"<color=#ff9c00ff>Bob</color><color=#fff9c4ff> reached </color><color=#ff9c00ff>5</color><color=#fff9c4ff> kills</color>\"",
                 "common_view/RankChangeTips sprite=", "game_popup_text1",
                 UI + "/rankbg/user_1/name_1 text=\"Ann\"", UI + "/magnet/level text=\"Lv:3\"", UI + "/mykill text=\"1杀\"");
     }

@@ -110,7 +110,7 @@ public class PassActivityTests
         Assert.Contains(Task + "/des text=\"Play 3 matches\"", week);
         Assert.Contains(Task + "/progress text=\"3/3\"", week);
         Assert.Contains(Task + "/got", week);                               // the third task was claimed before
-        Assert.Contains(Pass + "/right_ui_2/des text=\"Finished(2/2) to claim the week 1 reward\"", week);
+        Assert.Contains(Pass + "/right_ui_2/des text=\"Finish (2/2) to claim the week 1 reward\"", week);
         Assert.Contains(Pass + "/right_ui_2/week_reward/txt text=\"Claim\"", week);
         r.Got("<- ReqBattlePassGetQuestsScore {", "\"week\":1,\"questId\":11}", "<- ReqBattlePassGetWeekReward ");
         r.Shows(Tip + "\"Got 20 score\"", Pass + "/New Game Object sprite=battle_pass_icon5 @(300, 250)", Reward + "/count text=\"5\"");

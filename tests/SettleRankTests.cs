@@ -111,10 +111,11 @@ public class SettleRankTests
         r.Shows("scene GameScene loaded");
         Assert.Contains(Card + "/medal sprite=settle_medal2", step[0]);
         Assert.DoesNotContain(Card + "/medal/rank", step[0]);   // ranks 1-3 show the medal only
-        Assert.Contains("3Players</color>", step[0]);
-        Assert.Contains("1Times</color>", step[0]);
-        Assert.Contains("4Horns</color>", step[0]);
-        Assert.Contains(Card + "/high_weight text=\"<color=#77B7CF>Top weight</color><color=#E2FBFF>701</color>\"", step[0]);
+        Assert.Contains("Kills: </color><color=#E2FBFF>3 player(s)</color>", step[0]);
+        Assert.Contains("Deaths: </color><color=#E2FBFF>1 time(s)</color>", step[0]);
+        Assert.Contains("Thorns: </color><color=#E2FBFF>4 eaten</color>", step[0]);
+        Assert.Contains(Card + "/high_weight text=\"<color=#77B7CF>Top weight: </color><color=#E2FBFF>701</color>\"", step[0]);
+        Assert.Contains("text=\"You finished No. 2 this match\"", step[0]);
         Assert.Contains("<color=#E2FBFF>641</color>", step[0]);
         Assert.Contains(Card + "/grade sprite=settle_score_A", step[0]);
         Assert.Contains(Card + "/chip text=\"+<color=#5A98B9>120</color><color=green> (+100%)</color>\"", step[0]);
@@ -144,7 +145,10 @@ public class SettleRankTests
         Assert.Contains(Qualify + "/star_state text=\"Stars+1\"", step[0]);
         Assert.Contains(Qualify + "/protect/point/value text=\"+18\"", step[0]);
         Assert.Contains(Qualify + "/protect/idle text=", step[0]);   // no idle score
-        Assert.Contains(Qualify + "/protect/tip2 text=", step[0]);
+        Assert.Contains(Qualify + "/protect/tip0 text=\"Rank score +10\"", step[0]);
+        Assert.Contains(Qualify + "/protect/tip1 text=\"Win streak 2 +5\"", step[0]);
+        Assert.Contains(Qualify + "/protect/tip2 text=\"Kill score +3\"", step[0]);
+        Assert.Contains(Qualify + "/protect/tips text=\"Every 30 points protect a star, up to 100\"", step[0]);
         Assert.DoesNotContain("/protect/tip3", step[0]);
         // the view's animation event fills the slider: 40 -> 58 of 100, shields every 30
         Assert.Contains(Qualify + "/protect/slider/value text=\"58/100\"", step[0]);
@@ -196,7 +200,7 @@ public class SettleRankTests
         var step = r.Host.Split("> screen ");
         // both members of the winning team, with their skins, weights and likes
         Assert.Contains(Team + "/podium/red_1/p1/name text=\"Ann\"", step[1]);
-        Assert.Contains(Team + "/podium/red_0/p0/weight text=\"Weight813\"", step[1]);
+        Assert.Contains(Team + "/podium/red_0/p0/weight text=\"Weight: 813\"", step[1]);
         Assert.Contains(Team + "/podium/red_0/p0/praise/num text=\"3\"", step[1]);
         Assert.Contains(Team + "/podium/red_1/p1/skin spine=ball_classic_SkeletonData:standby", step[1]);
         Assert.Contains(Team + "/podium/red_1/p1/praise sprite=settle_praise_icon_2", step[1]);
