@@ -113,7 +113,7 @@ namespace UnityEngine
                 case "release":
                 {
                     var g = Target(arg); var p = Pointer(g, Pos(g));
-                    Input.current.Clear(); Input.buttons[0] = false;
+                    Input.current.Clear();
                     Bubble<IPointerUpHandler>(g, h => h.OnPointerUp(p));
                     break;
                 }
@@ -152,7 +152,7 @@ namespace UnityEngine
             new PointerEventData(EventSystem.current) { position = at, pressPosition = at, pointerPress = g, rawPointerPress = g };
         static void Press(Vector2 at)
         {
-            Input.mousePosition = at; Input.buttons[0] = true;
+            Input.mousePosition = at;
             Input.current.Clear(); Input.current.Add(new Touch { position = at, phase = TouchPhase.Began });
         }
 
@@ -194,7 +194,7 @@ namespace UnityEngine
             {
                 p.dragging = false;
                 Bubble<IEndDragHandler>(g, h => h.OnEndDrag(p));
-                Input.current.Clear(); Input.buttons[0] = false;
+                Input.current.Clear();
                 Bubble<IPointerUpHandler>(g, h => h.OnPointerUp(p));
             });
         }

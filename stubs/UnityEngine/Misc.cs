@@ -14,32 +14,24 @@ namespace UnityEngine
         static readonly Stopwatch clock = Stopwatch.StartNew();
         public const float FrameTime = 1f / 60f;
         public static float time { get; private set; }
-        public static float unscaledTime => time;
         public static float deltaTime => FrameTime * timeScale;
         public static float unscaledDeltaTime => FrameTime;
-        public static float fixedDeltaTime = 0.02f;
         public static float timeScale = 1f;
         public static int frameCount { get; private set; }
         public static float realtimeSinceStartup => (float)clock.Elapsed.TotalSeconds;
         internal static void Advance() { time += FrameTime; frameCount++; }
     }
 
-    public enum LogType { Error, Assert, Warning, Log, Exception }
+    public enum LogType { Error, Warning, Log, Exception }
 
     public static class Debug
     {
         static readonly object gate = new object();
-        public static bool isDebugBuild => true;
         public static void Log(object m) => Write(LogType.Log, m);
-        public static void Log(object m, Object ctx) => Write(LogType.Log, m);
         public static void LogFormat(string f, params object[] a) => Write(LogType.Log, string.Format(f, a));
         public static void LogWarning(object m) => Write(LogType.Warning, m);
-        public static void LogWarningFormat(string f, params object[] a) => Write(LogType.Warning, string.Format(f, a));
         public static void LogError(object m) => Write(LogType.Error, m);
-        public static void LogError(object m, Object ctx) => Write(LogType.Error, m);
-        public static void LogErrorFormat(string f, params object[] a) => Write(LogType.Error, string.Format(f, a));
         public static void LogException(Exception e) => Write(LogType.Exception, e.GetType().Name + ": " + e.Message, e.StackTrace);
-        public static void Assert(bool c) { if (!c) Write(LogType.Assert, "Assertion failed"); }
         static void Write(LogType type, object m, string stack = null)
         {
             string msg = m?.ToString() ?? "Null";
@@ -49,7 +41,6 @@ namespace UnityEngine
     }
 
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-    public enum RuntimePlatform { WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
 
     public static class Application
     {
@@ -62,30 +53,15 @@ namespace UnityEngine
             catch (Exception e) { Console.WriteLine("[Exception] in log handler: " + e.Message); }
         }
         public static int targetFrameRate = 60;
-        public static bool runInBackground = true;
         public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static RuntimePlatform platform => RuntimePlatform.Android;
-        public static bool isMobilePlatform => true;
-        public static bool isEditor => false;
-        public static string version => "1.0.0";
         public static string persistentDataPath => Environment.GetEnvironmentVariable("UNITY_DATA_PATH") is string p && p != "" ? p : Directory.GetCurrentDirectory();
-        public static string dataPath => AppContext.BaseDirectory;
-        public static string streamingAssetsPath => Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
-        public static void OpenURL(string url) => Debug.Log("OpenURL " + url);
-        public static void Quit() => HeadlessPlayer.quit = true;
     }
 
     public static class Screen
     {
         public static int width => 1280;
         public static int height => 720;
-        public static float dpi => 160;
-        public static Rect safeArea => new Rect(0, 0, width, height);
-        public static bool fullScreen = true;
-        public static int sleepTimeout;
     }
-
-    public static class SleepTimeout { public const int NeverSleep = -1; }
 
     public static class QualitySettings { public static int vSyncCount = 1; }
 
@@ -94,7 +70,6 @@ namespace UnityEngine
         public static string deviceUniqueIdentifier => "headless-device-0001";
         public static string deviceName => "headless";
         public static string deviceModel => "headless";
-        public static string operatingSystem => "Linux";
     }
 
     public static class PlayerPrefs
@@ -116,38 +91,24 @@ namespace UnityEngine
         public static int GetInt(string k, int d = 0) => Data.TryGetValue(k, out var v) && v.Type == JTokenType.Integer ? (int)v : d;
         public static float GetFloat(string k, float d = 0) => Data.TryGetValue(k, out var v) && (v.Type == JTokenType.Float || v.Type == JTokenType.Integer) ? (float)v : d;
         public static void SetString(string k, string v) => Set(k, v);
-        public static void SetInt(string k, int v) => Set(k, v);
         public static void SetFloat(string k, float v) => Set(k, v);
-        public static bool HasKey(string k) => Data.ContainsKey(k);
         public static void DeleteKey(string k) { if (Data.Remove(k)) Save(); }
-        public static void DeleteAll() { Data.Clear(); Save(); }
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Moved }
     public struct Touch
     {
         public Vector2 position;
         public Vector2 deltaPosition;
         public TouchPhase phase;
-        public int fingerId;
     }
     public enum TouchScreenKeyboardType { Default = 0, NumberPad = 4 }
-    public enum KeyCode { None = 0, Escape = 27, Space = 32 }
 
     public static class Input
     {
         internal static readonly List<Touch> current = new List<Touch>();
-        internal static bool[] buttons = new bool[3];
         public static Vector3 mousePosition { get; internal set; }
         public static Touch[] touches => current.ToArray();
-        public static int touchCount => current.Count;
-        public static Touch GetTouch(int i) => current[i];
-        public static bool GetMouseButton(int b) => buttons[b];
-        public static bool GetMouseButtonDown(int b) => false;
-        public static bool GetMouseButtonUp(int b) => false;
-        public static bool GetKeyDown(KeyCode k) => false;
-        public static bool GetKey(KeyCode k) => false;
-        public static bool multiTouchEnabled = true;
     }
 
     public static class GUIUtility
@@ -166,10 +127,8 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         readonly byte[] data;
-        public TextAsset(string text) { data = System.Text.Encoding.UTF8.GetBytes(text ?? ""); }
         internal TextAsset(byte[] bytes) { data = bytes; }
         public string text => System.Text.Encoding.UTF8.GetString(data);
-        public byte[] bytes => data;
     }
     public class Texture : Object
     {
@@ -180,31 +139,21 @@ namespace UnityEngine
     {
         public Texture2D() { }
         public Texture2D(int w, int h) { width = w; height = h; }
-        public bool LoadImage(byte[] data) => true;
-        public void Apply() { }
     }
-    public class RenderTexture : Texture { }
     public class Sprite : Object
     {
         public Texture2D texture { get; internal set; }
         public Rect rect { get; internal set; }
         public static Sprite Create(Texture2D t, Rect r, Vector2 pivot) => new Sprite { texture = t, rect = r, name = t?.name ?? "" };
     }
-    public class AudioClip : Object { public float length => 1f; }
+    public class AudioClip : Object { }
     public class Material : Object
     {
         public Shader shader;
-        public Color color = Color.white;
         public Material() { }
         public Material(Shader s) { shader = s; }
-        public Material(Material m) { shader = m?.shader; color = m?.color ?? Color.white; }
-        public void SetFloat(string n, float v) { }
-        public void SetColor(string n, Color c) { }
     }
     public class Shader : Object { public static Shader Find(string n) => new Shader { name = n }; }
-    public class Font : Object { }
-    public class Mesh : Object { }
-    public class RuntimeAnimatorController : Object { }
 
     // ---- plain components ----
     public class AudioSource : Behaviour
@@ -212,70 +161,42 @@ namespace UnityEngine
         public AudioClip clip;
         public float volume = 1f;
         public bool loop;
-        public bool mute;
-        public bool playOnAwake = true;
-        public float pitch = 1f;
         public bool isPlaying { get; private set; }
         public AudioClip lastPlayed { get; private set; }
         public void Play() { isPlaying = clip != null; lastPlayed = clip; }
         public void Stop() => isPlaying = false;
-        public void Pause() => isPlaying = false;
-        public void UnPause() => isPlaying = clip != null;
         public void PlayOneShot(AudioClip c) => lastPlayed = c;
-        public void PlayOneShot(AudioClip c, float v) => lastPlayed = c;
     }
     public class AudioListener : Behaviour { }
 
     public class Renderer : Component
     {
-        public bool enabled = true;
         public int sortingOrder;
-        public string sortingLayerName = "Default";
         public Material material = new Material();
-        public Material sharedMaterial;
     }
     public class SpriteRenderer : Renderer
     {
         public Sprite sprite;
         public Color color = Color.white;
-        public bool flipX, flipY;
-        public Vector2 size = Vector2.one;
     }
-    public class MeshRenderer : Renderer { }
     public class LineRenderer : Renderer
     {
         public int positionCount;
-        public float startWidth = 1, endWidth = 1, widthMultiplier = 1;
+        public float startWidth = 1, endWidth = 1;
         public Color startColor = Color.white, endColor = Color.white;
-        public bool useWorldSpace = true;
         readonly List<Vector3> points = new List<Vector3>();
         public void SetPosition(int i, Vector3 p) { while (points.Count <= i) points.Add(Vector3.zero); points[i] = p; }
-        public void SetPositions(Vector3[] ps) { points.Clear(); points.AddRange(ps); positionCount = ps.Length; }
-        public Vector3 GetPosition(int i) => i < points.Count ? points[i] : Vector3.zero;
     }
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-    public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
+    public enum TextAnchor { UpperLeft }
     public class TextMesh : Component
     {
         public string text = "";
         public Color color = Color.white;
-        public int fontSize;
-        public float characterSize = 1;
-        public TextAnchor anchor;
-        public FontStyle fontStyle;
-        public Font font;
     }
     public class Animator : Behaviour
     {
-        public RuntimeAnimatorController runtimeAnimatorController;
-        public float speed = 1;
         public string lastTrigger { get; private set; }
-        public void Play(string state) => lastTrigger = state;
         public void Play(string state, int layer, float t) => lastTrigger = state;
-        public void SetTrigger(string n) => lastTrigger = n;
-        public void SetBool(string n, bool v) { }
-        public void SetInteger(string n, int v) { }
-        public void SetFloat(string n, float v) { }
         // animation events from the view, by time: once enabled, each is sent to the GameObject as SendMessage does
         internal List<(float time, string function)> events = new List<(float, string)>();
         float enabledAt; int next;
@@ -286,48 +207,14 @@ namespace UnityEngine
             while (next < events.Count && Time.time - enabledAt >= events[next].time) gameObject.SendMessage(events[next++].function);
         }
     }
-    public class Animation : Behaviour
-    {
-        public bool Play() => true;
-        public bool Play(string n) => true;
-        public void Stop() { }
-    }
-    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
-    public class Canvas : Behaviour
-    {
-        public RenderMode renderMode;
-        public Camera worldCamera;
-        public int sortingOrder;
-        public bool overrideSorting;
-        public float scaleFactor = 1;
-        public string sortingLayerName = "Default";
-        public static void ForceUpdateCanvases() { }
-    }
+    public class Canvas : Behaviour { }
     public class CanvasGroup : Behaviour
     {
         public float alpha = 1;
-        public bool interactable = true, blocksRaycasts = true, ignoreParentGroups;
     }
-    public class CanvasRenderer : Component { }
     public class Camera : Behaviour
     {
         public float orthographicSize = 5;
-        public bool orthographic = true;
-        public float fieldOfView = 60;
-        public Color backgroundColor = Color.black;
-        public int cullingMask = -1;
-        public float depth;
-        public static Camera main => Object.FindObjectOfType<Camera>();
-        public Vector3 WorldToScreenPoint(Vector3 p) => p - transform.position + new Vector3(Screen.width / 2f, Screen.height / 2f);
-        public Vector3 ScreenToWorldPoint(Vector3 p) => p + transform.position - new Vector3(Screen.width / 2f, Screen.height / 2f);
-    }
-    public class Collider2D : Behaviour { }
-    public class Rigidbody2D : Component { public Vector2 velocity; }
-    public class ParticleSystem : Component
-    {
-        public bool isPlaying { get; private set; }
-        public void Play() => isPlaying = true;
-        public void Stop() => isPlaying = false;
     }
 
     public static class RectTransformUtility
@@ -342,10 +229,6 @@ namespace UnityEngine
             world = new Vector3(screen.x, screen.y, rect.position.z);
             return true;
         }
-        public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screen) =>
-            rect.rect.Contains((Vector2)rect.InverseTransformPoint(new Vector3(screen.x, screen.y)));
-        public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screen, Camera cam) => RectangleContainsScreenPoint(rect, screen);
-        public static Vector2 WorldToScreenPoint(Camera cam, Vector3 world) => world;
     }
 
     // ---- the phone and its SDK ----
@@ -355,8 +238,6 @@ namespace UnityEngine
         public readonly string className;
         public AndroidJavaObject(string className, params object[] args) { this.className = className; }
         public void Dispose() { }
-        public void Call(string method, params object[] args) => CallStatic(method, args);
-        public T Call<T>(string method, params object[] args) => CallStatic<T>(method, args);
         public T CallStatic<T>(string method, params object[] args)
         {
             switch (method)
@@ -392,7 +273,6 @@ namespace UnityEngine
         }
         static string Env(string k, string d) => Environment.GetEnvironmentVariable(k) is string v && v != "" ? v : d;
     }
-    public class AndroidJavaClass : AndroidJavaObject { public AndroidJavaClass(string c) : base(c) { } }
 
     // ---- immediate-mode GUI (drawn by nothing headless) ----
     public class GUIStyleState { public Color textColor; }
@@ -406,15 +286,5 @@ namespace UnityEngine
 
     // ---- attributes ----
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class HeaderAttribute : Attribute { public HeaderAttribute(string h) { } }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class TooltipAttribute : Attribute { public TooltipAttribute(string h) { } }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class RangeAttribute : Attribute { public RangeAttribute(float a, float b) { } }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class SpaceAttribute : Attribute { public SpaceAttribute(float h = 8) { } }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class TextAreaAttribute : Attribute { public TextAreaAttribute(int a = 3, int b = 3) { } }
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)] public sealed class RequireComponent : Attribute { public RequireComponent(Type t) { } public RequireComponent(Type t, Type u) { } }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string m) { } public AddComponentMenu(string m, int o) { } }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class DisallowMultipleComponent : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteAlways : Attribute { }
+    [AttributeUsage(AttributeTargets.Class)] public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string m) { } }
 }
