@@ -168,7 +168,6 @@ namespace UnityEngine
                 {
                     case null: co.waiting = "frame"; return;
                     case WaitForSeconds w: co.waiting = w; co.waitUntil = Time.time + w.seconds; return;
-                    case WaitForSecondsRealtime w: co.waiting = w; co.waitUntil = Time.realtimeSinceStartup + w.seconds; return;
                     case IEnumerator e: co.stack.Push(e); continue;
                     default: co.waiting = cur; return;
                 }
@@ -179,9 +178,7 @@ namespace UnityEngine
         {
             switch (co.waiting)
             {
-                case WaitForEndOfFrame _: return endOfFrame;
                 case WaitForSeconds _: return Time.time >= co.waitUntil;
-                case WaitForSecondsRealtime _: return Time.realtimeSinceStartup >= co.waitUntil;
                 case Coroutine c: return c.done;
                 case AsyncOperation a: return a.isDone;
                 default: return !endOfFrame;

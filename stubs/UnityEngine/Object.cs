@@ -7,8 +7,6 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum HideFlags { None = 0, HideAndDontSave = 61 }
-
     public class Object
     {
         static int nextId;
@@ -16,8 +14,6 @@ namespace UnityEngine
         readonly int id = ++nextId;
         string _name = "";
         public virtual string name { get => _name; set => _name = value; }
-        public HideFlags hideFlags { get; set; }
-        public int GetInstanceID() => id;
 
         public static bool operator ==(Object a, Object b)
         {
@@ -33,12 +29,10 @@ namespace UnityEngine
 
         public static void Destroy(Object obj) => Engine.Destroy(obj, 0f);
         public static void Destroy(Object obj, float t) => Engine.Destroy(obj, t);
-        public static void DestroyImmediate(Object obj) => Engine.DestroyNow(obj);
         public static void DontDestroyOnLoad(Object obj) => Engine.DontDestroy(obj);
 
         public static T Instantiate<T>(T original) where T : Object => (T)Engine.Instantiate(original, null, false);
         public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Engine.Instantiate(original, parent, false);
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => (T)Engine.Instantiate(original, parent, worldPositionStays);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => Instantiate(original, position, rotation, null);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
         {
@@ -48,8 +42,6 @@ namespace UnityEngine
             return o;
         }
         public static Object Instantiate(Object original) => Engine.Instantiate(original, null, false);
-        public static T FindObjectOfType<T>() where T : Object => (T)(Object)Engine.AllComponents().FirstOrDefault(c => c is T && c.gameObject.activeInHierarchy);
-        public static T[] FindObjectsOfType<T>() where T : Object => Engine.AllComponents().Where(c => c is T && c.gameObject.activeInHierarchy).Cast<T>().ToArray();
     }
 
     public sealed class GameObject : Object
@@ -81,8 +73,6 @@ namespace UnityEngine
         public Transform transform => (Transform)components[0];
         public bool activeSelf => activeSelfField;
         public bool activeInHierarchy => !destroyed && activeSelfField && (transform.parent == null ? !isAsset : transform.parent.gameObject.activeInHierarchy);
-        public bool isStatic { get; set; }
-        public UnityEngine.SceneManagement.Scene scene => new UnityEngine.SceneManagement.Scene { name = UnityEngine.SceneManagement.SceneManager.current };
 
         public void SetActive(bool value)
         {
@@ -106,25 +96,13 @@ namespace UnityEngine
 
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
         public Component GetComponent(Type type) => components.FirstOrDefault(c => type.IsInstanceOfType(c) && !c.destroyed);
-        public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type && !c.destroyed);
-        public bool TryGetComponent<T>(out T c) { c = GetComponent<T>(); return c != null && !(c is Object o && !o); }
         public T[] GetComponents<T>() => components.Where(c => c is T && !c.destroyed).Cast<T>().ToArray();
         public T GetComponentInChildren<T>(bool includeInactive = false) => transform.GetComponentInChildren<T>(includeInactive);
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) => transform.GetComponentsInChildren<T>(includeInactive);
-        public T GetComponentInParent<T>() => transform.GetComponentInParent<T>();
-        public bool CompareTag(string t) => tag == t;
 
         public void SendMessage(string method, object value = null) => Engine.SendMessage(this, method, value, true);
         public void SendMessage(string method, object value, SendMessageOptions options) => Engine.SendMessage(this, method, value, options == SendMessageOptions.RequireReceiver);
-        public void BroadcastMessage(string method, object value = null)
-        {
-            foreach (var t in transform.GetComponentsInChildren<Transform>(false)) Engine.SendMessage(t.gameObject, method, value, false);
-        }
 
         public static GameObject Find(string path) => Engine.Find(path);
-        public static GameObject FindWithTag(string tag) => Engine.AllObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
-        public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
-        public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.AllObjects().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
     }
 
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
@@ -135,19 +113,10 @@ namespace UnityEngine
         public GameObject gameObject { get => _go; internal set => _go = value; }
         public Transform transform => _go.transform;
         public override string name { get => _go.name; set => _go.name = value; }
-        public string tag { get => _go.tag; set => _go.tag = value; }
         public T GetComponent<T>() => _go.GetComponent<T>();
-        public Component GetComponent(Type t) => _go.GetComponent(t);
-        public Component GetComponent(string t) => _go.GetComponent(t);
-        public bool TryGetComponent<T>(out T c) => _go.TryGetComponent(out c);
-        public T[] GetComponents<T>() => _go.GetComponents<T>();
         public T GetComponentInChildren<T>(bool includeInactive = false) => transform.GetComponentInChildren<T>(includeInactive);
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => transform.GetComponentsInChildren<T>(includeInactive);
         public T GetComponentInParent<T>() => transform.GetComponentInParent<T>();
-        public bool CompareTag(string t) => _go.tag == t;
-        public void SendMessage(string method, object value = null) => _go.SendMessage(method, value);
-        public void SendMessage(string method, object value, SendMessageOptions o) => _go.SendMessage(method, value, o);
-        public void BroadcastMessage(string method, object value = null) => _go.BroadcastMessage(method, value);
     }
 
     public class Behaviour : Component
@@ -168,7 +137,6 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        public bool useGUILayout = true;
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
         public Coroutine StartCoroutine(string method) => StartCoroutine(method, null);
         public Coroutine StartCoroutine(string method, object value)
@@ -178,17 +146,12 @@ namespace UnityEngine
             var r = m.Invoke(this, m.GetParameters().Length == 1 ? new[] { value } : null) as IEnumerator;
             return r == null ? null : Engine.StartCoroutine(this, r, method);
         }
-        public void StopCoroutine(Coroutine c) => Engine.StopCoroutines(this, c, null, null);
-        public void StopCoroutine(IEnumerator r) => Engine.StopCoroutines(this, null, r, null);
-        public void StopCoroutine(string method) => Engine.StopCoroutines(this, null, null, method);
         public void StopAllCoroutines() => Engine.StopCoroutines(this, null, null, null, true);
         public void Invoke(string method, float time) => Engine.AddInvoke(this, method, time, -1);
         public void InvokeRepeating(string method, float time, float rate) => Engine.AddInvoke(this, method, time, rate);
         public void CancelInvoke() => Engine.CancelInvoke(this, null);
         public void CancelInvoke(string method) => Engine.CancelInvoke(this, method);
         public bool IsInvoking(string method) => Engine.IsInvoking(this, method);
-        public bool IsInvoking() => Engine.IsInvoking(this, null);
-        public static void print(object message) => Debug.Log(message);
     }
 
     public class YieldInstruction { }
@@ -207,36 +170,8 @@ namespace UnityEngine
         internal float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-    public sealed class WaitForSecondsRealtime : YieldInstruction
-    {
-        internal float seconds;
-        public WaitForSecondsRealtime(float seconds) { this.seconds = seconds; }
-    }
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-        public object Current => null;
-        public bool MoveNext() => keepWaiting;
-        public void Reset() { }
-    }
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> pred;
-        public WaitUntil(Func<bool> pred) { this.pred = pred; }
-        public override bool keepWaiting => !pred();
-    }
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> pred;
-        public WaitWhile(Func<bool> pred) { this.pred = pred; }
-        public override bool keepWaiting => pred();
-    }
     public class AsyncOperation : YieldInstruction
     {
         public bool isDone { get; internal set; }
-        public float progress => isDone ? 1f : 0f;
-        public bool allowSceneActivation { get; set; } = true;
     }
 }
