@@ -11,14 +11,12 @@ namespace UnityEngine
 {
     public static class Time
     {
-        static readonly Stopwatch clock = Stopwatch.StartNew();
         public const float FrameTime = 1f / 60f;
         public static float time { get; private set; }
         public static float deltaTime => FrameTime * timeScale;
         public static float unscaledDeltaTime => FrameTime;
         public static float timeScale = 1f;
         public static int frameCount { get; private set; }
-        public static float realtimeSinceStartup => (float)clock.Elapsed.TotalSeconds;
         internal static void Advance() { time += FrameTime; frameCount++; }
     }
 
