@@ -28,7 +28,6 @@ namespace UnityEngine
 
         internal static void AddRoot(GameObject g) { if (!g.isAsset && !roots.Contains(g)) roots.Add(g); }
         internal static void RemoveRoot(GameObject g) => roots.Remove(g);
-        internal static int RootIndex(GameObject g) => roots.IndexOf(g);
         internal static void DontDestroy(Object o)
         {
             var g = o as GameObject ?? (o as Component)?.gameObject;

@@ -22,8 +22,6 @@ namespace UnityEngine.Events
         /// <summary>Adds a call set in a view with an object argument (a GameObject or component of the view).</summary>
         public void AddPersistentCall(Object target, string method, Object arg) =>
             persistent.Add(new PersistentCall { target = target, method = method, objArg = arg });
-        public int GetPersistentEventCount() => persistent.Count;
-        public string GetPersistentMethodName(int i) => persistent[i].method;
         public void RemoveAllListeners() => listeners.Clear();
 
         internal UnityEventBase CloneWith(Func<Object, Object> remap)
@@ -68,22 +66,13 @@ namespace UnityEngine.Events
     public class UnityEvent : UnityEventBase
     {
         public void AddListener(UnityAction a) => listeners.Add(a);
-        public void RemoveListener(UnityAction a) => listeners.Remove(a);
         public void Invoke() => InvokeAll(new object[0]);
     }
     [Serializable]
     public class UnityEvent<T0> : UnityEventBase
     {
         public void AddListener(UnityAction<T0> a) => listeners.Add(a);
-        public void RemoveListener(UnityAction<T0> a) => listeners.Remove(a);
         public void Invoke(T0 v) => InvokeAll(new object[] { v });
-    }
-    [Serializable]
-    public class UnityEvent<T0, T1> : UnityEventBase
-    {
-        public void AddListener(UnityAction<T0, T1> a) => listeners.Add(a);
-        public void RemoveListener(UnityAction<T0, T1> a) => listeners.Remove(a);
-        public void Invoke(T0 a, T1 b) => InvokeAll(new object[] { a, b });
     }
 }
 
@@ -92,9 +81,8 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public string name { get; internal set; }
-        public bool isLoaded => true;
     }
-    public enum LoadSceneMode { Single, Additive }
+    public enum LoadSceneMode { Single }
 
     /// <summary>Stand-in for Unity's scene manager: a scene is Scenes/NAME.json in the host's folder, built at the end of the frame.</summary>
     public static class SceneManager
@@ -102,13 +90,6 @@ namespace UnityEngine.SceneManagement
         internal static string current = "";
         public static event Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
         public static void LoadScene(string name) => Engine.pendingScene = name;
-        public static void LoadScene(string name, LoadSceneMode mode) => LoadScene(name);
-        public static AsyncOperation LoadSceneAsync(string name)
-        {
-            LoadScene(name);
-            return new AsyncOperation { isDone = true };
-        }
-        public static Scene GetActiveScene() => new Scene { name = current };
         internal static void Loaded(string name)
         {
             current = name;
@@ -122,6 +103,5 @@ namespace UnityEngine.Rendering
     public class SortingGroup : Behaviour
     {
         public int sortingOrder;
-        public string sortingLayerName = "Default";
     }
 }

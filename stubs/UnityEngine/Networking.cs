@@ -8,11 +8,9 @@ namespace UnityEngine.Networking
     public class DownloadHandler
     {
         public byte[] data { get; internal set; }
-        public string text => data == null ? null : System.Text.Encoding.UTF8.GetString(data);
     }
     public class DownloadHandlerTexture : DownloadHandler
     {
-        public Texture2D texture => new Texture2D(2, 2);
         public static Texture2D GetContent(UnityWebRequest r) => new Texture2D(2, 2) { name = r.url };
     }
     public class UnityWebRequestAsyncOperation : AsyncOperation { }
@@ -21,16 +19,13 @@ namespace UnityEngine.Networking
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         public string url { get; set; }
-        public string method { get; set; } = "GET";
         public DownloadHandler downloadHandler { get; set; } = new DownloadHandler();
         public string error { get; private set; }
         public long responseCode { get; private set; }
         public bool isNetworkError { get; private set; }
         public bool isHttpError { get; private set; }
         public bool isDone { get; private set; }
-        public int timeout { get; set; }
         public UnityWebRequest(string url) { this.url = url; }
-        public static UnityWebRequest Get(string url) => new UnityWebRequest(url);
         public void Dispose() { }
         public UnityWebRequestAsyncOperation SendWebRequest()
         {

@@ -42,9 +42,7 @@ namespace UnityEngine
             o.name = Path.GetFileName(path);
             return o;
         }
-        public static T[] LoadAll<T>(string path) where T : Object => new T[0];
         public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation { isDone = true };
-        public static void UnloadAsset(Object o) { }
     }
 
     /// <summary>Builds GameObjects from the view format (prefabs and scenes).</summary>
