@@ -78,22 +78,17 @@ namespace UnityEngine.Events
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene
-    {
-        public string name { get; internal set; }
-    }
+    public struct Scene { }
     public enum LoadSceneMode { Single }
 
     /// <summary>Stand-in for Unity's scene manager: a scene is Scenes/NAME.json in the host's folder, built at the end of the frame.</summary>
     public static class SceneManager
     {
-        internal static string current = "";
         public static event Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
         public static void LoadScene(string name) => Engine.pendingScene = name;
         internal static void Loaded(string name)
         {
-            current = name;
-            sceneLoaded?.Invoke(new Scene { name = name }, LoadSceneMode.Single);
+            sceneLoaded?.Invoke(new Scene(), LoadSceneMode.Single);
         }
     }
 }

@@ -149,11 +149,11 @@ namespace UnityEngine
 
         static Vector2 Pos(GameObject g) => g.transform.position;
         static PointerEventData Pointer(GameObject g, Vector2 at) =>
-            new PointerEventData(EventSystem.current) { position = at, pressPosition = at, pointerPress = g, rawPointerPress = g };
+            new PointerEventData(EventSystem.current) { position = at };
         static void Press(Vector2 at)
         {
             Input.mousePosition = at;
-            Input.current.Clear(); Input.current.Add(new Touch { position = at, phase = TouchPhase.Began });
+            Input.current.Clear(); Input.current.Add(new Touch { position = at });
         }
 
         /// <summary>Sends a pointer event to the object or its nearest ancestor that handles it, as Unity's event system does.</summary>
@@ -175,7 +175,6 @@ namespace UnityEngine
             var p = Pointer(g, from);
             Press(from);
             Bubble<IPointerDownHandler>(g, h => h.OnPointerDown(p));
-            p.dragging = true;
             Bubble<IBeginDragHandler>(g, h => h.OnBeginDrag(p));
             const int steps = 10;
             for (int i = 1; i <= steps; i++)
@@ -186,13 +185,12 @@ namespace UnityEngine
                     var at = Vector2.Lerp(from, to, k / (float)steps);
                     p.delta = at - p.position; p.position = at;
                     Input.mousePosition = at;
-                    Input.current.Clear(); Input.current.Add(new Touch { position = at, deltaPosition = p.delta, phase = TouchPhase.Moved });
+                    Input.current.Clear(); Input.current.Add(new Touch { position = at });
                     Bubble<IDragHandler>(g, h => h.OnDrag(p));
                 });
             }
             scripted.Enqueue(() =>
             {
-                p.dragging = false;
                 Bubble<IEndDragHandler>(g, h => h.OnEndDrag(p));
                 Input.current.Clear();
                 Bubble<IPointerUpHandler>(g, h => h.OnPointerUp(p));

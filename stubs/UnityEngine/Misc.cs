@@ -93,12 +93,9 @@ namespace UnityEngine
         public static void DeleteKey(string k) { if (Data.Remove(k)) Save(); }
     }
 
-    public enum TouchPhase { Began, Moved }
     public struct Touch
     {
         public Vector2 position;
-        public Vector2 deltaPosition;
-        public TouchPhase phase;
     }
     public enum TouchScreenKeyboardType { Default = 0, NumberPad = 4 }
 
@@ -140,16 +137,13 @@ namespace UnityEngine
     }
     public class Sprite : Object
     {
-        public Texture2D texture { get; internal set; }
-        public Rect rect { get; internal set; }
-        public static Sprite Create(Texture2D t, Rect r, Vector2 pivot) => new Sprite { texture = t, rect = r, name = t?.name ?? "" };
+        public static Sprite Create(Texture2D t, Rect r, Vector2 pivot) => new Sprite { name = t?.name ?? "" };
     }
     public class AudioClip : Object { }
     public class Material : Object
     {
-        public Shader shader;
         public Material() { }
-        public Material(Shader s) { shader = s; }
+        public Material(Shader s) { }
     }
     public class Shader : Object { public static Shader Find(string n) => new Shader { name = n }; }
 
@@ -193,8 +187,7 @@ namespace UnityEngine
     }
     public class Animator : Behaviour
     {
-        public string lastTrigger { get; private set; }
-        public void Play(string state, int layer, float t) => lastTrigger = state;
+        public void Play(string state, int layer, float t) { }
         // animation events from the view, by time: once enabled, each is sent to the GameObject as SendMessage does
         internal List<(float time, string function)> events = new List<(float, string)>();
         float enabledAt; int next;
@@ -233,8 +226,7 @@ namespace UnityEngine
     /// <summary>Stand-in for the phone's Java SDK: answers sign-in for the account in the environment, payments unpaid.</summary>
     public class AndroidJavaObject : IDisposable
     {
-        public readonly string className;
-        public AndroidJavaObject(string className, params object[] args) { this.className = className; }
+        public AndroidJavaObject(string className, params object[] args) { }
         public void Dispose() { }
         public T CallStatic<T>(string method, params object[] args)
         {

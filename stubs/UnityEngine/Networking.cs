@@ -5,11 +5,7 @@ using System.Net.Http;
 
 namespace UnityEngine.Networking
 {
-    public class DownloadHandler
-    {
-        public byte[] data { get; internal set; }
-    }
-    public class DownloadHandlerTexture : DownloadHandler
+    public class DownloadHandlerTexture
     {
         public static Texture2D GetContent(UnityWebRequest r) => new Texture2D(2, 2) { name = r.url };
     }
@@ -19,12 +15,10 @@ namespace UnityEngine.Networking
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         public string url { get; set; }
-        public DownloadHandler downloadHandler { get; set; } = new DownloadHandler();
         public string error { get; private set; }
         public long responseCode { get; private set; }
         public bool isNetworkError { get; private set; }
         public bool isHttpError { get; private set; }
-        public bool isDone { get; private set; }
         public UnityWebRequest(string url) { this.url = url; }
         public void Dispose() { }
         public UnityWebRequestAsyncOperation SendWebRequest()
@@ -32,7 +26,7 @@ namespace UnityEngine.Networking
             var op = new UnityWebRequestAsyncOperation();
             if (!Uri.TryCreate(url, UriKind.Absolute, out var uri) || !uri.IsLoopback)
             {   // runs reach this machine only: any other host answers as an unreachable network does
-                isNetworkError = true; error = "Cannot resolve destination host"; isDone = op.isDone = true;
+                isNetworkError = true; error = "Cannot resolve destination host"; op.isDone = true;
                 return op;
             }
             client.GetAsync(url).ContinueWith(t =>
@@ -41,11 +35,9 @@ namespace UnityEngine.Networking
                 {
                     var res = t.Result;
                     responseCode = (long)res.StatusCode;
-                    downloadHandler.data = res.Content.ReadAsByteArrayAsync().Result;
                     if (!res.IsSuccessStatusCode) { isHttpError = true; error = "HTTP/1.1 " + responseCode; }
                 }
                 catch (Exception e) { isNetworkError = true; error = e.GetBaseException().Message; }
-                isDone = true;
                 op.isDone = true;
             });
             return op;
@@ -54,6 +46,6 @@ namespace UnityEngine.Networking
 
     public static class UnityWebRequestTexture
     {
-        public static UnityWebRequest GetTexture(string url) => new UnityWebRequest(url) { downloadHandler = new DownloadHandlerTexture() };
+        public static UnityWebRequest GetTexture(string url) => new UnityWebRequest(url);
     }
 }

@@ -23,11 +23,7 @@ namespace UnityEngine.EventSystems
     {
         public PointerEventData(EventSystem es) : base(es) { }
         public Vector2 position { get; set; }
-        public Vector2 pressPosition { get; set; }
         public Vector2 delta { get; set; }
-        public bool dragging { get; set; }
-        public GameObject pointerPress { get; set; }
-        public GameObject rawPointerPress { get; set; }
     }
 
     public class UIBehaviour : MonoBehaviour
@@ -220,10 +216,9 @@ namespace UnityEngine.UI
         [Serializable] public class ScrollRectEvent : UnityEvent<Vector2> { }
         public RectTransform content;
         public bool horizontal = true, vertical = true;
-        public Vector2 velocity;
         public ScrollRectEvent onValueChanged = new ScrollRectEvent();
         public Vector2 normalizedPosition = new Vector2(0, 1);
-        public void StopMovement() => velocity = Vector2.zero;
+        public void StopMovement() { }
         public virtual void OnBeginDrag(PointerEventData e) { }
         public virtual void OnDrag(PointerEventData e)
         {
