@@ -24,7 +24,7 @@ namespace Spine.Unity
     public class SkeletonDataAsset : UnityEngine.Object { }
 
     /// <summary>A skeleton drawn by the UI (a Graphic).</summary>
-    public class SkeletonGraphic : MaskableGraphic
+    public class SkeletonGraphic : Graphic
     {
         public SkeletonDataAsset skeletonDataAsset;
         [NonSerialized] Spine.AnimationState state;

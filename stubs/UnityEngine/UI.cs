@@ -71,13 +71,12 @@ namespace UnityEngine.UI
         public Color color = Color.white;
         public virtual void SetNativeSize() { }
     }
-    public class MaskableGraphic : Graphic { }
 
-    public class Image : MaskableGraphic
+    public class Image : Graphic
     {
         public Sprite sprite;
     }
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         public string text = "";
         public int fontSize = 14;
