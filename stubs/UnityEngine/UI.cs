@@ -105,7 +105,7 @@ namespace UnityEngine.UI
         [Serializable] public class ToggleEvent : UnityEvent<bool> { }
         public ToggleEvent onValueChanged = new ToggleEvent();
         public Graphic graphic;
-        [SerializeField] ToggleGroup m_Group;
+        [SerializeField] ToggleGroup m_Group = null;   // set by the views
         [SerializeField] bool m_IsOn = true;
         public bool isOn { get => m_IsOn; set => Set(value, true); }
         void Set(bool v, bool notify)
