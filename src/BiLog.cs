@@ -20,7 +20,7 @@ public class BiLog
     private string ipAddr = "#IP";
     private string netType = "0";
     private string phoneMaker = SystemInfo.deviceModel;
-    private readonly string phoneModel = SystemInfo.deviceName;
+    private readonly string phoneModel = SystemInfo.deviceModel;
     private string phoneCarrier = "0";
     private string reserved = "0";
     private int recId;
@@ -94,7 +94,7 @@ public class BiLog
         strs[16] = reserved;
         string tipsContend = string.Join("\t", strs);
 
-        HttpAsyncHelper.HttpPost(server_url, 10, tipsContend, SendCallback);
+        HttpAsyncHelper.HttpPost(server_url, 10000, tipsContend, SendCallback);
     }
 
     private void SendCallback(int code, string resContend)

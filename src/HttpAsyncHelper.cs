@@ -10,7 +10,7 @@ using System.Threading.Tasks;
         {
             try
             {
-                client.Timeout = new TimeSpan(0, 0, 5);
+                client.Timeout = TimeSpan.FromMilliseconds(timeout);
                 string res = await client.GetStringAsync(url);
                 callback(0,res);
             }
@@ -35,8 +35,9 @@ using System.Threading.Tasks;
         {
             try
             {  
-                client.Timeout = new TimeSpan(0, 0, 5);
+                client.Timeout = TimeSpan.FromMilliseconds(timeout);
                 HttpResponseMessage res = await client.PostAsync(new Uri(url), new StringContent(postContend));
+                res.EnsureSuccessStatusCode();
                 string data  = await res.Content.ReadAsStringAsync();
                 callback(0, data);
             }

@@ -66,7 +66,6 @@ namespace UnityEngine
     public static class SystemInfo
     {
         public static string deviceUniqueIdentifier => "headless-device-0001";
-        public static string deviceName => "headless";
         public static string deviceModel => "headless";
     }
 
