@@ -113,7 +113,7 @@ public class AndroidInterface : SDKInterface	{
         {
             JObject data = new JObject();
             data.Add(new JProperty("cmd", "share"));
-            data.Add(new JProperty("sdk", "sdk"));
+            data.Add(new JProperty("sdk", sdk));
             callSDKFunction(data);
         }
     }

@@ -27,7 +27,8 @@ public class GameHall : MonoBehaviour
     public void Init()
     {
         rewardSkin = new ArrayList();
-        Application.logMessageReceivedThreaded += OnDebugCallBackHandler;
+        Application.logMessageReceivedThreaded += (condition, stackTrace, type) => EventCenter.Trigger("debug_log", condition, stackTrace, type);
+        EventCenter.Listen("debug_log", args => OnDebugCallBackHandler((string)args[0], (string)args[1], (LogType)args[2]));
         EventCenter.Listen("popup_reward", OnEvtPopupReward);
         EventCenter.Listen("popup_reward_skin", OnEvtPopupRewardSkin);
     }

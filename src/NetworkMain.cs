@@ -79,6 +79,7 @@ public class NetworkMain : Singleton<NetworkMain>
     public void Connect()
     {
         BiLog.Instance.ClickStatJustOnce(10018);
+        buffer.Position = 0;
         webSocket = new WebSocket("wss://" + websocketIp + "?base64=0&binary=1&mask=0");
 
         webSocket.OnOpen += WebSocket_Opened;
@@ -368,11 +369,11 @@ public class NetworkMain : Singleton<NetworkMain>
         try
         {
 
-            DESCryptoServiceProvider des = new DESCryptoServiceProvider();
+            using DESCryptoServiceProvider des = new DESCryptoServiceProvider();
             des.Mode = System.Security.Cryptography.CipherMode.ECB;
             des.Key = keys;
             byte[] inBlock1 = shuju;
-            ICryptoTransform ict = des.CreateEncryptor();
+            using ICryptoTransform ict = des.CreateEncryptor();
             byte[] ict1 = ict.TransformFinalBlock(inBlock1, 0, inBlock1.Length);
             return ict1;
         }

@@ -38,7 +38,7 @@ public class Tools {
             obj.GetComponent<Image>().sprite = imageDict[path];
             yield return null;
         }else{
-            UnityWebRequest request = UnityWebRequestTexture.GetTexture(path);
+            using UnityWebRequest request = UnityWebRequestTexture.GetTexture(path);
             yield return request.SendWebRequest();
             if (request.isNetworkError || request.isHttpError)
             {
