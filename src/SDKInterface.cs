@@ -126,10 +126,10 @@ public class SDKInterface
 
         string urlParams = networkMain.GetUrlParams(parameters);
 
-        String url = Global.sdkUrl + "open/v4/user/ios/checkpd?" + urlParams;
+        String url = Global.sdkUrl + "open/v4/user/ios/checkpd";
         Debug.Log("xoxo httpGet=" + url.Split('?')[0]);
 
-        HttpAsyncHelper.HttpGet(url, 20000,
+        HttpAsyncHelper.HttpPost(url, 20000, urlParams,
             (code, response) =>
             {
                 JObject json = JObject.Parse(response);
@@ -168,6 +168,17 @@ public class SDKInterface
         HttpAsyncHelper.HttpGet(url, 20000,
             delegate(int code, string response)
             {
+                if (code != 0)
+                {
+                    ShowError(BallLanguage.instance.str("netErrConnectError"));
+                    return;
+                }
+                JObject json = JObject.Parse(response);
+                int resultCode = (int) json["code"];
+                if (resultCode != 0)
+                {
+                    ShowError((string) json["info"]);
+                }
             });
     }
 
@@ -227,10 +238,10 @@ public class SDKInterface
 
         string urlParams = networkMain.GetUrlParams(parameters);
 
-        String url = Global.sdkUrl + "open/v4/user/ios/changepd?" + urlParams;
+        String url = Global.sdkUrl + "open/v4/user/ios/changepd";
         Debug.Log("xoxo httpGet=" + url.Split('?')[0]);
 
-        HttpAsyncHelper.HttpGet(url, 20000,
+        HttpAsyncHelper.HttpPost(url, 20000, urlParams,
             (code, response) =>
             {
                 JObject json = JObject.Parse(response);
@@ -265,10 +276,10 @@ public class SDKInterface
 
         string urlParams = networkMain.GetUrlParams(parameters);
 
-        String url = Global.sdkUrl + "open/v6/user/ios/sscode?" + urlParams;
+        String url = Global.sdkUrl + "open/v6/user/ios/sscode";
         Debug.Log("xoxo httpGet=" + url.Split('?')[0]);
 
-        HttpAsyncHelper.HttpGet(url, 20000,
+        HttpAsyncHelper.HttpPost(url, 20000, urlParams,
             (code, response) =>
             {
                 JObject json = JObject.Parse(response);
@@ -300,10 +311,10 @@ public class SDKInterface
 
         string urlParams = networkMain.GetUrlParams(parameters);
 
-        String url = Global.sdkUrl + "open/v6/user/ios/dobbsnid?" + urlParams;
+        String url = Global.sdkUrl + "open/v6/user/ios/dobbsnid";
         Debug.Log("xoxo httpGet=" + url.Split('?')[0]);
 
-        HttpAsyncHelper.HttpGet(url, 20000,
+        HttpAsyncHelper.HttpPost(url, 20000, urlParams,
             (code, response) =>
             {
                 JObject json = JObject.Parse(response);
@@ -345,12 +356,7 @@ public class SDKInterface
             {
                 JObject json = JObject.Parse(response);
                 int resultCode = (int) json["code"];
-                if (resultCode == 0)
-                {
-                    string token = (string) json["result"]["token"];
-                    loginByToken(token);
-                }
-                else
+                if (resultCode != 0)
                 {
                     ShowError((string) json["info"]);
                 }
@@ -378,10 +384,10 @@ public class SDKInterface
 
         string urlParams = networkMain.GetUrlParams(parameters);
 
-        String url = Global.sdkUrl + "open/v6/user/unbindMobile?" + urlParams;
+        String url = Global.sdkUrl + "open/v6/user/unbindMobile";
         Debug.Log("xoxo httpGet=" + url.Split('?')[0]);
 
-        HttpAsyncHelper.HttpGet(url, 20000,
+        HttpAsyncHelper.HttpPost(url, 20000, urlParams,
             (code, response) =>
             {
                 JObject json = JObject.Parse(response);
