@@ -56,7 +56,7 @@ public class Settle
 
             if(list[i].Rank==1)
             {
-                teamFirst[i] = list[i];
+                teamFirst[teamFirst[0] == null ? 0 : 1] = list[i];
             }
             
         }

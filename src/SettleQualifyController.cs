@@ -177,13 +177,13 @@ public class SettleQualifyController : MonoBehaviour
 
         for (var ii = 0; ii < protectNode.transform.childCount; ii++)
             Destroy(protectNode.transform.GetChild(ii).gameObject);
-        var scheduleScale = _Score.Protect / Slide.maxValue;
+        var scheduleScale = _Score.Protect / (float)_Score.Total;
         var protectCount = Mathf.FloorToInt(_Score.Total / _Score.Protect) - 2; //超过一颗星的保护分数
 
         protectIcon.transform.localPosition = new Vector2(780 * scheduleScale + 59, protectIcon.transform.localPosition.y);
         for (var ii = 0; ii < protectCount; ii++)
         {
-            var positionScale = _Score.Protect * (ii + 2) / Slide.maxValue;
+            var positionScale = _Score.Protect * (ii + 2) / (float)_Score.Total;
             {
                 var protectItem = Instantiate(protectIcon, protectNode.transform);
                 protectItem.name = "protectStar_" + (ii + 1);

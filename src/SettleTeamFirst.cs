@@ -57,7 +57,7 @@ public class SettleTeamFirst : MonoBehaviour
                 nameNode[i].text = Tools.CheckNameDisplay(settleData[i].Name, 7);
                 weightNode[i].GetComponent<Text>().text = BallLanguage.instance.str("settle_weight") +
                                                           Mathf.CeilToInt(settleData[i].Weight).ToString();
-                nameNode[i].GetComponent<Text>().text = settleData[i].Name;
+                nameNode[i].GetComponent<Text>().text = Tools.CheckNameDisplay(settleData[i].Name, 7);
 
                 StartCoroutine(Tools.LoadUrlImage(userIconNode[i], settleData[i].AvatarUrl));
 
@@ -116,7 +116,7 @@ public class SettleTeamFirst : MonoBehaviour
     /// <param name="idx"></param>
     public void OnPraise(int idx)
     {
-        if (settleData[idx] == null)
+        if (settleData[idx] == null || settleData[idx].Uid == Me.userId)
             return;
 
         if (Settle.Instance.mypariseAry.IndexOf(settleData[idx].Uid) != -1)

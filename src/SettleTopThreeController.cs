@@ -145,7 +145,7 @@ public class SettleTopThreeController : MonoBehaviour
         // mypariseAry lives on the Settle singleton, so a uid already liked is refused on later
         // taps. The uid is stored before the request is sent, so a quick double tap sends only one
         // like.
-        if (Settle.Instance.mypariseAry.IndexOf(settleData[idx].Uid) != -1)
+        if (settleData[idx] == null || settleData[idx].Uid == Me.userId || Settle.Instance.mypariseAry.IndexOf(settleData[idx].Uid) != -1)
         {
             return;
         }

@@ -106,7 +106,8 @@ public class SettleRankTests
     [Fact]
     public void S1_ResultCardShowsMyMatchAndSkipGoesToTheTopThreeOfATwoPlayerMatch()
     {
-        var r = Scenario.Play(Match(1, 2), ToSettle + "screen common_view\nclick " + Card + "/skip\nwait 1\nscreen common_view");
+        var r = Scenario.Play(Match(1, 2), ToSettle + "screen common_view\nclick " + Card + "/skip\nwait 1\nscreen common_view\nclick " + Top +
+            "/podium/p2/praise\nclick " + Top + "/podium/p1/praise\nwait 0.5");
         var step = r.Host.Split("> click " + Card + "/skip");
         r.Shows("scene GameScene loaded");
         Assert.Contains(Card + "/medal sprite=settle_medal2", step[0]);
@@ -129,6 +130,8 @@ public class SettleRankTests
         Assert.Contains(Top + "/podium/p0/praise/num text=\"3\"", step[1]);
         Assert.DoesNotContain("[Exception]", step[1]);
         r.Got("<- ReqSettleRankPraise {\"uid\":1001,\"sid\":7,\"mode\":1");
+        // the empty slot's thumb and my own do nothing
+        Assert.DoesNotContain("ReqGamePraise", r.Server);
     }
 
     [Fact]
@@ -195,22 +198,36 @@ public class SettleRankTests
     public void S3_TeamModeRankedResultGoesToTheWinningTeamLikesFromTheListAndQuitsToTheLobby()
     {
         const string List = Team + "/detail/list/settle_rank_detail_cell(Clone)";
-        var r = Scenario.Play(Match(5, 4, 1, 1, 2, 2), ToSettle + "click " + Card + "/skip\nwait 0.5\nclick " + Qualify + "/skip\nwait 1\nscreen " + Team +
-            "/podium\nclick " + Team + "/podium/skip\nwait 0.5\nclick " + List + "/praise\nwait 0.5\nscreen " + List + "\nclick " + Team + "/detail/back\nwait 2\nscreen common_view");
+        // the list in another order, Ann (a winner) third; her new protect total is 120
+        var script = Match(5, 4, 1, 1, 2, 2);
+        var list = (JArray)script["on"]["QuickStart"][1]["body"]["rankInfo"];
+        var ann = list[1];
+        ann.Remove();
+        list.Insert(2, ann);
+        ann["qualifyInfo"]["scoreNew"]["total"] = 120;
+        var r = Scenario.Play(script, ToSettle + "click " + Card + "/skip\nwait 1\nscreen " + Qualify + "/protect/slider\nclick " + Qualify + "/skip\nwait 1\nscreen " + Team +
+            "/podium\nclick " + Team + "/podium/red_1/p1/praise\nclick " + Team + "/podium/skip\nwait 0.5\nclick " + List + "/praise\nwait 0.5\nscreen " + List +
+            "\nclick " + Team + "/detail/back\nwait 2\nscreen common_view");
         var step = r.Host.Split("> screen ");
+        // the protect markers sit on the new total: 30 of 120 for the shield, then 60 and 90
+        Assert.Contains(Qualify + "/protect/slider/icons/shield sprite=shield_1 @(254, ", step[1]);
+        Assert.Matches(Regex.Escape(Qualify + "/protect/slider/icons/more/protectStar_1 ") + "[^\n]*@\\(390, -1\\)", step[1]);
+        Assert.Matches(Regex.Escape(Qualify + "/protect/slider/icons/more/protectStar_2 ") + "[^\n]*@\\(585, -1\\)", step[1]);
         // both members of the winning team, with their skins, weights and likes
-        Assert.Contains(Team + "/podium/red_1/p1/name text=\"Ann\"", step[1]);
-        Assert.Contains(Team + "/podium/red_0/p0/weight text=\"Weight: 813\"", step[1]);
-        Assert.Contains(Team + "/podium/red_0/p0/praise/num text=\"3\"", step[1]);
-        Assert.Contains(Team + "/podium/red_1/p1/skin spine=ball_classic_SkeletonData:standby", step[1]);
-        Assert.Contains(Team + "/podium/red_1/p1/praise sprite=settle_praise_icon_2", step[1]);
+        Assert.Contains(Team + "/podium/red_1/p1/name text=\"Ann\"", step[2]);
+        Assert.Contains(Team + "/podium/red_0/p0/name text=\"Bobby T..\"", step[2]);
+        Assert.Contains(Team + "/podium/red_0/p0/weight text=\"Weight: 813\"", step[2]);
+        Assert.Contains(Team + "/podium/red_0/p0/praise/num text=\"3\"", step[2]);
+        Assert.Contains(Team + "/podium/red_1/p1/skin spine=ball_classic_SkeletonData:standby", step[2]);
+        Assert.Contains(Team + "/podium/red_1/p1/praise sprite=settle_praise_icon_2", step[2]);
+        Assert.DoesNotContain("\"receiveuid\":1001", r.Server);   // my own thumb sends nothing
         // the list likes a player and greys the button when the server confirms
         r.Got("<- ReqGamePraise {\"uid\":1001,\"sid\":7,\"mode\":5,\"receiveuid\":2001");
-        Assert.Contains(List + "/rollTextView/name text=\"Bobby Tables\"", step[2]);
-        Assert.Contains(List + "/praise sprite=settle_well_icon ", step[2]);
+        Assert.Contains(List + "/rollTextView/name text=\"Bobby Tables\"", step[3]);
+        Assert.Contains(List + "/praise sprite=settle_well_icon ", step[3]);
         // back to the lobby quits the team settlement
         r.Got("<- ReqQuitsettle");
         r.Shows("scene LobbyScene loaded");
-        Assert.DoesNotContain(Team, step[3]);
+        Assert.DoesNotContain(Team, step[4]);
     }
 }
