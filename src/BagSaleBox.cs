@@ -77,6 +77,11 @@ public class BagSaleBox : MonoBehaviour
 
 	public void OnOkButtonClick()
 	{
+		if (this.isSold)
+		{
+			return;
+		}
+		this.isSold = true;
 		MessageProxy.ReqHallItem("sell", this.currSkinId, (int)this.slider.value);
 		UnityEngine.Object.Destroy(base.gameObject, 0.5f);
 	}
@@ -102,4 +107,6 @@ public class BagSaleBox : MonoBehaviour
 	private int price;
 
 	private int currSkinId;
+
+	private bool isSold;
 }

@@ -118,6 +118,7 @@ public class BagViewController : MonoBehaviour
         {
             Destroy(child.gameObject);
         }
+        grid.transform.DetachChildren();
     }
 
     private void RefreshBagItem(SkinItem[] items)

@@ -80,6 +80,8 @@ public class MailController : MonoBehaviour
         if (data.ActionType == "readMsg")
         {
             setMailSelect (data.Msgid);
+            mailmsg readData;
+            if (data.Code == 0 && mailDatas.TryGetValue (data.Msgid, out readData)) readData.IsRead = 1;
         }
         else
         if (data.ActionType == "delMsg")
@@ -127,6 +129,7 @@ public class MailController : MonoBehaviour
             if (data.Code == 0)
             {
                 setMailReceived (data.Msgid);
+                msgData.IsReceived = 1;
                 initRewards (msgData.Assets, 1);
                 Trigger ("popup_reward", Tools.AssembleRewardAry (msgData.Assets));
             }
@@ -271,10 +274,7 @@ public class MailController : MonoBehaviour
         else
         {
             mailDelete.gameObject.SetActive (false);
-            if (mailmsg.Assets.Count > 0 && mailmsg.IsReceived != 1)
-            {
-                mailReward.gameObject.SetActive (true);
-            }
+            mailReward.gameObject.SetActive (mailmsg.Assets.Count > 0 && mailmsg.IsReceived != 1);
 
             mailReward.GetComponent<Button> ().onClick.RemoveAllListeners ();
             mailReward.GetComponent<Button> ().onClick.AddListener (delegate

@@ -39,15 +39,15 @@ public class RewardController : MonoBehaviour
         {
             if (index < index1)
             {
-                itemNode.transform.localPosition = new Vector2((float)((index - (index1 - 1) / 2) * 150), 60f);
+                itemNode.transform.localPosition = new Vector2((float)((index - (index1 - 1) / 2f) * 150), 60f);
             }
             else if (length % 2 == 0)
             {
-                itemNode.transform.localPosition = new Vector2((float)((index - index1 - (index1 - 1) / 2) * 150), -70f);
+                itemNode.transform.localPosition = new Vector2((float)((index - index1 - (index1 - 1) / 2f) * 150), -70f);
             }
             else
             {
-                itemNode.transform.localPosition = new Vector2((float)((index - index1 - (index1 - 1) / 2 - 0.5) * 150), -70f);
+                itemNode.transform.localPosition = new Vector2((float)((index - index1 - (index1 - 1) / 2f - 0.5) * 150), -70f);
             }
         }
     }

@@ -74,7 +74,7 @@ public class BagMailTests
         const string Box = "common_view/PanelSale/bg";
         var r = Scenario.Play(script, OpenBag + $"click {Grid}/Cell2_2\nclick {Bag}/show/sale\nwait 0.2\nscreen {Box}\n" +
             $"click {Box}/more\nscreen {Box}\nclick {Box}/less\nscreen {Box}/total\nset {Box}/slider 2\nscreen {Box}/total\n" +
-            $"click {Box}/ok\nwait 1.5\nscreen common_view\nscreen popup_view");
+            $"click {Box}/ok\nclick {Box}/ok\nwait 1.5\nscreen common_view\nscreen popup_view");
         var box = After(r, "screen " + Box);
         Assert.Contains(Box + "/name text=\"Panda\"", box);
         Assert.Contains(Box + "/price text=\"50\"", box);
@@ -85,6 +85,7 @@ public class BagMailTests
         Assert.Contains(Box + "/total text=\"50\"", After(r, "click " + Box + "/less"));
         Assert.Contains(Box + "/total text=\"100\"", After(r, "set " + Box + "/slider 2"));
         r.Got("<- ReqHallItem {\"actionType\":\"sell\"", "\"itemId\":2,\"count\":2}");
+        Assert.Single(Regex.Matches(r.Server, "<- ReqHallItem "));   // a second tap on OK sells nothing more
         var sold = After(r, "click " + Box + "/ok");
         Assert.Contains(Grid + "/Cell2_2/count text=\"已拥有 1\"", sold);
         Assert.Contains(Bag + "/coin text=\"1600\"", sold);
@@ -183,8 +184,12 @@ public class BagMailTests
     [Fact]
     public void ML2_ClaimMarksTheMailAndShowsTheRewardsThenClaimAll()
     {
-        var r = Scenario.Play(MailScript(), OpenMail + $"click {Cell1}\nwait 0.5\nclick {Mail}/info/open/reward\nwait 1\nscreen {Mail}/info\n" +
-            $"screen common_view\nclick common_view/rewardView/bg/ok\nwait 0.5\nclick {Mail}/reward_all\nwait 1\nscreen common_view");
+        var script = MailScript();
+        var all = (JArray)script["on"]["ReqMailMessage"][0]["body"]["assets"];
+        for (int i = 1; i < 8; i++) all.Add(new JObject { ["itemId"] = "item:601", ["count"] = i });
+        var r = Scenario.Play(script, OpenMail + $"click {Cell1}\nwait 0.5\nclick {Mail}/info/open/reward\nwait 1\nscreen {Mail}/info\n" +
+            $"screen common_view\nclick common_view/rewardView/bg/ok\nwait 0.5\nclick {Cell1}\nwait 0.5\nscreen {Mail}/info\n" +
+            $"click {Mail}/reward_all\nwait 1\nscreen common_view");
         r.Got("<- ReqMailMessage {\"actionType\":\"rewardMsg\",\"msgid\":11", "<- ReqMailMessage {\"actionType\":\"rewardAllMsg\"");
         var claimed = After(r, "click " + Mail + "/info/open/reward");
         Assert.Contains(Mail + "/info/open/reward_root/reward1/isreward", claimed);
@@ -192,7 +197,16 @@ public class BagMailTests
         Assert.DoesNotContain(Mail + "/info/open/reward ", claimed.Split("> screen common_view")[0]);
         Assert.Contains("reward_item(Clone)/count text=\"100\"", claimed);
         Assert.Contains("reward_item(Clone)/count text=\"5\"", claimed);
-        Assert.Contains("reward_item(Clone)/count text=\"300\"", After(r, "click " + Mail + "/reward_all"));
+        // opened again, the claimed mail is read and claimed: no second read, the delete button instead of the reward button
+        Assert.Single(Regex.Matches(r.Server, "<- ReqMailMessage {\"actionType\":\"readMsg\""));
+        var again = After(r, "click common_view/rewardView/bg/ok").Split("> click " + Mail + "/reward_all")[0];
+        Assert.Contains(Mail + "/info/open/delete ", again);
+        Assert.DoesNotContain(Mail + "/info/open/reward ", again);
+        var claimedAll = After(r, "click " + Mail + "/reward_all");
+        Assert.Contains("reward_item(Clone)/count text=\"300\"", claimedAll);
+        // eight rewards: two rows of four, each centred
+        Assert.Contains("reward_node/reward_item(Clone) @(-225, 60)", claimedAll);
+        Assert.Contains("reward_node/reward_item(Clone) @(225, -70)", claimedAll);
     }
 
     [Fact]
@@ -209,12 +223,18 @@ public class BagMailTests
     [Fact]
     public void ML3_DeleteDeleteAllAndBack()
     {
-        var r = Scenario.Play(MailScript(), OpenMail + $"click {Cell1}\nwait 0.5\nclick {Mail}/info/open/delete\nwait 0.5\nscreen {Mail}/list\n" +
-            $"click {Mail}/delete_all\nwait 0.5\nscreen {Mail}/list\nclick {Mail}/back\nwait 1\nscreen lobby_canvas/lobby_ui/menu");
+        var script = MailScript();   // with an unread mail that carries nothing, second in the list
+        ((JArray)script["on"]["ReqMailMessage"][0]["body"]["msgs"]).Insert(1, JObject.Parse("""{"id": 13, "title": "Update", "text": "New modes", "time": "2026-12-18"}"""));
+        var r = Scenario.Play(script, OpenMail + $"click {Cell1}\nwait 0.5\nclick {Mail}/info/open/delete\nwait 0.5\nscreen {Mail}/list\n" +
+            $"click {Cell1}\nwait 0.5\nscreen {Mail}/info\nclick {Mail}/delete_all\nwait 0.5\nscreen {Mail}/list\nclick {Mail}/back\nwait 1\nscreen lobby_canvas/lobby_ui/menu");
         r.Got("<- ReqMailMessage {\"actionType\":\"delMsg\",\"msgid\":11", "<- ReqMailMessage {\"actionType\":\"delAllMsg\"");
         var deleted = After(r, "click " + Mail + "/info/open/delete");
         Assert.DoesNotContain("title text=\"Welcome\"", deleted);
         Assert.Contains("mailCellNode/title text=\"Notice\"", deleted.Split("> click")[1]);
+        // the unread mail without rewards, opened after the one with rewards, shows no reward button
+        var plain = r.Host.Substring(r.Host.LastIndexOf("> click " + Cell1)).Split("> click")[1];
+        Assert.Contains(Mail + "/info/open/title text=\"Update\"", plain);
+        Assert.DoesNotContain(Mail + "/info/open/reward ", plain);
         Assert.DoesNotContain("mailcellgb", After(r, "click " + Mail + "/delete_all").Split("> click")[1]);
         Assert.Equal(2, Regex.Matches(r.Host, "scene LobbyScene loaded").Count);
         Assert.Contains("lobby_canvas/lobby_ui/menu/mail", After(r, "click " + Mail + "/back"));
