@@ -40,7 +40,7 @@ public class BattlePassProgressBar : MonoBehaviour
     public void StepProgress()
     {
         diff--;
-        if (diff == 0)
+        if (diff <= 0)
         {
             CancelInvoke("StepProgress");
             nowProgress = Mathf.CeilToInt((BattlePass.Instance.score * 100) / BattlePass.Instance.upgradeTotalScore);

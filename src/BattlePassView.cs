@@ -360,7 +360,7 @@ public class BattlePassView : MonoBehaviour
         if (BattlePass.Instance.nextSeasonOpenTime > 0)
         {
             //周挑战解锁时间取该赛季的解锁时间
-            lastTimer = Mathf.FloorToInt(BattlePass.Instance.nextSeasonOpenTime) -
+            lastTimer = BattlePass.Instance.nextSeasonOpenTime -
                         timeStamp;
 
             string str = BallLanguage.instance.str("next_season_lock")
@@ -370,8 +370,8 @@ public class BattlePassView : MonoBehaviour
         }
         else
         {
-            lastTimer = Mathf.FloorToInt(((BattlePassWeek) BattlePass.Instance.weekInfoArray[curWeekClickIndex])
-                            .unlockLeftTime) -
+            lastTimer = ((BattlePassWeek) BattlePass.Instance.weekInfoArray[curWeekClickIndex])
+                            .unlockLeftTime -
                         timeStamp;
             weekTime.text = BallLanguage.instance.str("battle_pass_which_week").Replace("*", (curWeekClickIndex + 1) + "")
                             + BallLanguage.instance.str("week_challenge_unlock").Replace("#",

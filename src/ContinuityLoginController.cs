@@ -149,7 +149,7 @@ public class ContinuityLoginController : MonoBehaviour {
         DateTime timeSecond = DateTime.Now;
 
         TimeSpan delta = timeFirst - timeSecond;
-        string timeStr = DateTime.Parse(delta.ToString()).ToString("HH:mm:ss");
+        string timeStr = delta.ToString(@"hh\:mm\:ss");
 
         if (NextRewardDay != -1)
         {

@@ -115,7 +115,7 @@ public class growthPlanCellView : MonoBehaviour, IPointerClickHandler
     public void CountDown()
     {
         count--;
-        if (count == 0)
+        if (count <= 0)
         {
             MessageProxy.ReqBeginnerTask();
             CancelInvoke("CountDown");

@@ -41,7 +41,13 @@ public class PassActivityTests
     [Fact]
     public void BP1_PassOpensWithLevelScoreCountdownAndTheRewardTable()
     {
-        var r = Scenario.Play(Script(WithPass), OpenPass + "screen " + Pass + $"\nclick {Pass}/right_ui_1/item3/passItem(Clone)\nwait 0.5\nscreen {Pass}/right_ui_1");
+        // the next season opens at 2000000063 (Unix seconds): the week tab counts down to that second
+        var script = Script(WithPass);
+        script["on"]["ReqBattlePassCertificateInfo"][0]["body"]["nextSeasonOpenTime"] = 2000000063;
+        long start = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        var r = Scenario.Play(script, OpenPass + "screen " + Pass + $"\nclick {Pass}/right_ui_1/item3/passItem(Clone)\nwait 0.5\nscreen {Pass}/right_ui_1\n" +
+            $"click {Pass}/tab_week\nwait 1\nscreen {Pass}/week_time");
+        long end = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         r.Got("<- ReqBattlePassCertificateInfo ");
         r.Shows(Pass + "/top/pass_level text=\"Pass Lv.3\"", Pass + "/top/progress slider=40", Pass + "/top/progress/text text=\"40/100\"",
             Pass + "/top/season_time text=\"12 days left\"", Pass + "/right_ui_1/level text=\"10 level reward\"",
@@ -57,6 +63,10 @@ public class PassActivityTests
         var picked = Part(r, "screen " + Pass + "/right_ui_1");      // a picked reward is previewed and lit
         Assert.Contains(Pass + "/right_ui_1/preview sprite=ball_fox", picked);
         Assert.Contains("/item3/passItem(Clone)/itemLighting(Clone) sprite=item_light_", picked);
+        var left = Regex.Match(After(r, "screen " + Pass + "/week_time"), "Season 4 unlocks in (\\d+)d(\\d+)h(\\d+)m(\\d+)s");
+        Assert.True(left.Success, r.ToString());
+        long shownAt = 2000000063 - (((long.Parse(left.Groups[1].Value) * 24 + long.Parse(left.Groups[2].Value)) * 60 + long.Parse(left.Groups[3].Value)) * 60 + long.Parse(left.Groups[4].Value));
+        Assert.InRange(shownAt, start - 1, end + 1);
     }
 
     [Fact]
@@ -75,7 +85,9 @@ public class PassActivityTests
     [Fact]
     public void BP3_BuyViewSendsThePurchaseAndTheServerGrantsIt()
     {
-        var r = Scenario.Play(Script(WithPass), OpenPass + $"click {Pass}/bottom_ui/buy\nwait 1\nscreen common_view/battlePassBuyView\n" +
+        var script = Script(WithPass);   // the granted pass comes with a lower score: the bar goes back to it
+        script["on"]["ReqBattlePassBuySeniorCertificate"][1]["body"]["bphead"]["score"] = 20;
+        var r = Scenario.Play(script, OpenPass + $"click {Pass}/bottom_ui/buy\nwait 1\nscreen common_view/battlePassBuyView\n" +
             $"click common_view/battlePassBuyView/bg/buy\nwait 0.3\nscreen popup_view\nwait 1\nscreen common_view");
         r.Shows("battlePassBuyView/bg/tip text=\"Unlock the senior pass of season 3\"", "battlePassBuyView/bg/buy/price text=\"68\"", Tip + "\"Purchase done\"");
         r.Got("<- ReqBattlePassBuySeniorCertificate ");
@@ -83,6 +95,7 @@ public class PassActivityTests
         Assert.DoesNotContain("battlePassBuyView", after);
         Assert.DoesNotContain(Pass + "/bottom_ui/buy", after);           // the server's answer unlocked the pass
         Assert.Contains(Pass + "/top/high_grade sprite=battle_pass_icon4", after);
+        Assert.Contains(Pass + "/top/progress slider=20", after);
         Assert.Single(Regex.Matches(r.Host, "SDK \\w+"));                // the login only: no payment on the client
     }
 
