@@ -157,7 +157,7 @@ public class QualifyInheritHighest : MonoBehaviour
             rewarditem ritem = InheritInfo.Assets[i];
             var itemid = ritem.ItemId.Split(':')[1];
             Tools.SetImageByItemId(RewardItemAry[i].transform.Find("icon").gameObject, itemid);
-            RewardItemAry[i].transform.Find("count\u0010").GetComponent<Text>().text = ritem.Count.ToString();
+            RewardItemAry[i].transform.Find("count").GetComponent<Text>().text = ritem.Count.ToString();
             if (Config.GetItem(Tools.ConvertItemId(itemid)).itemType != 2) { //皮肤特殊处理
                 RewardItemAry[i].transform.Find("icon").gameObject.GetComponent<Image>().SetNativeSize();
             } 

@@ -242,7 +242,7 @@ public class PassActivityTests
         Assert.Contains(Highest + "/rank_value text=\"Gold2\"", highest);
         Assert.Contains(Highest + "/rankIcon/star/star4_1", highest);   // two stars
         Assert.DoesNotContain("star4_2", highest);
-        r.Shows(Highest + "/reward_panel/item0/count\u0010 text=\"20\"", Highest + "/reward_panel/item1/icon sprite=ball_panda", Reward + "/count text=\"20\"");
+        r.Shows(Highest + "/reward_panel/item0/count text=\"20\"", Highest + "/reward_panel/item1/icon sprite=ball_panda", Reward + "/count text=\"20\"");
         var before = Part(r, "screen " + Inherit + "\n");
         Assert.Contains(Inherit + "/DW_0/rank_value text=\"Gold2\"", before);
         Assert.Contains(Inherit + "/DW_1/rankIcon/master_star/num text=\"X3\"", before);
