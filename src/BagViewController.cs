@@ -183,8 +183,10 @@ public class BagViewController : MonoBehaviour
                 if (bagPropItem.SetItemInfo(propItem.itemId, propItem.count))
                 {
                     AddItemGrid(gameObject);
+                    continue;
                 }
             }
+            Destroy(gameObject);
         }
     }
 
