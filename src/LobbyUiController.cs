@@ -35,9 +35,9 @@ public class LobbyUiController : MonoBehaviour
     void Start()
     {
         RightBtnsArr = new System.Collections.ArrayList();
+        isSelectRank = toggle.isOn;
         RefreshUI(null);
         toggle.onValueChanged.AddListener(OnValueChanged);
-        isSelectRank = toggle.isOn;
 
         BiLog.Instance.ClickStatJustOnce(10023);
 
@@ -197,8 +197,12 @@ public class LobbyUiController : MonoBehaviour
     {
         ChipCardTipsBtn.SetActive(DoubleChipTime > 0);
         ExpCardTipsBtn.SetActive(DoubleExpTime > 0);
-        string chipText = Tools.GetFormatTimeExperienceCard(DoubleChipTime--);
-        string expText = Tools.GetFormatTimeExperienceCard(DoubleExpTime--);
+        if (DoubleChipTime <= 0 && DoubleExpTime <= 0)
+        {
+            CancelInvoke(nameof(ExperienceCardTime));
+        }
+        string chipText = Tools.GetFormatTimeExperienceCard(DoubleChipTime > 0 ? DoubleChipTime-- : 0);
+        string expText = Tools.GetFormatTimeExperienceCard(DoubleExpTime > 0 ? DoubleExpTime-- : 0);
         ChipTips.text = BallLanguage.instance.str("match") + BallLanguage.instance.str("string_jinbi") + " +100%\n" + BallLanguage.instance.str("surplus_time") + chipText;
         ExpTips.text = BallLanguage.instance.str("match") + BallLanguage.instance.str("exp") + " +100%\n" + BallLanguage.instance.str("surplus_time") + expText;
     }

@@ -113,13 +113,15 @@ public class LobbyTests
     public void L4_DoubleCardTipsShowAndCountDown()
     {
         var s = Script("{\"doubleChipTime\": 3700, \"doubleExpTime\": 6}");
-        var r = Scenario.Play(s, Login + "click " + Ui + "cards/chip_btn\nscreen " + Ui + "cards\nwait 5\nscreen " + Ui + "cards");
+        var r = Scenario.Play(s, Login + "click " + Ui + "cards/exp_btn\nscreen " + Ui + "cards\nwait 6.5\nscreen " + Ui + "cards/exp_tips\n" +
+            "click " + Ui + "cards/chip_btn\nscreen " + Ui + "cards\nwait 5\nscreen " + Ui + "cards");
         var p = Parts(r, "wait 5");
         Assert.Contains(Ui + "cards/exp_btn", p[0]);
         var left = Regex.Matches(r.Host, "chip_tips/txt text=\"Match Gold \\+100%\\\\nLeft: (1:01:\\d\\d)\"");
         Assert.Equal(2, left.Count);
         Assert.True(string.CompareOrdinal(left[0].Groups[1].Value, left[1].Groups[1].Value) > 0, r.ToString());
         Assert.DoesNotContain("exp_btn", p[1]);                           // the exp card ran out
+        Assert.Matches("exp_tips/txt text=\"[^\"]*Left: 00:00\"", Parts(r, "screen " + Ui + "cards/exp_tips")[1]);   // its open tip stops at zero
     }
 
     [Fact]
