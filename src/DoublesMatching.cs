@@ -216,6 +216,12 @@ public class DoublesMatching : MonoBehaviour
                 CancelInvoke("WaitTimeFunc");
             }
         }
+        else
+        {
+            // An empty slot stops the counter, and the next member's wait starts from zero.
+            CancelInvoke("WaitTimeFunc");
+            waitTime = 0;
+        }
 
         // Friend cells listen for this event and recompute their invite buttons from the new
         // isTeamFull.
@@ -256,15 +262,15 @@ public class DoublesMatching : MonoBehaviour
         slider.maxValue = qualify.ProtectTotalScore; //进度条上限
         slider.value = qualify.ProtectScore; //进度条当前值
         slider_value.text = qualify.ProtectScore + "/" + qualify.ProtectTotalScore;
-        // Once ProtectScore reaches ProtectStar a fixed message shows. Otherwise the gap is shown;
-        // for example, ProtectStar 100 and ProtectScore 60 gives 40.
-        if (qualify.ProtectScore >= qualify.ProtectStar)
+        // Once ProtectScore reaches ProtectTotalScore a fixed message shows. Otherwise the gap is
+        // shown; for example, ProtectTotalScore 100 and ProtectScore 60 gives 40.
+        if (qualify.ProtectScore >= qualify.ProtectTotalScore)
         {
             desc_text[1].text = BallLanguage.instance.str("matching_qualify_desc_2");
         }
         else
         {
-            desc_text[1].text = BallLanguage.instance.str("matching_qualify_desc_1").Replace("#", (qualify.ProtectStar - qualify.ProtectScore).ToString());
+            desc_text[1].text = BallLanguage.instance.str("matching_qualify_desc_1").Replace("#", (qualify.ProtectTotalScore - qualify.ProtectScore).ToString());
         }
 
         //徽章

@@ -118,9 +118,9 @@ public class InviteCellController : MonoBehaviour
 
     private void SetState(bool activate)
     {
-        // Ending the cooldown shows the invite button again only if the team isn't full; the
-        // online state isn't rechecked here.
-        inviteBtn.SetActive(!Team.Instance.isTeamFull && !activate);
+        // Ending the cooldown shows the invite button again only if the team isn't full and the
+        // friend is online.
+        inviteBtn.SetActive(!Team.Instance.isTeamFull && !activate && cellData.OnlineState == (int)FriendState.Online);
         mask.SetActive(activate);
     }
 

@@ -73,7 +73,7 @@ public class MatchingQualify : MonoBehaviour
         CountDown.SetActive(PageData.IsOpenSeasonCountdown);
         CountTime = PageData.Countdown;
 
-        reward_condition.SetActive(PageData.CurProcess == PageData.Total);
+        reward_condition.SetActive(PageData.CurProcess >= PageData.Total);
         reward_state.SetActive(PageData.RewardState>0);
         string url = PageData.RewardState == 1 ? "btn_received":"btn_haveReceived";
         Tools.SetImageView(reward_state,url,"",true);

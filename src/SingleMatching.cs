@@ -81,13 +81,13 @@ public class SingleMatching : MonoBehaviour
         slider.value = (float)qualify_Level.ProtectScore;
         slider_value.text = qualify_Level.ProtectScore + "/" + qualify_Level.ProtectTotalScore;
 
-        if(qualify_Level.ProtectScore >= qualify_Level.ProtectStar)
+        if(qualify_Level.ProtectScore >= qualify_Level.ProtectTotalScore)
         {
             desc_text[1].text = BallLanguage.instance.str("matching_qualify_desc_2");
         }
         else
         {
-            desc_text[1].text = BallLanguage.instance.str("matching_qualify_desc_1").Replace("#",(qualify_Level.ProtectStar - qualify_Level.ProtectScore).ToString());
+            desc_text[1].text = BallLanguage.instance.str("matching_qualify_desc_1").Replace("#",(qualify_Level.ProtectTotalScore - qualify_Level.ProtectScore).ToString());
         }
         Tools.SetImageView(qualifyIcon,level[0],"qualifying",false);
         //0的时候是大师级，大师级有自己的星数

@@ -23,19 +23,21 @@ public class MatchingTests
         "\"udata\": {\"name\": \"Ann\", \"chip\": 1500, \"diamond\": 30, \"cursprite\": 1, \"levelInfo\": {\"level\": 7}}, " +
         "\"gdata\": {\"highestGrade\": \"Gold_2\", \"accumulateLoginRewardState\": {\"display\": false}, " + gdata + "}}}]";
 
-    static string Season(bool countdown) => "\"ReqMatchingQualify\": [{\"send\": \"MatchingQualify\", \"body\": {" +
+    static string Season(bool countdown, int process = 10) => "\"ReqMatchingQualify\": [{\"send\": \"MatchingQualify\", \"body\": {" +
         "\"seasonQuestReward\": [{\"itemId\": \"item:2\", \"count\": 1}], \"seasonEndReward\": [{\"itemId\": \"item:chip\", \"count\": 500}], " +
-        "\"rewardState\": 1, \"limitGrade\": \"Gold\", \"curProcess\": 10, \"total\": 10, \"highestGrade\": \"Gold_2\", " +
+        "\"rewardState\": 1, \"limitGrade\": \"Gold\", \"curProcess\": " + process + ", \"total\": 10, \"highestGrade\": \"Gold_2\", " +
         "\"isOpenSeasonCountdown\": " + (countdown ? "true" : "false") + ", \"countdown\": 3, \"nextSeason\": \"S5\"}}]";
 
     [Fact]
     public void M1_LeisurePageOpensSingleAndDoublesShowsOtherTipAndCloses()
     {
-        var script = Scenario.Script("{\"on\": {" + CreateRoom + Friends + "}}]}}");
+        var script = Scenario.Script("{\"on\": {" + CreateRoom + Friends + "}}], \"InviteJoinTeam\": [{\"send\": \"UserOnlineState\", " +
+            "\"after\": 1, \"body\": {\"userId\": 2002, \"onlineState\": 1}}]}}");
         var r = Scenario.Play(script, Login + "click lobby_canvas/lobby_ui/modes/leisure\nwait 0.3\nscreen " + Leisure +
             "\nclick " + Leisure + "/other\nwait 0.3\nscreen popup_view\nclick " + Leisure + "/back\nwait 0.3\nscreen common_view" +
             "\nclick lobby_canvas/lobby_ui/modes/leisure\nwait 0.3\nclick " + Leisure + "/single\nwait 0.3\nscreen common_view" +
-            "\nclick " + Single + "/close\nwait 0.3\nclick " + Leisure + "/doubles\nwait 1\nscreen " + Room + "/title");
+            "\nclick " + Single + "/close\nwait 0.3\nclick " + Leisure + "/doubles\nwait 1\nscreen " + Room + "/title" +
+            "\nclick " + Cell + "/invite\nwait 6.5\nscreen " + Room + "/friends");
         r.Shows(Leisure + "/doubles", "msg_tips/bg/txt text=\"Coming soon\"");
         var afterBack = r.Host.Split("> click " + Leisure + "/back")[1].Split("> click")[0];
         Assert.DoesNotContain("matching_leisure", afterBack);
@@ -43,12 +45,15 @@ public class MatchingTests
         Assert.DoesNotContain(Leisure + "/single", r.Host.Split("> click " + Leisure + "/single")[1].Split("> click")[0]);
         r.Got("<- ReqGroupInfo {\"actionType\":\"create\"", "\"roomId\":86002");    // gameMode 2
         r.Shows(Room + "/title sprite=double_title_2");
+        var cooled = r.Host.Split("> screen " + Room + "/friends")[1];          // Bob went offline during the cooldown
+        Assert.Contains(Cell + "/name text=\"Bob\"", cooled);
+        Assert.DoesNotContain(Cell + "/invite", cooled);
     }
 
     [Fact]
     public void M2_RankedPageShowsTheSeasonCountsDownAndClaimsTheReward()
     {
-        var script = Scenario.Script("{\"on\": {" + Season(true) + ", \"ReqQualifySeasonReward\": [{\"send\": \"QualifySeasonReward\", " +
+        var script = Scenario.Script("{\"on\": {" + Season(true, 12) + ", \"ReqQualifySeasonReward\": [{\"send\": \"QualifySeasonReward\", " +
             "\"body\": {\"assets\": [{\"itemId\": \"item:chip\", \"count\": 500}]}}]}}");
         var r = Scenario.Play(script, Login + "click lobby_canvas/lobby_ui/modes/ranked\nwait 1\nscreen " + Qualify +
             "\nwait 3.5\nscreen " + Qualify + "\nclick " + Qualify + "/reward/btn\nwait 1\nscreen " + Qualify + "/reward");
@@ -58,6 +63,7 @@ public class MatchingTests
             Qualify + "/desc1_0 text=\"Highest tier: Gold\"", Qualify + "/skin spine=ball_panda_SkeletonData:standby",
             Qualify + "/reward/icon0 sprite=ball_panda", Qualify + "/reward/icon2 sprite=gold",
             Qualify + "/reward/icon2/count text=\"500\"", Qualify + "/reward/state sprite=btn_received");
+        r.Shows(Qualify + "/reward/condition");                                // 12 of 10 games: the condition is met
         var ended = r.Host.Split("> screen " + Qualify)[2];                    // the countdown ran out
         Assert.Contains(Qualify + "/Mode/single", ended);
         Assert.DoesNotContain("CountDown", ended);
@@ -77,7 +83,7 @@ public class MatchingTests
         r.Shows(Single + "/title sprite=single_title_0", Single + "/skin spine=ball_classic_SkeletonData:standby",
             Single + "/name text=\"Ann\"", Single + "/qualify_level text=\"Gold II\"", b + "/qualifyIcon sprite=Gold",
             b + "/qualifyIcon/star/star4_2", b + "/desc0 text=\"Protect stars: 100, win streak: 2\"",
-            b + "/desc1 text=\"40 more to protect a star\"", b + "/slider slider=60", b + "/slider/value text=\"60/200\"");
+            b + "/desc1 text=\"140 more to protect a star\"", b + "/slider slider=60", b + "/slider/value text=\"60/200\"");
         Assert.DoesNotContain("star4_3", r.Host);
         Assert.DoesNotContain(Qualify + "/Mode", r.Host.Split("> screen common_view")[1]);   // the page below is hidden
         r.Shows(Wait + "/cancel");
@@ -133,10 +139,12 @@ public class MatchingTests
         string joined(string action, double after) => "{\"send\": \"MatchGroupInfo\", \"after\": " + after + ", \"body\": {" +
             "\"groupId\": 77, \"roomId\": 86002, \"leader\": " + Ann + ", \"actionType\": \"" + action + "\", \"member\": " + Bob + "}}}";
         var script = Scenario.Script("{\"on\": {" + CreateRoom + Friends + "}}], \"InviteJoinTeam\": [" +
-            "{\"send\": \"JoinTeam\", \"body\": {\"userId\": 2002}}, " + joined("join", 1) + ", " + joined("update", 2) + "]}}");
+            "{\"send\": \"JoinTeam\", \"body\": {\"userId\": 2002}}, " + joined("join", 1) + ", " + joined("update", 2) +
+            ", {\"send\": \"MatchGroupInfo\", \"after\": 6, \"body\": {\"groupId\": 77, \"roomId\": 86002, \"leader\": " + Ann + ", \"actionType\": \"leave\"}}, " +
+            joined("join", 7) + "]}}");
         var r = Scenario.Play(script, Login + "click lobby_canvas/lobby_ui/modes/leisure\nwait 0.3\nclick " + Leisure +
             "/doubles\nwait 1\nscreen " + Room + "\nclick " + Cell + "/invite\nwait 0.3\nscreen " + Room + "\nwait 0.7\nscreen popup_view" +
-            "\nwait 1.5\nscreen " + Room + "\nwait 3\nscreen " + Room + "\nclick " + Room + "/playBtn\nwait 0.3\nscreen popup_view");
+            "\nwait 1.5\nscreen " + Room + "\nwait 3\nscreen " + Room + "\nclick " + Room + "/playBtn\nwait 0.3\nscreen popup_view\nwait 2.7\nscreen " + Room);
         var s = r.Host.Split("> screen " + Room);
         Assert.Contains(Room + "/LeaderNode/name text=\"Ann\"", s[1]);
         Assert.Contains(Cell + "/name text=\"Bob\"", s[1]);
@@ -150,6 +158,8 @@ public class MatchingTests
         int w2 = int.Parse(Regex.Match(s[4], "wait_time text=\"(\\d+)s\"").Groups[1].Value);
         Assert.InRange(w2 - w1, 2, 4);                                          // once a second, also after a refresh
         Assert.Contains(Cell + "/invite", s[4]);                                 // the cooldown is over
+        int w3 = int.Parse(Regex.Match(s[5], "wait_time text=\"(\\d+)s\"").Groups[1].Value);
+        Assert.InRange(w3, 1, 3);                                               // he left and came back: a new wait
         var start = r.Host.Split("> click " + Room + "/playBtn")[1];
         Assert.Contains("msg_tips/bg/txt text=\"Your teammate is not ready\"", start);
         Assert.DoesNotContain(Wait, start);
@@ -190,7 +200,7 @@ public class MatchingTests
         string b = Room + "/Bravepoints";
         r.Got("<- ReqGroupInfo {\"actionType\":\"create\"", "\"roomId\":86005");
         r.Shows(Room + "/title sprite=double_title_5", b + "/level text=\"Silver III\"", b + "/qualifyIcon/star/star4_1",
-            b + "/desc1 text=\"40 more to protect a star\"", b + "/slider/value text=\"10/100\"");
+            b + "/desc1 text=\"90 more to protect a star\"", b + "/slider/value text=\"10/100\"");
         Assert.DoesNotContain("star4_2", r.Host);
         r.Shows("common_view/doubles_quit/bg/quit");
         r.Got("<- ReqGroupInfo {\"actionType\":\"leave\"", "\"groupId\":77");
