@@ -133,7 +133,12 @@ public class FriendViewController : MonoBehaviour {
             EventCenter.Trigger("msg_tips", BallLanguage.instance.str("InputField_tips_0"));
             return;
         }
-        MessageProxy.ReqSearchfriend(Convert.ToInt32(findId));
+        int searchUid;
+        if(!int.TryParse(findId, out searchUid)){
+            EventCenter.Trigger("msg_tips", BallLanguage.instance.str("search_friend_tips_0"));
+            return;
+        }
+        MessageProxy.ReqSearchfriend(searchUid);
     }
     
     public  void OnValueChanged(string text){

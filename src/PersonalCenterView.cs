@@ -77,7 +77,7 @@ public class PersonalCenterView : MonoBehaviour
         curRank.text = Personal.Instance.userRank.ToString();
 
         rankObj.gameObject.SetActive(Personal.Instance.userRank > 0);
-        friendBtn.gameObject.SetActive(Personal.Instance.isFriend);
+        friendBtn.gameObject.SetActive(!Personal.Instance.isFriend);
 
 
         var spriteData = Config.GetItem(Personal.Instance.cursprite);
@@ -96,7 +96,7 @@ public class PersonalCenterView : MonoBehaviour
     public void UpdateObjStatus(bool isMyself)
     {
 
-        friendBtn.gameObject.SetActive(!isMyself);
+        friendBtn.gameObject.SetActive(!isMyself && !Personal.Instance.isFriend);
         modifyBtn.gameObject.SetActive(isMyself);
         copyBtn.gameObject.SetActive(isMyself);
         inputField.enabled = isMyself;
@@ -110,9 +110,9 @@ public class PersonalCenterView : MonoBehaviour
     // 刷新table的view
     public void UpdateTableView()
     {
-        if (cellArray.Count == 0)
+        if (cellArray.Count < Personal.Instance.matchListData.Count)
         {
-            for (var i = 0; i < Personal.Instance.matchListData.Count; i++)
+            for (var i = cellArray.Count; i < Personal.Instance.matchListData.Count; i++)
             {
                 var cell = Instantiate(cellPrefabs);
                 var cell_script = cell.GetComponent<PersonalRankCell>();
@@ -125,6 +125,8 @@ public class PersonalCenterView : MonoBehaviour
         for (var i = 0; i < cellArray.Count; i++)
         {
             var cell_script = (PersonalRankCell)cellArray[i];
+            cell_script.gameObject.SetActive(i < Personal.Instance.matchListData.Count);
+            if (i >= Personal.Instance.matchListData.Count) continue;
             var data = Personal.Instance.matchListData[i];
             cell_script.cellData = data;
             cell_script.RefreshUI();

@@ -30,6 +30,8 @@ public class PersonalQualifyView : MonoBehaviour
 
         if (Tools.GetStarNumByLevel(level_list[0]) != 0)
         {
+            master_star.SetActive(false);
+            star.SetActive(true);
             //隐藏所有星星
             for (int i = 0; i < star.transform.childCount; i++)
             {
@@ -44,6 +46,7 @@ public class PersonalQualifyView : MonoBehaviour
         else
         {
             master_star.SetActive(true);
+            star.SetActive(false);
             starNum.text = level_list[2];
         }
 

@@ -59,9 +59,11 @@ public class FriendPersonalTests
         var r = Play(FriendInfo(Bob, Eve) + ", " + search,
             "click lobby_canvas/lobby_ui/menu/friend\nwait 1\nclick " + Friend + "/add_list_btn\n" +
             "type " + Friend + "/add_node/input abc\nwait 0.5\nscreen popup_view\nscreen " + Friend + "/add_node\n" +
+            "type " + Friend + "/add_node/input 12345678901\nwait 0.5\nscreen popup_view\n" +
             "type " + Friend + "/add_node/input 2002\nwait 1\nscreen " + Friend);
         Assert.Contains("msg_tips/bg/txt text=\"Please enter text\"", Out(r, "screen popup_view"));
         Assert.Contains(Friend + "/add_node/input sprite=none input=\"\"", Out(r, "screen " + Friend + "/add_node"));
+        Assert.Contains("msg_tips/bg/txt text=\"Please enter a number\"", Out(r, "screen popup_view", 2));   // more digits than an id has
         Assert.DoesNotContain("[Exception]", r.Host);
         Assert.Single(Regex.Matches(r.Server, "<- ReqSearchFriend "));
         r.Got("<- ReqSearchFriend {\"searchUid\":2002");
@@ -143,11 +145,11 @@ public class FriendPersonalTests
     public void F6_InviteListOpensAProfileAndInvitesAFriendToANewTeam()
     {
         const string Inv = "common_view/friend_invite/anchor", Row = Inv + "/list/content/friend_invite_cell(Clone)";
-        var r = Play(FriendInfo(Bob + ", " + Cyd, "") + ", " + Profile(2002, "Bob") +
+        var r = Play(FriendInfo(Bob + ", " + Cyd, "") + ", " + Profile(2002, "Bob").Replace("\"rank\": 9,", "\"rank\": 9, \"isFriend\": true,") +
             ", \"ReqGroupInfo\": [ { \"send\": \"MatchGroupInfo\", \"echo\": true, \"body\": { \"groupId\": 77," +
             " \"leader\": { \"userId\": 1001, \"name\": \"Ann\", \"cursprite\": 1, \"qualifyLevel\": \"Gold_2_3\" } } } ]",
             "click lobby_canvas/lobby_ui/strip/open\nwait 1\nscreen common_view/friend_invite\nclick " + Row + "/usericon\nwait 1\n" +
-            "screen " + Pc + "/name\nclick " + Pc + "/close\nclick " + Row + "/state_bg\nwait 0.2\nscreen " + Inv +
+            "screen " + Pc + "/name\nscreen " + Pc + "\nclick " + Pc + "/close\nclick " + Row + "/state_bg\nwait 0.2\nscreen " + Inv +
             "\nclick " + Inv + "/invite/doubles\nwait 1\nscreen popup_view");
         var list = Out(r, "screen common_view/friend_invite");
         Assert.Contains(Inv + "/list/title text=\"Online friends 1/2\"", list);
@@ -156,6 +158,7 @@ public class FriendPersonalTests
         Assert.Contains(Row + "/state text=\"Offline\"", list);   // Cyd is not
         r.Got("<- ReqPersonalCenter {\"queryUid\":2002");
         Assert.Contains(Pc + "/name text=\"Bob\"", Out(r, "screen " + Pc + "/name"));
+        Assert.DoesNotContain(Pc + "/add_friend", Out(r, "screen " + Pc));   // Bob is a friend already
         var invite = Out(r, "screen " + Inv);
         Assert.Contains(Inv + "/invite/doubles", invite);
         Assert.DoesNotContain(Inv + "/list", invite);
@@ -170,8 +173,12 @@ public class FriendPersonalTests
         var history = ", \"matchList\": [ { \"rank\": 2, \"devour\": 4, \"deadCount\": 1, \"maxWeight\": 120.4, \"weight\": 99.2, \"thornCount\": 3," +
             " \"score\": 80, \"matchtime\": \"12-17 20:30\", \"roommode\": \"2\", \"qualify\": \"Gold_2_3\" }," +
             " { \"rank\": 7, \"score\": 15, \"matchtime\": \"12-16 19:00\", \"roommode\": \"1\", \"qualify\": \"Silver_1_0\" } ]";
-        var r = Play(Profile(1001, "Ann", history),
-            "click lobby_canvas/lobby_ui/top/head/img\nwait 1\nscreen " + Pc + "\nclick " + Pc + "/tabs/history\nscreen " + Pc + "/history");
+        // 2 s later the server sends the profile again with one match and the two grades swapped
+        var later = Profile(1001, "Ann", ", \"matchList\": [ { \"rank\": 5, \"score\": 40, \"matchtime\": \"12-18 10:00\", \"roommode\": \"1\", \"qualify\": \"Gold_2_3\" } ]")
+            .Replace("\"Gold_2_3\", \"doubleGrade\": \"Master_1_12\"", "\"Master_1_12\", \"doubleGrade\": \"Gold_2_3\"").Replace("{ \"send\"", "{ \"after\": 2, \"send\"");
+        var r = Play(Profile(1001, "Ann", history).TrimEnd(' ', ']') + ", " + later.Substring(later.IndexOf("{ \"after\"")),
+            "click lobby_canvas/lobby_ui/top/head/img\nwait 1\nscreen " + Pc + "\nclick " + Pc + "/tabs/history\nscreen " + Pc + "/history" +
+            "\nwait 2\nscreen " + Pc + "/history\nclick " + Pc + "/tabs/grades\nscreen " + Pc + "/grades");
         r.Got("<- ReqPersonalCenter {\"queryUid\":1001");
         var me = Out(r, "screen " + Pc);
         foreach (var line in new[] { "/name text=\"Ann\"", "/uid text=\"1001\"", "/head/level text=\"7\"", "/sign sprite=none input=\"catch me\"",
@@ -188,6 +195,15 @@ public class FriendPersonalTests
         foreach (var line in new[] { "/rank_icon sprite=icon_rank_2", "/kill text=\"4\"", "/max_weight text=\"121\"", "/score sprite=settle_A",
                                      "/mode text=\"Doubles\"", "/time text=\"12-17 20:30\"", "/rank text=\"7\"", "/score sprite=settle_D", "/grade/level text=\"Silver I\"" })
             Assert.Contains(Row + line, rows);
+        var again = Out(r, "screen " + Pc + "/history", 2);
+        Assert.Single(Regex.Matches(again, Regex.Escape(Row + "/time text=")));
+        Assert.Contains(Row + "/time text=\"12-18 10:00\"", again);
+        var grades = Out(r, "screen " + Pc + "/grades");
+        Assert.Contains(Pc + "/grades/single/master_star/num text=\"12\"", grades);
+        Assert.DoesNotContain(Pc + "/grades/single/star", grades);
+        Assert.Contains(Pc + "/grades/double/star/star4_2", grades);
+        Assert.DoesNotContain(Pc + "/grades/double/master_star", grades);
+        Assert.DoesNotContain("[Exception]", r.Host);
     }
 
     [Fact]
