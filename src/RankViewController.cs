@@ -49,6 +49,7 @@ public class RankViewController : MonoBehaviour {
                 qualifyNode[i].SetActive(false);
                 continue;
             }
+            qualifyNode[i].SetActive(true);
             string [] arr = level.Split ('_');
             Tools.SetImageView(grade[i], arr[0], "friend");
             starArr[i].SetActive(arr[0]=="Master"&& System.Convert.ToInt32(arr[2])>0);

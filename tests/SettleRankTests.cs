@@ -32,7 +32,7 @@ public class SettleRankTests
     public void R1_RankPanelShowsMyRankAndBothTabsACellOpensTheProfileAndCloseSlidesOut()
     {
         var r = Scenario.Play(Scenario.Script(Ranks), OpenPanel + "screen " + Panel + "\nclick " + Panel + "/friend\nwait 0.5\nscreen " + Panel +
-            "/content\nclick " + Panel + "/content/rank_cell(Clone)\nwait 1\nclick " + Panel + "/close\nwait 0.2\nscreen " + Panel +
+            "/content\nclick " + Panel + "/content/rank_cell(Clone)\nwait 1\nclick " + Panel + "/all\nwait 0.5\nscreen " + Panel + "/me\nclick " + Panel + "/close\nwait 0.2\nscreen " + Panel +
             "\nwait 1\nscreen common_view");
         var step = r.Host.Split("> click " + Panel);
         // all tab: my rank 5, main tier Gold II in solo, sub tier Master with 12 stars; the list slid in to x = 0
@@ -51,8 +51,10 @@ public class SettleRankTests
         Assert.DoesNotContain("Cid", step[1]);
         // the cell opens the personal center of its player
         r.Got("<- ReqPersonalCenter", "\"queryUid\":3001");
+        // back on the all tab my sub tier shows again
+        Assert.Contains(Panel + "/me/sub/star/num text=\"12\"", step[3]);
         // close slides the panel out to the left, then the panel is gone
-        Assert.Matches(new Regex(Regex.Escape(Panel) + @" @\(-\d+"), step[3]);
+        Assert.Matches(new Regex(Regex.Escape(Panel) + @" @\(-\d+"), step[4]);
         Assert.DoesNotContain("rank_view", r.Host.Substring(r.Host.LastIndexOf("> screen common_view")));
     }
 
