@@ -206,7 +206,7 @@ public class BallController : MonoBehaviour
                             () => Sprenderer.color, 
                             x => Sprenderer.color = x, 
                             new Color32(255, 255, 255, 0), 
-                            0.5f).SetLoops(-1, LoopType.Yoyo);
+                            0.5f).SetLoops(-1, LoopType.Yoyo).SetLink(this.MarkDefense);
                     }
                     break;
             }
@@ -281,6 +281,7 @@ public class BallController : MonoBehaviour
         if (this.ballRadius != this.ballData.radius)
         {
             this.ballRadius = utils.followNum(this.ballRadius, this.ballData.radius, 0.1f, 0.2f);
+            ratio = this.ballRadius / ball.BALL_SIZE;
             this.transform.localScale = new Vector3(ratio, ratio, ratio);
         }
 
@@ -293,6 +294,11 @@ public class BallController : MonoBehaviour
         {
             this.ballName.transform.localScale = new Vector3(0.4f, 0.4f, 0.4f);
             this.ballTeamName.transform.localScale = new Vector3(0.4f, 0.4f, 0.4f);
+        }
+        else
+        {
+            this.ballName.transform.localScale = new Vector3(1f, 1f, 1f);
+            this.ballTeamName.transform.localScale = new Vector3(1f, 1f, 1f);
         }
 
         PlayerData playerData = GameModel.Instance.playerData;

@@ -21,7 +21,7 @@ public class BattlePassScoreAction : MonoBehaviour
         itemObj.transform.position = BattlePass.Instance.startPos;
         itemObj.transform.SetParent(this.transform);
         itemObj.GetComponent<Image>().SetNativeSize();
-        itemObj.transform.DOMove(endPos, 1);
+        itemObj.transform.DOMove(endPos, 1).OnComplete(() => Destroy(itemObj));
     }
     
     private void OnDestroy()

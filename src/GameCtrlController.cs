@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -45,10 +46,10 @@ public class GameCtrlController : MonoBehaviour
         float num2 = Convert.ToSingle(PlayerPrefs.GetFloat("splitBtnSize", 0.75f));
         string @string = PlayerPrefs.GetString("spitBtnPos", "0.75,0.32");
         string string2 = PlayerPrefs.GetString("splitBtnPos", "0.94,0.32");
-        float num3 = Convert.ToSingle(@string.Split(',')[0]);
-        float num4 = Convert.ToSingle(@string.Split(',')[1]);
-        float num5 = Convert.ToSingle(string2.Split(',')[0]);
-        float num6 = Convert.ToSingle(string2.Split(',')[1]);
+        float num3 = Convert.ToSingle(@string.Split(',')[0], CultureInfo.InvariantCulture);
+        float num4 = Convert.ToSingle(@string.Split(',')[1], CultureInfo.InvariantCulture);
+        float num5 = Convert.ToSingle(string2.Split(',')[0], CultureInfo.InvariantCulture);
+        float num6 = Convert.ToSingle(string2.Split(',')[1], CultureInfo.InvariantCulture);
         num += 0.35f;
         num2 += 0.35f;
         BtnSpit.transform.localScale = new Vector3(num, num, num);

@@ -416,7 +416,7 @@ public class GameUiController : MonoBehaviour
                 if (!isShowMiniMapTopThree)
                 {
                     RemainingTime = GameTime.Instance.GetLeftTime();
-                    isShowMiniMapTopThree = item.Value.weight >= 500f ? true : RemainingTime >= 120;
+                    isShowMiniMapTopThree = item.Value.weight >= 500f ? true : RemainingTime < 120;
                 }
                 RankList.Add(item.Value);
             }
@@ -458,7 +458,7 @@ public class GameUiController : MonoBehaviour
         mate_pos.SetActive(pos2 != null);
         if (pos2 != null)
         {
-            myMateIsActive = !gamePlayers.playerDict[myMateuid].Disconnect;
+            myMateIsActive = gamePlayers.playerDict.ContainsKey(myMateuid) && !gamePlayers.playerDict[myMateuid].Disconnect;
             mate_pos.GetComponent<Image>().color = myMateIsActive ? new Color32(0, 255, 0, 255) : new Color32(127, 127, 127, 255);
             mate_pos.GetComponent<RectTransform>().anchoredPosition = new Vector3((float)pos2.cx / cocos.ball.BOARD_WIDTH * 200f, (float)pos2.cy / cocos.ball.BOARD_HEIGHT * 200f);
         }

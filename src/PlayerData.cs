@@ -338,7 +338,9 @@ internal class PlayerData
     {
         var myid = Me.userId;
         BallData r = null;
-        var t = Math.pow(1.5f * this.getHeadBall(myid, null).radius + 200, 2);
+        var headBall = this.getHeadBall(myid, null);
+        if (headBall == null) return cc.p(0, 0);
+        var t = Math.pow(1.5f * headBall.radius + 200, 2);
 
         foreach (var it in this._ballGroups)
         {
@@ -519,7 +521,7 @@ internal class PlayerData
 		BallGroup ballGroup = null;
 		
 		if (_ballGroups.TryGetValue(uid, out ballGroup)) {
-			var ballData = ballGroup.ballArr[0];
+			var ballData = ballGroup.ballArr.Count > 0 ? ballGroup.ballArr[0] : null;
 			
 			if (ballData != null) {
 				ballData.speedAdd1 = add;
@@ -531,7 +533,7 @@ internal class PlayerData
 		BallGroup ballGroup = null;
 		
 		if (_ballGroups.TryGetValue(uid, out ballGroup)) {
-			var ballData = ballGroup.ballArr[0];
+			var ballData = ballGroup.ballArr.Count > 0 ? ballGroup.ballArr[0] : null;
 			
 			if (ballData != null) {
 				ballData.speedAdd2 = add;
@@ -832,7 +834,7 @@ internal class PlayerData
 		// 排序
         ballArr.Sort((a, b) =>
         {
-            return cc.pDistanceSQ(a.realPt, ptTarget) - cc.pDistanceSQ(b.realPt, ptTarget) > 0 ? 1 : -1;
+            return cc.pDistanceSQ(a.realPt, ptTarget).CompareTo(cc.pDistanceSQ(b.realPt, ptTarget));
         });
 
         for (int i = 0; i < len; i++)

@@ -68,6 +68,7 @@ class PlayerMessages{
     {
         MessageHeader msgHeader = (MessageHeader)datas[0];
         EventCenter.Trigger("player_leave", msgHeader.Uid);
+        playerDict.Remove(msgHeader.Uid);
     }
 
     private void OnMsgPlayerDie(params object[] datas)

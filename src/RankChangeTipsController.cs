@@ -133,7 +133,7 @@ public class RankChangeTipsController : MonoBehaviour
         }, new Color(TipsText.color.r, TipsText.color.g, TipsText.color.b, 0f), 0.5f);
         sequence.AppendInterval(2f);
         sequence.Append(t);
-        sequence.AppendCallback(ClearKillAndWeightTips);
+        sequence.AppendCallback(() => Destroy(gameObject));
     }
 
     private void ClearRankChangeTips()

@@ -29,7 +29,7 @@ public class RollText : MonoBehaviour
 
         realWidth = Text.preferredWidth;
         showWidth = GetComponent<Image>().GetComponent<RectTransform>().sizeDelta.x;
-        startPosX = Text.transform.position.x;
+        startPosX = Text.transform.localPosition.x;
 
         moveX = realWidth - showWidth;
         isShowRoll = (showWidth < realWidth);
@@ -46,7 +46,7 @@ public class RollText : MonoBehaviour
         // takes 3 seconds. One-second pauses come before and after, and the sequence repeats
         // without end.
         var time = realWidth / 120f;
-        var rollTween = Text.transform.DOMoveX(startPosX - moveX - 10f, time).SetEase(Ease.Linear);
+        var rollTween = Text.transform.DOLocalMoveX(startPosX - moveX - 10f, time).SetEase(Ease.Linear);
         s.AppendInterval(1);
         s.Append(rollTween);
         s.AppendInterval(1);

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -76,6 +77,8 @@ public class Setting : MonoBehaviour
             voice_switch,
             killtips_switch,
             Vibrate_switch,
+            Series_switch,
+            Intelligence_switch,
         };
         initButtons(btnArray);
     }
@@ -129,8 +132,8 @@ public class Setting : MonoBehaviour
 
     public Vector2 RestrictMoveInWindow(Vector2 pos, GameObject dragObj)
     {
-        float height = 0;
-        float width = 0;
+        float height = dragObj.GetComponent<RectTransform>().sizeDelta.y;
+        float width = dragObj.GetComponent<RectTransform>().sizeDelta.x;
         float minWidth = -390f + width / 2;
         float maxWidth = 390 - width / 2;
         float minHeight = -100f + height / 2;
@@ -143,7 +146,7 @@ public class Setting : MonoBehaviour
 
     public void spriteEndDrag(GameObject dragObj)
     {
-        PlayerPrefs.SetString(dragObj.name, dragObj.GetComponent<RectTransform>().anchoredPosition.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x + "," + dragObj.GetComponent<RectTransform>().anchoredPosition.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y);
+        PlayerPrefs.SetString(dragObj.name, (dragObj.GetComponent<RectTransform>().anchoredPosition.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x).ToString(CultureInfo.InvariantCulture) + "," + (dragObj.GetComponent<RectTransform>().anchoredPosition.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y).ToString(CultureInfo.InvariantCulture));
         Debug.LogFormat("spriteEndDrag name: {0}, value: {1}", dragObj.name, PlayerPrefs.GetString(dragObj.name));  // obj名称是精灵里的名称见GameHall.cs 《 prefs.name = key; 》
         EventCenter.Trigger("playbtn_statechange");
     }
@@ -176,8 +179,8 @@ public class Setting : MonoBehaviour
             slider_spit.value = defaultSpitBtnSize;
             slider_split.value = defaultSplitBtnSize;
 
-            PlayerPrefs.SetString(sprite_spit.name, defaultSpitPos.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x + "," + defaultSpitPos.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y);
-            PlayerPrefs.SetString(sprite_split.name, defaultSplitPos.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x + "," + defaultSplitPos.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y);
+            PlayerPrefs.SetString(sprite_spit.name, (defaultSpitPos.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x).ToString(CultureInfo.InvariantCulture) + "," + (defaultSpitPos.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y).ToString(CultureInfo.InvariantCulture));
+            PlayerPrefs.SetString(sprite_split.name, (defaultSplitPos.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x).ToString(CultureInfo.InvariantCulture) + "," + (defaultSplitPos.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y).ToString(CultureInfo.InvariantCulture));
             PlayerPrefs.SetString(slider_spit.name, slider_spit.value.ToString());
             PlayerPrefs.SetString(slider_split.name, slider_split.value.ToString());
         }
@@ -187,9 +190,9 @@ public class Setting : MonoBehaviour
             sprite_null.GetComponent<RectTransform>().localPosition = defaultNullPos;
             sprite_speed.GetComponent<RectTransform>().localPosition = defaultSpeedPos;
 
-            PlayerPrefs.SetString(sprite_bullet.name, sprite_bullet.transform.position.x + "," + sprite_bullet.transform.position.y);
-            PlayerPrefs.SetString(sprite_null.name, sprite_null.transform.position.x + "," + sprite_null.transform.position.y);
-            PlayerPrefs.SetString(sprite_speed.name, sprite_speed.transform.position.x + "," + sprite_speed.transform.position.y);
+            PlayerPrefs.SetString(sprite_bullet.name, (defaultBulletPos.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x).ToString(CultureInfo.InvariantCulture) + "," + (defaultBulletPos.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y).ToString(CultureInfo.InvariantCulture));
+            PlayerPrefs.SetString(sprite_null.name, (defaultNullPos.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x).ToString(CultureInfo.InvariantCulture) + "," + (defaultNullPos.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y).ToString(CultureInfo.InvariantCulture));
+            PlayerPrefs.SetString(sprite_speed.name, (defaultSpeedPos.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x).ToString(CultureInfo.InvariantCulture) + "," + (defaultSpeedPos.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y).ToString(CultureInfo.InvariantCulture));
         }
         EventCenter.Trigger("playbtn_statechange");
     }
@@ -239,7 +242,7 @@ public class Setting : MonoBehaviour
     {
         string[] position = PlayerPrefs.GetString(spriteObj.name).Split(',');
         if (position.Length == 2)
-            spriteObj.GetComponent<RectTransform>().anchoredPosition = new Vector2(touch_panel.GetComponent<RectTransform>().sizeDelta.x * float.Parse(position[0]), touch_panel.GetComponent<RectTransform>().sizeDelta.y * float.Parse(position[1]));
+            spriteObj.GetComponent<RectTransform>().anchoredPosition = new Vector2(touch_panel.GetComponent<RectTransform>().sizeDelta.x * float.Parse(position[0], CultureInfo.InvariantCulture), touch_panel.GetComponent<RectTransform>().sizeDelta.y * float.Parse(position[1], CultureInfo.InvariantCulture));
         else
             spriteObj.GetComponent<RectTransform>().anchoredPosition = pos;
     }

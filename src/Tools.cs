@@ -226,9 +226,9 @@ public class Tools {
 
      //根据网络质量获取颜色
      public static Color GetColorByNetState(int value){
-        Color color = new Color((float)0,(float)255,(float)0,(float)255);
+        Color color = new Color32(0,255,0,255);
         if(value > 100 && value <= 250){
-            color = new Color((float)190,(float)98,(float)0,(float)255);
+            color = new Color32(190,98,0,255);
         }else if(value > 250){
             color = Color.red;
         }
@@ -587,7 +587,7 @@ public class Tools {
     //播放旋转字动画
     public static void RunRollText(Transform trans,string stringValue)
     {
-        GameObject roolTextNode = trans.Find("rollTextView").gameObject as GameObject;
+        Transform roolTextNode = trans.Find("rollTextView");
         if(roolTextNode == null){
             return;
         }

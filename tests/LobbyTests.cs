@@ -137,20 +137,26 @@ public class LobbyTests
     [Fact]
     public void L7_SettingsSwitchesCopyAndClose()
     {
+        var data = Scenario.NewDataDir();
+        System.IO.File.WriteAllText(System.IO.Path.Combine(data, "PlayerPrefs.json"), "{\"Series_switch\": \"OFF\"}");
         var r = Scenario.Play(Scenario.Script(), Login + "click " + Ui + "menu/setting\nwait 1\nscreen EventCenter\nscreen " + Set + "baseSettingView\n" +
-            "click " + Set + "baseSettingView/music_switch\nclick " + Set + "baseSettingView/killtips_switch\nwait 0.2\nscreen EventCenter\nscreen " + Set + "baseSettingView\n" +
+            "click " + Set + "baseSettingView/music_switch\nclick " + Set + "baseSettingView/killtips_switch\nclick " + Set + "baseSettingView/Intelligence_switch\nwait 0.2\nscreen EventCenter\nscreen " + Set + "baseSettingView\n" +
             "click " + Set + "baseSettingView/copy\nwait 0.3\nscreen popup_view\nclick " + Set + "playsetBtn\nscreen " + Set + "\nclick " + Set + "basesetBtn\nscreen " + Set +
-            "\nclick " + Set + "closeBtn\nwait 1\nscreen common_view");
+            "\nclick " + Set + "closeBtn\nwait 1\nscreen common_view", data);
         var p = Parts(r, "click " + Set + "baseSettingView/music_switch");
         Assert.Contains("music_switch sprite=setting_on", p[0]);
+        Assert.Contains("Series_switch sprite=setting_off", p[0]);                    // as saved
+        Assert.Contains("Intelligence_switch sprite=setting_on", p[0]);
         Assert.Contains("EventCenter audio=bg_lobby(playing)", p[0]);
         Assert.Contains("EventCenter audio=bg_lobby volume=0.9 audio=button", p[1]);   // music stopped, the switch clicked
         Assert.Contains("music_switch sprite=setting_off", p[1]);
         Assert.Contains("killtips_switch sprite=setting_off", p[1]);
         Assert.Contains("effect_switch sprite=setting_on", p[1]);
+        Assert.Contains("Intelligence_switch sprite=setting_off", p[1]);
         var prefs = System.IO.File.ReadAllText(System.IO.Path.Combine(r.DataDir, "PlayerPrefs.json"));
         Assert.Contains("\"music_switch\": \"OFF\"", prefs);
         Assert.Contains("\"killtips_switch\": \"OFF\"", prefs);
+        Assert.Contains("\"Intelligence_switch\": \"OFF\"", prefs);
         r.Shows("GUIUtility.systemCopyBuffer = 123456789", "popup_view/msg_tips/bg/txt text=\"Copied\"");
         var tabs = Parts(r, "click " + Set + "basesetBtn");
         Assert.Contains(Set + "playsetBtn sprite=play_setting_tab1", tabs[0]);
@@ -167,10 +173,12 @@ public class LobbyTests
     {
         var map = Set + "playSettingView/setting_map/";
         var r = Scenario.Play(Scenario.Script(), Login + "click " + Ui + "menu/setting\nwait 1\nclick " + Set + "playsetBtn\nscreen " + map +
-            "\ndrag " + map + "spitBtnPos 0 0 200 50\nset " + Set + "playSettingView/normalView/splitBtnSize 0.5\nscreen " + Set + "playSettingView\n" +
-            "click " + Set + "playSettingView/reset\nscreen " + Set + "playSettingView\nclick " + Set + "playSettingView/tab_btn\nscreen " + map);
+            "\ndrag " + map + "spitBtnPos 0 0 600 50\nscreen " + map + "\ndrag " + map + "spitBtnPos 0 0 200 50\nset " + Set + "playSettingView/normalView/splitBtnSize 0.5\nscreen " + Set + "playSettingView\n" +
+            "click " + Set + "playSettingView/reset\nscreen " + Set + "playSettingView\nclick " + Set + "playSettingView/tab_btn\nscreen " + map +
+            "\nclick " + Set + "playSettingView/reset\nclick " + Set + "playSettingView/tab_btn\nclick " + Set + "playSettingView/tab_btn\nscreen " + map);
         var p = Parts(r, "click " + Set + "playSettingView/reset");
         Assert.Contains(map + "spitBtnPos sprite=none @(600, 64)", p[0]);
+        Assert.Contains(map + "spitBtnPos sprite=none @(350, 50)", p[0]);             // dragged to the edge: the button stays inside the window
         Assert.Contains(map + "spitBtnPos sprite=none @(200, 50)", p[0]);
         Assert.Contains("normalView/splitBtnSize slider=0.5", p[0]);
         Assert.Contains("spriteEndDrag name: spitBtnPos, value: 0.25,0.25", p[0]);
@@ -182,6 +190,10 @@ public class LobbyTests
         var prefs = System.IO.File.ReadAllText(System.IO.Path.Combine(r.DataDir, "PlayerPrefs.json"));
         Assert.Contains("\"spitBtnPos\": \"0.75,0.32\"", prefs);                   // what GameCtrlController reads
         Assert.Contains("\"splitBtnPos\": \"0.94,0.32\"", prefs);
+        // the survival layout's reset is read back in place
+        var again = p[2].Split("> click " + Set + "playSettingView/tab_btn");
+        Assert.Contains(map + "speedBtnPos sprite=none @(350, 60)", again[2]);
+        Assert.Contains(map + "bulletBtnPos sprite=none @(350, -50)", again[2]);
     }
 
     const string ToSingle = Login + "click " + Ui + "modes/leisure\nwait 0.3\nclick common_view/matching_leisure/single\nwait 0.5\n";

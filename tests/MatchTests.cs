@@ -31,13 +31,20 @@ public class MatchTests
     [Fact]
     public void G1_EnterRequestsTheWorldAndBuildsIt()
     {
-        var r = Scenario.Play(Match(), Enter + "screen GameController");
+        // Bob is eaten, leaves and enters again with a new ball
+        var script = Match(@"{""on"": {""StopBall"": [
+            {""send"": ""EatBall"", ""body"": {""bigUid"": 1001, ""smallUid"": 1002, ""bigBallId"": 1, ""smallBallId"": 11, ""radius"": 50}},
+            {""send"": ""PlayerLeave"", ""uid"": 1002},
+            {""send"": ""PlayerEnter"", ""after"": 0.3, ""body"": {""players"": [ {""uid"": 1002, ""name"": ""Bob"", ""cursprite"": 2, ""speedMulti"": 1,
+                ""groupInfo"": {""groupId"": 2, ""groupName"": ""B""}, ""balls"": [ {""ballId"": 12, ""x"": 1600, ""y"": 1000, ""radius"": 30} ]} ]}} ]}}");
+        var r = Scenario.Play(script, Enter + "screen GameController\n" + Tap + "wait 1\nscreen " + B + "/players");
         r.Shows("scene GameScene loaded");
         r.Got("<- QuickStart", "-> GameStart {\"sid\":7", "<- ReqPlayer", "<- ReqBean", "<- ReqSpore", "<- ReqThorn", "<- ReqItem");
         r.Shows(B + "/players/1001_1/name text=\"Ann\"", B + "/players/1001_1/spine spine=ball_classic_SkeletonData:standby",
                 B + "/players/1002_11 @(3, 0)", B + "/players/1002_11/name text=\"Bob\"",
                 B + "/beans/bean_1 sprite=bean2 @(1, 0)", B + "/beans/bean_2 sprite=bean6 @(-1, 1)",
-                B + "/spores/spore_1 sprite=spore_dot @(0, -2)", B + "/thorns/thorn_1 sprite=thorn1 @(2, 2)");
+                B + "/spores/spore_1 sprite=spore_dot @(0, -2)", B + "/thorns/thorn_1 sprite=thorn1 @(2, 2)",
+                B + "/players/1002_12/name text=\"Bob\"");
         Assert.False(r.Host.Contains("[Exception]"), r.ToString());
     }
 
@@ -218,14 +225,18 @@ public class MatchTests
         var script = Match(@"{""on"": {""StopBall"": [
             {""send"": ""EatBall"", ""body"": {""bigUid"": 1001, ""smallUid"": 1002, ""bigBallId"": 1, ""smallBallId"": 11, ""radius"": 50}},
             {""send"": ""PlayerDie"", ""body"": {""uid"": 1002, ""enemyUid"": 1001, ""enemyName"": ""Ann"", ""tip"": 1, ""enemyMagnetLevel"": 3, ""battle"": {""killCount"": 1}}},
-            {""send"": ""GameTip"", ""body"": {""type"": 1, ""uid"": 1002, ""mode"": 1}} ]}}");
-        var r = Scenario.Play(script, Enter + Tap + "wait 1.2\nscreen common_view\nscreen " + UI);
+            {""send"": ""GameTip"", ""body"": {""type"": 1, ""uid"": 1002, ""mode"": 1}},
+            {""send"": ""GameTip"", ""after"": 1.5, ""body"": {""type"": 2, ""uid"": 1002, ""mode"": 1}} ]}}");
+        var r = Scenario.Play(script, Enter + Tap + "wait 1.2\nscreen common_view\nscreen " + UI + "\nwait 2\nscreen common_view/KillAndWeightTips");
         r.Shows(UI + "/killtips/killtip(Clone) text=\"<color=#ffffffff>Ann</color><color=#ff0000ff>击杀了</color><color=#ffffffff>Bob</color>\"",
                 "common_view/killbroadcast/blue/name text=\"Ann\"", "common_view/killbroadcast/pink/name text=\"Bob\"",
                 "common_view/killbroadcast/noteboard sprite=", "killtips_1",
                 "common_view/KillAndWeightTips text=\"<color=#ff9c00ff>Bob</color><color=#fff9c4ff> reached </color><color=#ff9c00ff>5</color><color=#fff9c4ff> kills</color>\"",
                 "common_view/RankChangeTips sprite=", "game_popup_text1",
                 UI + "/rankbg/user_1/name_1 text=\"Ann\"", UI + "/magnet/level text=\"Lv:3\"", UI + "/mykill text=\"1杀\"");
+        // a second tip within 2.5 seconds stays after the first one's time is up
+        Assert.Contains("common_view/KillAndWeightTips text=\"<color=#ff9c00ff>Bob</color><color=#fff9c4ff> reached </color><color=#ff9c00ff>10</color>",
+                        r.Host.Substring(r.Host.LastIndexOf("> screen common_view/KillAndWeightTips")));
     }
 
     [Fact]
@@ -254,6 +265,7 @@ public class MatchTests
         var mark = r.Host.Split("> " + Tap.Trim());
         Assert.Contains(UI + "/minimap/mate_pos sprite=none @(50, 150) color=#00FF00FF", mark[0]);
         Assert.Contains(UI + "/minimap/mate_pos sprite=none @(50, 150) color=#7F7F7FFF", mark[1]);  // greyed once lost
+        Assert.DoesNotMatch(@"/minimap/rank_\d sprite=none @\(130, 100\)", r.Host);                // four minutes left: Bob's team is not shown
         r.Got("-> LoseConnect {\"uid\":1003}");
         int beats = Count(r.Server, "<- HeartBeat");
         Assert.InRange(beats, 5, 12);                     // one a second from the lobby on, about 7 seconds

@@ -102,7 +102,7 @@ public class PassActivityTests
     {
         const string Weeks = Pass + "/tab_content_2/weeks/passWeekCell(Clone)", Task = Pass + "/tab_content_2/challenges/passChallengeCell(Clone)";
         var r = Scenario.Play(Script(WithPass), OpenPass + $"click {Pass}/tab_week\nwait 1\nscreen {Pass}\nclick {Task}\nwait 0.3\nscreen popup_view\n" +
-            $"wait 1.2\nscreen {Pass}/New Game Object\nclick {Pass}/right_ui_2/week_reward\nwait 1\nscreen common_view/rewardView");
+            $"screen {Pass}/New Game Object\nwait 1.2\nscreen {Pass}/New Game Object\nclick {Pass}/right_ui_2/week_reward\nwait 1\nscreen common_view/rewardView");
         r.Got("<- ReqBattlePassWeekQuests ");
         var week = After(r, "screen " + Pass);
         Assert.Contains(Weeks + "/week text=\"Week 1\"", week);
@@ -113,7 +113,8 @@ public class PassActivityTests
         Assert.Contains(Pass + "/right_ui_2/des text=\"Finish (2/2) to claim the week 1 reward\"", week);
         Assert.Contains(Pass + "/right_ui_2/week_reward/txt text=\"Claim\"", week);
         r.Got("<- ReqBattlePassGetQuestsScore {", "\"week\":1,\"questId\":11}", "<- ReqBattlePassGetWeekReward ");
-        r.Shows(Tip + "\"Got 20 score\"", Pass + "/New Game Object sprite=battle_pass_icon5 @(300, 250)", Reward + "/count text=\"5\"");
+        r.Shows(Tip + "\"Got 20 score\"", Pass + "/New Game Object sprite=battle_pass_icon5 @(", Reward + "/count text=\"5\"");
+        Assert.DoesNotContain(Pass + "/New Game Object sprite=", After(r, "wait 1.2"));   // the score icon flies to the bar and is gone once there
         Assert.Equal(3, Count(r.Server, "<- ReqBattlePassWeekQuests "));   // refreshed after each claim
     }
 

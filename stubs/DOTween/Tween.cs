@@ -1,5 +1,5 @@
 // Stand-in for DOTween (DG.Tweening), the tween engine: Tween, Tweener, Sequence, DOTween.To/Sequence and the
-// settings the game calls (SetEase, SetLoops, OnComplete, OnKill). Tweens run on the engine loop: a hidden
+// settings the game calls (SetEase, SetLoops, OnComplete, OnKill, SetLink). Tweens run on the engine loop: a hidden
 // "[DOTween]" GameObject (DontDestroyOnLoad) advances every playing tween by Time.deltaTime in its Update.
 // Start values are read when a tween first plays (for a tween in a Sequence: when the Sequence reaches it).
 // A tween whose target was destroyed is killed silently; exceptions in callbacks are logged and play goes on.
@@ -287,6 +287,7 @@ namespace DG.Tweening
         }
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween { if (!(t is null)) t.onComplete = action; return t; }
         public static T OnKill<T>(this T t, TweenCallback action) where T : Tween { if (!(t is null)) t.onKill = action; return t; }
+        public static T SetLink<T>(this T t, GameObject gameObject) where T : Tween { if (!(t is null)) t.target = gameObject; return t; }
     }
 
     static class Lerp
