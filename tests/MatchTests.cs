@@ -102,6 +102,7 @@ public class MatchTests
             {""send"": ""SyncMergeable"", ""body"": {""uid"": 1001, ""balls"": [ {""ballId"": 3, ""mergeable"": true} ]}},
             {""send"": ""MergeBall"", ""body"": {""uid"": 1001, ""smallBallIds"": [3], ""bigBall"": {""ballId"": 1, ""x"": 1000, ""y"": 1000, ""radius"": 33}}},
             {""send"": ""EatBall"", ""body"": {""bigUid"": 1001, ""smallUid"": 1002, ""bigBallId"": 1, ""smallBallId"": 11, ""radius"": 50}},
+            {""send"": ""UseSkill"", ""body"": {""uid"": 1002, ""skills"": [ {""skillId"": 1018, ""skillEnable"": true} ]}},
             {""send"": ""UseSkill"", ""body"": {""uid"": 1001, ""skills"": [ {""skillId"": 1012} ]}},
             {""send"": ""SyncBall"", ""body"": {""uid"": 1001, ""moving"": true, ""dirX"": 1, ""balls"": [ {""ballId"": 1, ""x"": 1000, ""y"": 1000, ""radius"": 50} ]}},
             {""send"": ""ChangeSpeed"", ""body"": {""uid"": 1001, ""ballId"": 1, ""factor"": 0, ""enable"": true}} ] }}");
