@@ -171,11 +171,12 @@ public class LobbyTests
     [Fact]
     public void L7_ButtonLayoutIsDraggedResizedAndReset()
     {
+        // on a device whose locale writes decimal commas
         var map = Set + "playSettingView/setting_map/";
         var r = Scenario.Play(Scenario.Script(), Login + "click " + Ui + "menu/setting\nwait 1\nclick " + Set + "playsetBtn\nscreen " + map +
             "\ndrag " + map + "spitBtnPos 0 0 600 50\nscreen " + map + "\ndrag " + map + "spitBtnPos 0 0 200 50\nset " + Set + "playSettingView/normalView/splitBtnSize 0.5\nscreen " + Set + "playSettingView\n" +
             "click " + Set + "playSettingView/reset\nscreen " + Set + "playSettingView\nclick " + Set + "playSettingView/tab_btn\nscreen " + map +
-            "\nclick " + Set + "playSettingView/reset\nclick " + Set + "playSettingView/tab_btn\nclick " + Set + "playSettingView/tab_btn\nscreen " + map);
+            "\nclick " + Set + "playSettingView/reset\nclick " + Set + "playSettingView/tab_btn\nclick " + Set + "playSettingView/tab_btn\nscreen " + map, culture: "de_DE.UTF-8");
         var p = Parts(r, "click " + Set + "playSettingView/reset");
         Assert.Contains(map + "spitBtnPos sprite=none @(600, 64)", p[0]);
         Assert.Contains(map + "spitBtnPos sprite=none @(350, 50)", p[0]);             // dragged to the edge: the button stays inside the window

@@ -75,7 +75,9 @@ public class MatchTests
             "\"SplitBall\": [ {\"send\": \"SplitBall\", \"body\": {\"uid\": 1001, \"balls\": [ {\"ballId\": 1, \"x\": 950, \"y\": 1000, \"radius\": 21} ]," +
             " \"newBalls\": [ {\"ballId\": 2, \"x\": 1050, \"y\": 1000, \"radius\": 21} ]}} ]}}");
         string spit = UI + "/ctrl/normal/spit";
-        var r = Scenario.Play(script, Enter + "press " + spit + "\nwait 0.45\nrelease " + spit + "\nwait 0.5\n" + Split + "wait 1.5\nscreen " + B + "/spores\nscreen " + B + "/players");
+        var r = Scenario.Play(script, Enter + "screen " + UI + "/ctrl\npress " + spit + "\nwait 0.45\nrelease " + spit + "\nwait 0.5\n" + Split + "wait 1.5\nscreen " + B + "/spores\nscreen " + B + "/players",
+                              culture: "de_DE.UTF-8");   // a device whose locale writes decimal commas
+        r.Shows(spit + " sprite=none @(960, 103.7)", UI + "/ctrl/normal/split sprite=none @(1203.2, 103.7)");
         int sprays = Count(r.Server, "<- SpraySpore");
         Assert.InRange(sprays, 4, 6);
         r.Got("<- SplitBall");

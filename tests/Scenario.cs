@@ -44,8 +44,9 @@ public static class Scenario
         return d;
     }
 
-    /// <summary>Runs the game against the server with the commands; login first unless the commands start elsewhere.</summary>
-    public static Run Play(JObject script, string commands, string dataDir = null, int timeoutSeconds = 120)
+    /// <summary>Runs the game against the server with the commands; login first unless the commands start elsewhere.
+    /// A culture (e.g. "de_DE.UTF-8") is the host's device locale.</summary>
+    public static Run Play(JObject script, string commands, string dataDir = null, int timeoutSeconds = 120, string culture = null)
     {
         dataDir ??= NewDataDir();
         var scriptFile = Path.Combine(dataDir, "script.json");
@@ -70,7 +71,7 @@ public static class Scenario
             if (!ready.Wait(TimeSpan.FromSeconds(60))) throw new Exception("server did not start:\n" + serverOut);
             var hostOut = new StringBuilder();
             using var host = Start("Example.dll", $"--server http://127.0.0.1:{httpPort}/ --commands \"{commandFile}\"", dataDir,
-                line => { lock (hostOut) hostOut.AppendLine(line); });
+                line => { lock (hostOut) hostOut.AppendLine(line); }, culture);
             if (!host.WaitForExit(timeoutSeconds * 1000)) { host.Kill(true); hostOut.AppendLine("TIMEOUT"); }
             host.WaitForExit();
             lock (hostOut) run.Host = hostOut.ToString();
@@ -84,7 +85,7 @@ public static class Scenario
         return run;
     }
 
-    static Process Start(string dll, string args, string dataDir, Action<string> onLine)
+    static Process Start(string dll, string args, string dataDir, Action<string> onLine, string culture = null)
     {
         var psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(Dir, dll) + "\" " + args)
         {
@@ -92,6 +93,7 @@ public static class Scenario
             UseShellExecute = false, WorkingDirectory = dataDir,
         };
         psi.Environment["UNITY_DATA_PATH"] = dataDir;
+        if (culture != null) psi.Environment["LANG"] = culture;
         var p = new Process { StartInfo = psi };
         p.OutputDataReceived += (_, e) => { if (e.Data != null) onLine(e.Data); };
         p.ErrorDataReceived += (_, e) => { if (e.Data != null) onLine("stderr: " + e.Data); };
