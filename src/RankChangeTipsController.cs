@@ -126,14 +126,14 @@ public class RankChangeTipsController : MonoBehaviour
         string text4 = "<color=#ff9c00ff>" + TipsTypeDict[game_tip.Type] + "</color>";
         string str2 = "<color=#fff9c4ff>" + text + "</color>";
         TipsText.text = text3 + str + text4 + str2;
-        Sequence sequence = DOTween.Sequence();
+        Sequence sequence = DOTween.Sequence().SetLink(gameObject);
         Tweener t = DOTween.To(() => TipsText.color, delegate (Color x)
         {
             TipsText.color = x;
         }, new Color(TipsText.color.r, TipsText.color.g, TipsText.color.b, 0f), 0.5f);
         sequence.AppendInterval(2f);
         sequence.Append(t);
-        sequence.AppendCallback(() => Destroy(gameObject));
+        sequence.AppendCallback(ClearKillAndWeightTips);
     }
 
     private void ClearRankChangeTips()
