@@ -126,7 +126,7 @@ public class RankChangeTipsController : MonoBehaviour
         string text4 = "<color=#ff9c00ff>" + TipsTypeDict[game_tip.Type] + "</color>";
         string str2 = "<color=#fff9c4ff>" + text + "</color>";
         TipsText.text = text3 + str + text4 + str2;
-        Sequence sequence = DOTween.Sequence();
+        Sequence sequence = DOTween.Sequence().SetLink(gameObject);
         Tweener t = DOTween.To(() => TipsText.color, delegate (Color x)
         {
             TipsText.color = x;
