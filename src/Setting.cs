@@ -144,9 +144,16 @@ public class Setting : MonoBehaviour
         return pos;
     }
 
+    // A position saved as fractions of the touch panel, written as initOperateButton reads it back.
+    private string PanelFraction(Vector2 pos)
+    {
+        Vector2 size = touch_panel.GetComponent<RectTransform>().sizeDelta;
+        return (pos.x / size.x).ToString(CultureInfo.InvariantCulture) + "," + (pos.y / size.y).ToString(CultureInfo.InvariantCulture);
+    }
+
     public void spriteEndDrag(GameObject dragObj)
     {
-        PlayerPrefs.SetString(dragObj.name, (dragObj.GetComponent<RectTransform>().anchoredPosition.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x).ToString(CultureInfo.InvariantCulture) + "," + (dragObj.GetComponent<RectTransform>().anchoredPosition.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y).ToString(CultureInfo.InvariantCulture));
+        PlayerPrefs.SetString(dragObj.name, PanelFraction(dragObj.GetComponent<RectTransform>().anchoredPosition));
         Debug.LogFormat("spriteEndDrag name: {0}, value: {1}", dragObj.name, PlayerPrefs.GetString(dragObj.name));  // obj名称是精灵里的名称见GameHall.cs 《 prefs.name = key; 》
         EventCenter.Trigger("playbtn_statechange");
     }
@@ -179,8 +186,8 @@ public class Setting : MonoBehaviour
             slider_spit.value = defaultSpitBtnSize;
             slider_split.value = defaultSplitBtnSize;
 
-            PlayerPrefs.SetString(sprite_spit.name, (defaultSpitPos.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x).ToString(CultureInfo.InvariantCulture) + "," + (defaultSpitPos.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y).ToString(CultureInfo.InvariantCulture));
-            PlayerPrefs.SetString(sprite_split.name, (defaultSplitPos.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x).ToString(CultureInfo.InvariantCulture) + "," + (defaultSplitPos.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y).ToString(CultureInfo.InvariantCulture));
+            PlayerPrefs.SetString(sprite_spit.name, PanelFraction(defaultSpitPos));
+            PlayerPrefs.SetString(sprite_split.name, PanelFraction(defaultSplitPos));
             PlayerPrefs.SetString(slider_spit.name, slider_spit.value.ToString());
             PlayerPrefs.SetString(slider_split.name, slider_split.value.ToString());
         }
@@ -190,9 +197,9 @@ public class Setting : MonoBehaviour
             sprite_null.GetComponent<RectTransform>().localPosition = defaultNullPos;
             sprite_speed.GetComponent<RectTransform>().localPosition = defaultSpeedPos;
 
-            PlayerPrefs.SetString(sprite_bullet.name, (defaultBulletPos.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x).ToString(CultureInfo.InvariantCulture) + "," + (defaultBulletPos.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y).ToString(CultureInfo.InvariantCulture));
-            PlayerPrefs.SetString(sprite_null.name, (defaultNullPos.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x).ToString(CultureInfo.InvariantCulture) + "," + (defaultNullPos.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y).ToString(CultureInfo.InvariantCulture));
-            PlayerPrefs.SetString(sprite_speed.name, (defaultSpeedPos.x / touch_panel.GetComponent<RectTransform>().sizeDelta.x).ToString(CultureInfo.InvariantCulture) + "," + (defaultSpeedPos.y / touch_panel.GetComponent<RectTransform>().sizeDelta.y).ToString(CultureInfo.InvariantCulture));
+            PlayerPrefs.SetString(sprite_bullet.name, PanelFraction(defaultBulletPos));
+            PlayerPrefs.SetString(sprite_null.name, PanelFraction(defaultNullPos));
+            PlayerPrefs.SetString(sprite_speed.name, PanelFraction(defaultSpeedPos));
         }
         EventCenter.Trigger("playbtn_statechange");
     }
