@@ -5,12 +5,12 @@ public class Config
     public static Config Instance = new Config();
     public static void Init()
     {
-        BiLog.Instance.ClickStatJustOnce(10005);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.LOAD_CONFIGTAB_BGN);
         Instance.LoadItem();
 		Instance.LoadRecharge();
 		Instance.LoadSkill();
         Instance.LoadEscapeComment();
-        BiLog.Instance.ClickStatJustOnce(10006);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.LOAD_CONFIGTAB_END);
     }
 
     protected Dictionary<string, Dictionary<string, string>> LoadRawTable(string tableName)

@@ -36,7 +36,7 @@ public class Global : MonoBehaviour
         
         inst = this;
         BiLog.Instance.Init();
-        BiLog.Instance.ClickStatJustOnce(10001);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.GLOBAL_INIT_START);
         Init();
     }
 

@@ -37,7 +37,7 @@ public class LoginManager : MonoBehaviour
             agreeMark.SetActive(true);
         }
 
-        BiLog.Instance.ClickStatJustOnce(10007);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.ENTER_LOGIN_SCENE);
         TryAutoLogin();
 
 		EventCenter.Listen(EventType.LOGIN_SUCCESS_RET, OnLoginSuccess);
@@ -76,7 +76,7 @@ public class LoginManager : MonoBehaviour
         if (string.IsNullOrEmpty(loginType)==false&&string.IsNullOrEmpty(loginToken)==false)
         {
             ShowLoading();
-            BiLog.Instance.ClickStatJustOnce(10012);
+            BiLog.Instance.ClickStatJustOnce(BILogEventType.SDK_LOGIN_BEGIN_AUTO);
 
             if (loginType.Equals("tyGuest"))
             {
@@ -98,7 +98,7 @@ public class LoginManager : MonoBehaviour
         }
         if (CheckUserAgreement())
         {
-            BiLog.Instance.ClickStatJustOnce(10011);
+            BiLog.Instance.ClickStatJustOnce(BILogEventType.SDK_LOGIN_BEGIN_GUEST);
             ShowLoading();
             Framework4Unity.Instance.sdkInterface.loginByGuest();
         }
@@ -116,7 +116,7 @@ public class LoginManager : MonoBehaviour
         }
         if (CheckUserAgreement())
         {
-            BiLog.Instance.ClickStatJustOnce(10010);
+            BiLog.Instance.ClickStatJustOnce(BILogEventType.SDK_LOGIN_BEGIN_WECHAT);
             ShowLoading();
             Framework4Unity.Instance.sdkInterface.loginByType("weixin");
         }
@@ -164,32 +164,32 @@ public class LoginManager : MonoBehaviour
         Global.token = (string)msg["token"];
         PlayerPrefs.SetString("lastLoginToken", Global.token);
         Me.ParseLoginResponse(msg);
-        BiLog.Instance.ClickStatJustOnce(10013);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.SDK_LOGIN_SUCCESS);
         Singleton<NetworkMain>.Instance.GetConn();
     }
 
     /// <summary> 登录失败 </summary>
     private void OnLoginFail(params object[] datas)
     {
-        BiLog.Instance.ClickStatJustOnce(10014);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.SDK_LOGIN_FAILED);
         EventCenter.Trigger(EventType.EVENT_HIDE_LOADING);
     }
 
     /// <summary> 游戏登录取消 </summary>
     private void OnLoginCancel(params object[] datas)
     {
-        BiLog.Instance.ClickStatJustOnce(10014);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.SDK_LOGIN_FAILED);
         EventCenter.Trigger(EventType.EVENT_HIDE_LOADING);
     }
 
     private void OnConnect(params object[] datas)
     {
-        BiLog.Instance.ClickStatJustOnce(10021);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.BIND_USER_BEGIN);
     }
 
     private void OnUserInfo(params object[] datas)
     {
-        BiLog.Instance.ClickStatJustOnce(10022);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.BIND_USER_END);
         SceneManager.LoadScene("LobbyScene");
     }
 }

@@ -42,7 +42,7 @@ public class NetworkMain : Singleton<NetworkMain>
 
         string urlStr = Global.sdkUrl + "appballdoor/getconn?" + authorCode;
         Debug.Log("GETCONN:" + urlStr);
-        BiLog.Instance.ClickStatJustOnce(10015);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.TCP_GETCONN_BEGIN);
         HttpAsyncHelper.HttpGet(urlStr, 20000, GetConnCallback);
     }
 
@@ -50,7 +50,7 @@ public class NetworkMain : Singleton<NetworkMain>
     {
         if(code != 0)
         {
-            BiLog.Instance.ClickStatJustOnce(10017);
+            BiLog.Instance.ClickStatJustOnce(BILogEventType.TCP_GETCONN_FAILED);
             EventCenter.Trigger("event_hide_loading");
         }
         if (code == 2)
@@ -68,7 +68,7 @@ public class NetworkMain : Singleton<NetworkMain>
             return;
         }
 
-        BiLog.Instance.ClickStatJustOnce(10016);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.TCP_GETCONN_SUCCESS);
         JObject jsonObj = JObject.Parse(resContend);         
         websocketIp = (string)jsonObj["ip"];
         websocketPort = (int)jsonObj["port"];
@@ -78,7 +78,7 @@ public class NetworkMain : Singleton<NetworkMain>
 
     public void Connect()
     {
-        BiLog.Instance.ClickStatJustOnce(10018);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.SOCKET_CONNET_BEGIN);
         buffer.Position = 0;
         webSocket = new WebSocket("wss://" + websocketIp + "?base64=0&binary=1&mask=0");
 
@@ -92,14 +92,14 @@ public class NetworkMain : Singleton<NetworkMain>
     {
         IsConnect = true;
         EventCenter.Trigger("net_connect", null);
-        BiLog.Instance.ClickStatJustOnce(10019);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.SOCKET_CONNET_SUCCESS);
     }
 
     private void WebSocket_Closed(object sender, CloseEventArgs e)
     {
         IsConnect = false;
         EventCenter.Trigger("net_close");
-        BiLog.Instance.ClickStatJustOnce(10020);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.SOCKET_CONNET_FAILE);
     }
 
     private void HandleWebSocketMessage()
