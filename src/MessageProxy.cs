@@ -163,7 +163,7 @@ public class MessageProxy : MonoBehaviour
         msg.Uid = Me.userId;
         msg.GameId = Global.ballGameId;
         msg.ClientId = Global.clientId;
-        if (Me.gameMode == 2 || Me.gameMode == 5)
+        if (Me.gameMode == (int)GameMode.Mode_Doubles || Me.gameMode == (int)GameMode.Mode_Double_Qualifying)
         {
             msg.GroupId = Team.Instance.TeamId;
         }

@@ -153,7 +153,7 @@ public class Tools {
     public static void CreateItemNodeByType(int type,string filename,GameObject root)
      {
         switch (type) {
-            case 2:  //spine
+            case (int)ItemType.Spine:  //spine
                  //生成动画
                 var skeletonAnimation = SpineAnimation.Instance.CreateSpineAnimation(filename,root);
                 skeletonAnimation.AnimationState.SetAnimation(0, "standby", true);
