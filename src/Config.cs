@@ -16,7 +16,7 @@ public class Config
     protected Dictionary<string, Dictionary<string, string>> LoadRawTable(string tableName)
     {
         TextAsset table = Resources.Load<TextAsset>("config/" + tableName);
-        string text = table.text.Replace("\r", ""); ;
+        string text = table.text.Replace("\r", "");
         string[] lineStr = text.Split('\n');
         string[] columnNames = lineStr[0].Split('\t');
         var clos = new Dictionary<string, Dictionary<string, string>>();

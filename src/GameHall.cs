@@ -56,7 +56,7 @@ public class GameHall : MonoBehaviour
     {
         MessageProxy.ReqUserInfo();
         List<global::Ball.rewarditem> list = new List<global::Ball.rewarditem>();
-        global::Ball.rewarditem[] array = (global::Ball.rewarditem[])(object)args;
+        global::Ball.rewarditem[] array = (global::Ball.rewarditem[])args;
         foreach (global::Ball.rewarditem rewarditem in array)
         {
             string[] array2 = rewarditem.ItemId.Split(':');
@@ -84,7 +84,7 @@ public class GameHall : MonoBehaviour
     private void PopupReward(List<global::Ball.rewarditem> itemAry)
     {
         UnityEngine.Object original = Resources.Load("prefabs/common/rewards");
-        GameObject gameObject = UnityEngine.Object.Instantiate(original as GameObject, GameObject.Find("common_view").transform) as GameObject;
+        GameObject gameObject = UnityEngine.Object.Instantiate(original as GameObject, GameObject.Find("common_view").transform);
         gameObject.name = "rewardView";
         gameObject.GetComponent<RewardController>().rewardData = itemAry;
         Tools.SetViewAdapter(gameObject);
@@ -93,7 +93,7 @@ public class GameHall : MonoBehaviour
     private void OnEvtPopupRewardSkin(object[] args)
     {
         UnityEngine.Object original = Resources.Load("prefabs/common/reward_skin");
-        GameObject gameObject = UnityEngine.Object.Instantiate(original as GameObject, GameObject.Find("common_view").transform) as GameObject;
+        GameObject gameObject = UnityEngine.Object.Instantiate(original as GameObject, GameObject.Find("common_view").transform);
         gameObject.name = "rewardSkinView";
         gameObject.GetComponent<RewardSkinController>().SkinId = Convert.ToInt32(args[0]);
         Tools.SetViewAdapter(gameObject);

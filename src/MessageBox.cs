@@ -70,7 +70,7 @@ public class MessageBox
 
     private GameObject LoadMessageBoxView()
     {
-        GameObject newMsg = (GameObject)GameObject.Instantiate(Resources.Load("prefabs/common/messageBoxView") as GameObject, GameObject.Find("popup_view").transform);
+        GameObject newMsg = GameObject.Instantiate(Resources.Load("prefabs/common/messageBoxView") as GameObject, GameObject.Find("popup_view").transform);
         Tools.SetViewAdapter(newMsg);
         return newMsg;
     }

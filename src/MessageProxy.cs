@@ -512,7 +512,7 @@ public class MessageProxy : MonoBehaviour
         msg.UserId = Me.userId;
         msg.GameId = Global.ballGameId;
         msg.ClientId = Global.clientId;
-        msg.ActionType = actType; ;
+        msg.ActionType = actType;
         Send(Type.ReqDrawInfo, Me.userId, msg);
     }
 

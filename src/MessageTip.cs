@@ -21,7 +21,7 @@ public class MessageTip
     {
         var detail = (string)args[0];
         var delay = args.Length > 1 ? (float)args[1] : 2.0f;
-        GameObject newMsg = (GameObject)GameObject.Instantiate(Resources.Load("prefabs/common/messageTipsView") as GameObject, GameObject.Find("popup_view").transform);
+        GameObject newMsg = GameObject.Instantiate(Resources.Load("prefabs/common/messageTipsView") as GameObject, GameObject.Find("popup_view").transform);
         newMsg.name = "msg_tips";
         Tools.SetViewAdapter(newMsg);
         newMsg.GetComponent<MsgTipsController>().detail = detail;

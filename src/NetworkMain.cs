@@ -196,7 +196,7 @@ public class NetworkMain : Singleton<NetworkMain>
         {
             return;
         }
-        byte[] msgBytes = msg != null ? Serialize(msg) : null; ;
+        byte[] msgBytes = msg != null ? Serialize(msg) : null;
         int msgLen = msgBytes != null ? msgBytes.Length : 0;
         byte[] typeBytes = System.BitConverter.GetBytes(IPAddress.HostToNetworkOrder(type));
         byte[] msgLenBytes = System.BitConverter.GetBytes(IPAddress.HostToNetworkOrder(msgLen));
@@ -283,9 +283,7 @@ public class NetworkMain : Singleton<NetworkMain>
     /// </summary>
     public string GetDeviceName()
     {
-        string name;
-        name = "android";
-        return name;
+        return "android";
     }
     /// <summary>
     /// 获取deviceId
@@ -323,7 +321,7 @@ public class NetworkMain : Singleton<NetworkMain>
     public static byte[] EncryptDesEcb(string source, string key)
     {
         int time = source.Length;
-        int tuishu = (int)time / 8 * 8 + 8;
+        int tuishu = time / 8 * 8 + 8;
         if (tuishu > time)
         {
             for (int i = 0; i < tuishu - time; i++)
@@ -372,10 +370,8 @@ public class NetworkMain : Singleton<NetworkMain>
             using DESCryptoServiceProvider des = new DESCryptoServiceProvider();
             des.Mode = System.Security.Cryptography.CipherMode.ECB;
             des.Key = keys;
-            byte[] inBlock1 = shuju;
             using ICryptoTransform ict = des.CreateEncryptor();
-            byte[] ict1 = ict.TransformFinalBlock(inBlock1, 0, inBlock1.Length);
-            return ict1;
+            return ict.TransformFinalBlock(shuju, 0, shuju.Length);
         }
         catch (Exception e)
         {

@@ -163,11 +163,11 @@ public class Tools {
 
             case 3: //图片
                 Sprite sprite = Resources.Load<Sprite>("atlas/avatar/" + filename);
-                Image img = root.GetComponent<Image>() as Image;
+                Image img = root.GetComponent<Image>();
                   
                 if(img == null)
                 {
-                    img = root.AddComponent<Image>() as Image;       
+                    img = root.AddComponent<Image>();       
                 }      
                 //显示小了           
                 img.transform.localScale = new Vector3(0.88f, 0.88f, 0.88f);
@@ -175,7 +175,7 @@ public class Tools {
                 break;
             case 4: //光效
                 Sprite frame = Resources.Load<Sprite>("atlas/glow/" + filename);
-                SpriteRenderer sr = root.AddComponent<SpriteRenderer>() as SpriteRenderer;
+                SpriteRenderer sr = root.AddComponent<SpriteRenderer>();
                 sr.sprite = frame;
                 break;
         }
@@ -439,22 +439,22 @@ public class Tools {
 
     //根据重生双倍etc...状态获取颜色
      public static Color32 GetColorByState(int value){
-        Color32 color = new Color32((byte)88,(byte)196,(byte)59,(byte)255);
+        Color32 color = new Color32(88,196,59,255);
         switch (value){
             case 4://重生  绿色
-                color = new Color32((byte)88,(byte)196,(byte)59,(byte)255);
+                color = new Color32(88,196,59,255);
                 break;
             
             case 3://双倍金币 橙色
-                color = new Color32((byte)228,(byte)134,(byte)24,(byte)255);
+                color = new Color32(228,134,24,255);
                 break;
             
             case 2://定时宝箱  黄色
-                color = new Color32((byte)255,(byte)239,(byte)148,(byte)255);
+                color = new Color32(255,239,148,255);
                 break;
 
              case 1://禁用  灰色
-                color = new Color32((byte)152,(byte)152,(byte)152,(byte)255);
+                color = new Color32(152,152,152,255);
                 break;
 
         }
