@@ -19,21 +19,21 @@ public class Config
         string text = table.text.Replace("\r", "");
         string[] lineStr = text.Split('\n');
         string[] columnNames = lineStr[0].Split('\t');
-        var clos = new Dictionary<string, Dictionary<string, string>>();
+        var rows = new Dictionary<string, Dictionary<string, string>>();
         for (int i = 1; i < lineStr.Length; i++)
         {
             string[] colArr = lineStr[i].Split('\t');
             if (colArr.Length == columnNames.Length)
             {
-                var col = new Dictionary<string, string>();
+                var row = new Dictionary<string, string>();
                 for (int j = 0; j < columnNames.Length; j++)
                 {
-                    col[columnNames[j]] = colArr[j];
+                    row[columnNames[j]] = colArr[j];
                 }
-                clos[colArr[0]] = col;
+                rows[colArr[0]] = row;
             }
         }
-        return clos;
+        return rows;
     }
 
     // 2 战令奖励表

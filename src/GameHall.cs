@@ -40,10 +40,10 @@ public class GameHall : MonoBehaviour
             if (!IsPopUpDebugLog)
             {
                 GameObject original = Resources.Load("prefabs/common/debug_monitor") as GameObject;
-                GameObject gameObject = UnityEngine.Object.Instantiate(original, GameObject.Find("popup_view").transform);
-                gameObject.name = "debug_monitor";
-                gameObject.GetComponent<DebugMonitor>().LogStackTrace = condition + "\n" + stackTrace;
-                Tools.SetViewAdapter(gameObject);
+                GameObject view = UnityEngine.Object.Instantiate(original, GameObject.Find("popup_view").transform);
+                view.name = "debug_monitor";
+                view.GetComponent<DebugMonitor>().LogStackTrace = condition + "\n" + stackTrace;
+                Tools.SetViewAdapter(view);
             }
             else
             {
@@ -55,15 +55,15 @@ public class GameHall : MonoBehaviour
     private void OnEvtPopupReward(object[] args)
     {
         MessageProxy.ReqUserInfo();
-        List<global::Ball.rewarditem> list = new List<global::Ball.rewarditem>();
-        global::Ball.rewarditem[] array = (global::Ball.rewarditem[])args;
-        foreach (global::Ball.rewarditem rewarditem in array)
+        List<Ball.rewarditem> list = new List<Ball.rewarditem>();
+        Ball.rewarditem[] rewards = (Ball.rewarditem[])args;
+        foreach (Ball.rewarditem rewarditem in rewards)
         {
-            string[] array2 = rewarditem.ItemId.Split(':');
-            Config.Item item = Config.GetItem(Tools.ConvertItemId(array2[1]));
+            string[] itemIdParts = rewarditem.ItemId.Split(':');
+            Config.Item item = Config.GetItem(Tools.ConvertItemId(itemIdParts[1]));
             if (item.itemType == 2 || item.itemType == 3 || item.itemType == 4)
             {
-                rewardSkin.Add(array2[1]);
+                rewardSkin.Add(itemIdParts[1]);
             }
             else
             {
@@ -81,21 +81,21 @@ public class GameHall : MonoBehaviour
         }
     }
 
-    private void PopupReward(List<global::Ball.rewarditem> itemAry)
+    private void PopupReward(List<Ball.rewarditem> itemAry)
     {
         UnityEngine.Object original = Resources.Load("prefabs/common/rewards");
-        GameObject gameObject = UnityEngine.Object.Instantiate(original as GameObject, GameObject.Find("common_view").transform);
-        gameObject.name = "rewardView";
-        gameObject.GetComponent<RewardController>().rewardData = itemAry;
-        Tools.SetViewAdapter(gameObject);
+        GameObject view = UnityEngine.Object.Instantiate(original as GameObject, GameObject.Find("common_view").transform);
+        view.name = "rewardView";
+        view.GetComponent<RewardController>().rewardData = itemAry;
+        Tools.SetViewAdapter(view);
     }
 
     private void OnEvtPopupRewardSkin(object[] args)
     {
         UnityEngine.Object original = Resources.Load("prefabs/common/reward_skin");
-        GameObject gameObject = UnityEngine.Object.Instantiate(original as GameObject, GameObject.Find("common_view").transform);
-        gameObject.name = "rewardSkinView";
-        gameObject.GetComponent<RewardSkinController>().SkinId = Convert.ToInt32(args[0]);
-        Tools.SetViewAdapter(gameObject);
+        GameObject view = UnityEngine.Object.Instantiate(original as GameObject, GameObject.Find("common_view").transform);
+        view.name = "rewardSkinView";
+        view.GetComponent<RewardSkinController>().SkinId = Convert.ToInt32(args[0]);
+        Tools.SetViewAdapter(view);
     }
 }

@@ -9,9 +9,9 @@ public class GridController : MonoBehaviour {
         float height = cocos.ball.BOARD_HEIGHT;
         float gridWidth = 96;
         float gridHeight = 96;
-        int number = Mathf.CeilToInt(height / gridHeight);
-        int number2 = Mathf.CeilToInt(width / gridWidth);
-        for(int i = 0;i < number;i++){
+        int rowCount = Mathf.CeilToInt(height / gridHeight);
+        int columnCount = Mathf.CeilToInt(width / gridWidth);
+        for(int i = 0;i < rowCount;i++){
             if(i * gridHeight <= height){
                 Vector3[] pList = new Vector3[2];
                 float x = GameModel.Instance.View.ScreenX(0);
@@ -24,7 +24,7 @@ public class GridController : MonoBehaviour {
             }
         }
         
-        for(int i = 0;i < number2;i++){
+        for(int i = 0;i < columnCount;i++){
             if(i * gridWidth <= width){
                 Vector3[] pList = new Vector3[2];
                 float x = GameModel.Instance.View.ScreenX(i * gridWidth);

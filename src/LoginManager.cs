@@ -48,9 +48,9 @@ public class LoginManager : MonoBehaviour
         EventCenter.Listen(EventType.EVENT_HIDE_LOADING, HideLoading);
     }
     
-    private void OnValueChanged(int arg0)
+    private void OnValueChanged(int index)
     {
-        Global.sdkUrl = ServerUrlArr[arg0];
+        Global.sdkUrl = ServerUrlArr[index];
     }
 
     private void OnDestroy()

@@ -11,9 +11,9 @@ public class NetHeartBeat : MonoBehaviour
         {
             if (instance == null)
             {
-                GameObject score = new GameObject("NetHeartBeat");
-                DontDestroyOnLoad(score);
-                instance = score.AddComponent<NetHeartBeat>();
+                GameObject heartBeatObject = new GameObject("NetHeartBeat");
+                DontDestroyOnLoad(heartBeatObject);
+                instance = heartBeatObject.AddComponent<NetHeartBeat>();
                 instance.Init();
             }
             return instance;

@@ -38,9 +38,9 @@ public class NetworkMain : Singleton<NetworkMain>
         urlParamsDict.Add("userId", Me.userId.ToString());
         urlParamsDict.Add("token", Global.token);
         urlParamsDict.Add("clientId", Global.clientId);
-        string authorCode = GetUrlParams(urlParamsDict); 
+        string urlParams = GetUrlParams(urlParamsDict); 
 
-        string urlStr = Global.sdkUrl + "appballdoor/getconn?" + authorCode;
+        string urlStr = Global.sdkUrl + "appballdoor/getconn?" + urlParams;
         Debug.Log("GETCONN:" + urlStr);
         BiLog.Instance.ClickStatJustOnce(BILogEventType.TCP_GETCONN_BEGIN);
         HttpAsyncHelper.HttpGet(urlStr, 20000, GetConnCallback);
@@ -320,11 +320,11 @@ public class NetworkMain : Singleton<NetworkMain>
     /// <returns></returns>
     public static byte[] EncryptDesEcb(string source, string key)
     {
-        int time = source.Length;
-        int tuishu = time / 8 * 8 + 8;
-        if (tuishu > time)
+        int sourceLength = source.Length;
+        int paddedLength = sourceLength / 8 * 8 + 8;
+        if (paddedLength > sourceLength)
         {
-            for (int i = 0; i < tuishu - time; i++)
+            for (int i = 0; i < paddedLength - sourceLength; i++)
             {
                 source = source + "0";
             }
@@ -334,8 +334,8 @@ public class NetworkMain : Singleton<NetworkMain>
         {
             keys[i] = Convert.ToByte(key[i]);
         }
-        byte[] sourcebyte = new byte[tuishu];
-        for (int a = 0; a < tuishu / 8; a++)
+        byte[] sourcebyte = new byte[paddedLength];
+        for (int a = 0; a < paddedLength / 8; a++)
         {
             byte[] shuju = new byte[8];
             int i = 0;

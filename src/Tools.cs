@@ -155,8 +155,8 @@ public class Tools {
         switch (type) {
             case (int)ItemType.Spine:  //spine
                  //生成动画
-                var skeletonAnimation = SpineAnimation.Instance.CreateSpineAnimation(filename,root);
-                skeletonAnimation.AnimationState.SetAnimation(0, "standby", true);
+                var skeletonGraphic = SpineAnimation.Instance.CreateSpineAnimation(filename,root);
+                skeletonGraphic.AnimationState.SetAnimation(0, "standby", true);
                 root.transform.localScale = new Vector3(0.55f,0.55f,0.55f);
                 root.transform.localPosition = new Vector3(0,0,0);
             break;
@@ -242,8 +242,8 @@ public class Tools {
         switch (type)
         {
             case "1"://分裂间刻
-                float number1 = System.Convert.ToSingle(value);
-                propertyStr = BallLanguage.instance.str("string_fenliejuli") + "+" + (number1 * 100).ToString() + "%";
+                float splitDistance = System.Convert.ToSingle(value);
+                propertyStr = BallLanguage.instance.str("string_fenliejuli") + "+" + (splitDistance * 100).ToString() + "%";
                 break;
 
              case "2"://吃逗子临界值
@@ -251,13 +251,13 @@ public class Tools {
                 break;
 
             case "3":
-                float number2 = System.Convert.ToSingle(value);
-                propertyStr = BallLanguage.instance.str("string_dikangshuaijian") + "+" + (number2 * 100).ToString() + "%";
+                float decayResistance = System.Convert.ToSingle(value);
+                propertyStr = BallLanguage.instance.str("string_dikangshuaijian") + "+" + (decayResistance * 100).ToString() + "%";
                 break;
 
             case "4"://突爆吐渣的自身重量比
-                float number3 = System.Convert.ToSingle(value);
-                propertyStr = BallLanguage.instance.str("string_tubaozizhongliang") + "+" + (number3 * 100).ToString() + "%";
+                float burstWeightRatio = System.Convert.ToSingle(value);
+                propertyStr = BallLanguage.instance.str("string_tubaozizhongliang") + "+" + (burstWeightRatio * 100).ToString() + "%";
                 break;
 
             case "5":// 无敌时长
@@ -587,12 +587,12 @@ public class Tools {
     //播放旋转字动画
     public static void RunRollText(Transform trans,string stringValue)
     {
-        Transform roolTextNode = trans.Find("rollTextView");
-        if(roolTextNode == null){
+        Transform rollTextNode = trans.Find("rollTextView");
+        if(rollTextNode == null){
             return;
         }
 
-        roolTextNode.GetComponent<RollText>().play(stringValue);
+        rollTextNode.GetComponent<RollText>().play(stringValue);
     }
 
     //执行弹窗动作
