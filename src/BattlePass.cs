@@ -180,7 +180,7 @@ public class BattlePass
         }
         //可领取
         EventCenter.Trigger("msg_tips", BallLanguage.instance.str("battlepass_get_reward").Replace("#", msg.GotScore.ToString()));
-        MessageProxy.RedBattlePassCertificateInfo();
+        MessageProxy.ReqBattlePassCertificateInfo();
     }
 
     public bool getItemState(int type, int cellIndex)
@@ -206,7 +206,7 @@ public class BattlePass
         {
             case 0:
                 EventCenter.Trigger("msg_tips", BallLanguage.instance.str("buy_success"));
-                MessageProxy.RedBattlePassCertificateInfo();
+                MessageProxy.ReqBattlePassCertificateInfo();
                 break;
             case 1:
                 EventCenter.Trigger("msg_tips", BallLanguage.instance.str("battlepass_quest_4"));
@@ -226,7 +226,7 @@ public class BattlePass
         if (msg.Code == 0)
         {
             EventCenter.Trigger("popup_reward", Tools.AssembleRewardAry(msg.Assets));
-            MessageProxy.RedBattlePassCertificateInfo();
+            MessageProxy.ReqBattlePassCertificateInfo();
         }
     }
 
@@ -239,7 +239,7 @@ public class BattlePass
             case 0:
                 EventCenter.Trigger("msg_tips", BallLanguage.instance.str("battlepass_get_reward").Replace("#", msg.GotScore.ToString()));
                 EventCenter.Trigger("evt_battle_pass_score_action");
-                MessageProxy.RedBattlePassWeekQuests();
+                MessageProxy.ReqBattlePassWeekQuests();
                 break;
             case 1:
                 EventCenter.Trigger("msg_tips", BallLanguage.instance.str("battlepass_quest_1"));
@@ -266,7 +266,7 @@ public class BattlePass
         {
             case 0:
                 EventCenter.Trigger("popup_reward", Tools.AssembleRewardAry(msg.Assets));
-                MessageProxy.RedBattlePassWeekQuests();
+                MessageProxy.ReqBattlePassWeekQuests();
                 break;
             case 1:
                 EventCenter.Trigger("msg_tips", BallLanguage.instance.str("week_task_not_finish"));

@@ -154,14 +154,14 @@ public class BattlePassView : MonoBehaviour
 
     public void OnTabPassReward()
     {
-        MessageProxy.RedBattlePassCertificateInfo();
+        MessageProxy.ReqBattlePassCertificateInfo();
         SwitchTabContent(1);
         UpdateUI();
     }
 
     public void OnTabWeekChallenge()
     {
-        MessageProxy.RedBattlePassWeekQuests();
+        MessageProxy.ReqBattlePassWeekQuests();
         SwitchTabContent(2);
         UpdateUI();
     }
@@ -382,7 +382,7 @@ public class BattlePassView : MonoBehaviour
         {
             CancelInvoke("CountDown");
             //时间到,重新请求数据
-            MessageProxy.RedBattlePassWeekQuests();
+            MessageProxy.ReqBattlePassWeekQuests();
         }
     }
 

@@ -218,7 +218,7 @@ public class MessageProxy : MonoBehaviour
         Send(Type.ReqSeasonInherit, Me.userId, msg);
     }
 
-    public static void RedBattlePassCertificateInfo()
+    public static void ReqBattlePassCertificateInfo()
     {
         req_battle_pass_certificate_info msg = new req_battle_pass_certificate_info();
         msg.Uid = Me.userId;
@@ -227,7 +227,7 @@ public class MessageProxy : MonoBehaviour
         Send(Type.ReqBattlePassCertificateInfo, Me.userId, msg);
     }
 
-    public static void RedBattlePassWeekQuests()
+    public static void ReqBattlePassWeekQuests()
     {
         req_battle_pass_week_quests msg = new req_battle_pass_week_quests();
         msg.Uid = Me.userId;
