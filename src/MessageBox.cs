@@ -54,18 +54,18 @@ public class MessageBox
 
         messageBox.tips = detail;
         messageBox.type = 1;
-        messageBox._callback1 = callback;
+        messageBox._okCallback = callback;
     }
 
-    private void ShowMessageBox(MessageCallback callback1, MessageCallback callback2, string detail)
+    private void ShowMessageBox(MessageCallback okCallback, MessageCallback cancelCallback, string detail)
     {
         var newMessageBox = LoadMessageBoxView();
         MsgBoxController messageBox = newMessageBox.GetComponent<MsgBoxController>();
 
         messageBox.tips = detail;
         messageBox.type = 0;
-        messageBox._callback1 = callback1;
-        messageBox._callback2 = callback2;
+        messageBox._okCallback = okCallback;
+        messageBox._cancelCallback = cancelCallback;
     }
 
     private GameObject LoadMessageBoxView()

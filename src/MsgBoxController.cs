@@ -10,8 +10,8 @@ public class MsgBoxController : MonoBehaviour
     public Button BtnOK; //确定按键组
     public Button BtnCancel; //取消按键组
     public Text txt; //提示文本
-    public MessageCallback _callback1; //确定回调
-    public MessageCallback _callback2; //取消回调
+    public MessageCallback _okCallback; //确定回调
+    public MessageCallback _cancelCallback; //取消回调
     public string tips; //提示信息
     public int type; //提示类型
 
@@ -35,8 +35,8 @@ public class MsgBoxController : MonoBehaviour
         {
             Destroy(transform.gameObject);
             //OK回调
-            if (_callback1 != null)
-                _callback1();
+            if (_okCallback != null)
+                _okCallback();
         });
         delSequence.Append(tweener1);
         delSequence.Join(tweener2);
@@ -46,7 +46,7 @@ public class MsgBoxController : MonoBehaviour
     {
         Tools.WindowClose(transform);
         //取消回调
-        if (_callback2 != null)
-            _callback2();
+        if (_cancelCallback != null)
+            _cancelCallback();
     }
 }
