@@ -5,35 +5,35 @@ public class Config
     public static Config Instance = new Config();
     public static void Init()
     {
-        BiLog.Instance.ClickStatJustOnce(10005);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.LOAD_CONFIGTAB_BGN);
         Instance.LoadItem();
 		Instance.LoadRecharge();
 		Instance.LoadSkill();
         Instance.LoadEscapeComment();
-        BiLog.Instance.ClickStatJustOnce(10006);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.LOAD_CONFIGTAB_END);
     }
 
     protected Dictionary<string, Dictionary<string, string>> LoadRawTable(string tableName)
     {
         TextAsset table = Resources.Load<TextAsset>("config/" + tableName);
-        string text = table.text.Replace("\r", ""); ;
+        string text = table.text.Replace("\r", "");
         string[] lineStr = text.Split('\n');
         string[] columnNames = lineStr[0].Split('\t');
-        var clos = new Dictionary<string, Dictionary<string, string>>();
+        var rows = new Dictionary<string, Dictionary<string, string>>();
         for (int i = 1; i < lineStr.Length; i++)
         {
             string[] colArr = lineStr[i].Split('\t');
             if (colArr.Length == columnNames.Length)
             {
-                var col = new Dictionary<string, string>();
+                var row = new Dictionary<string, string>();
                 for (int j = 0; j < columnNames.Length; j++)
                 {
-                    col[columnNames[j]] = colArr[j];
+                    row[columnNames[j]] = colArr[j];
                 }
-                clos[colArr[0]] = col;
+                rows[colArr[0]] = row;
             }
         }
-        return clos;
+        return rows;
     }
 
     // 2 战令奖励表

@@ -163,7 +163,7 @@ public class MessageProxy : MonoBehaviour
         msg.Uid = Me.userId;
         msg.GameId = Global.ballGameId;
         msg.ClientId = Global.clientId;
-        if (Me.gameMode == 2 || Me.gameMode == 5)
+        if (Me.gameMode == (int)GameMode.Mode_Doubles || Me.gameMode == (int)GameMode.Mode_Double_Qualifying)
         {
             msg.GroupId = Team.Instance.TeamId;
         }
@@ -218,7 +218,7 @@ public class MessageProxy : MonoBehaviour
         Send(Type.ReqSeasonInherit, Me.userId, msg);
     }
 
-    public static void RedBattlePassCertificateInfo()
+    public static void ReqBattlePassCertificateInfo()
     {
         req_battle_pass_certificate_info msg = new req_battle_pass_certificate_info();
         msg.Uid = Me.userId;
@@ -227,7 +227,7 @@ public class MessageProxy : MonoBehaviour
         Send(Type.ReqBattlePassCertificateInfo, Me.userId, msg);
     }
 
-    public static void RedBattlePassWeekQuests()
+    public static void ReqBattlePassWeekQuests()
     {
         req_battle_pass_week_quests msg = new req_battle_pass_week_quests();
         msg.Uid = Me.userId;
@@ -512,7 +512,7 @@ public class MessageProxy : MonoBehaviour
         msg.UserId = Me.userId;
         msg.GameId = Global.ballGameId;
         msg.ClientId = Global.clientId;
-        msg.ActionType = actType; ;
+        msg.ActionType = actType;
         Send(Type.ReqDrawInfo, Me.userId, msg);
     }
 

@@ -38,11 +38,11 @@ public class NetworkMain : Singleton<NetworkMain>
         urlParamsDict.Add("userId", Me.userId.ToString());
         urlParamsDict.Add("token", Global.token);
         urlParamsDict.Add("clientId", Global.clientId);
-        string authorCode = GetUrlParams(urlParamsDict); 
+        string urlParams = GetUrlParams(urlParamsDict); 
 
-        string urlStr = Global.sdkUrl + "appballdoor/getconn?" + authorCode;
+        string urlStr = Global.sdkUrl + "appballdoor/getconn?" + urlParams;
         Debug.Log("GETCONN:" + urlStr);
-        BiLog.Instance.ClickStatJustOnce(10015);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.TCP_GETCONN_BEGIN);
         HttpAsyncHelper.HttpGet(urlStr, 20000, GetConnCallback);
     }
 
@@ -50,7 +50,7 @@ public class NetworkMain : Singleton<NetworkMain>
     {
         if(code != 0)
         {
-            BiLog.Instance.ClickStatJustOnce(10017);
+            BiLog.Instance.ClickStatJustOnce(BILogEventType.TCP_GETCONN_FAILED);
             EventCenter.Trigger("event_hide_loading");
         }
         if (code == 2)
@@ -68,7 +68,7 @@ public class NetworkMain : Singleton<NetworkMain>
             return;
         }
 
-        BiLog.Instance.ClickStatJustOnce(10016);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.TCP_GETCONN_SUCCESS);
         JObject jsonObj = JObject.Parse(resContend);         
         websocketIp = (string)jsonObj["ip"];
         websocketPort = (int)jsonObj["port"];
@@ -78,7 +78,7 @@ public class NetworkMain : Singleton<NetworkMain>
 
     public void Connect()
     {
-        BiLog.Instance.ClickStatJustOnce(10018);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.SOCKET_CONNET_BEGIN);
         buffer.Position = 0;
         webSocket = new WebSocket("wss://" + websocketIp + "?base64=0&binary=1&mask=0");
 
@@ -92,14 +92,14 @@ public class NetworkMain : Singleton<NetworkMain>
     {
         IsConnect = true;
         EventCenter.Trigger("net_connect", null);
-        BiLog.Instance.ClickStatJustOnce(10019);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.SOCKET_CONNET_SUCCESS);
     }
 
     private void WebSocket_Closed(object sender, CloseEventArgs e)
     {
         IsConnect = false;
         EventCenter.Trigger("net_close");
-        BiLog.Instance.ClickStatJustOnce(10020);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.SOCKET_CONNET_FAILE);
     }
 
     private void HandleWebSocketMessage()
@@ -196,7 +196,7 @@ public class NetworkMain : Singleton<NetworkMain>
         {
             return;
         }
-        byte[] msgBytes = msg != null ? Serialize(msg) : null; ;
+        byte[] msgBytes = msg != null ? Serialize(msg) : null;
         int msgLen = msgBytes != null ? msgBytes.Length : 0;
         byte[] typeBytes = System.BitConverter.GetBytes(IPAddress.HostToNetworkOrder(type));
         byte[] msgLenBytes = System.BitConverter.GetBytes(IPAddress.HostToNetworkOrder(msgLen));
@@ -283,9 +283,7 @@ public class NetworkMain : Singleton<NetworkMain>
     /// </summary>
     public string GetDeviceName()
     {
-        string name;
-        name = "android";
-        return name;
+        return "android";
     }
     /// <summary>
     /// 获取deviceId
@@ -322,11 +320,11 @@ public class NetworkMain : Singleton<NetworkMain>
     /// <returns></returns>
     public static byte[] EncryptDesEcb(string source, string key)
     {
-        int time = source.Length;
-        int tuishu = (int)time / 8 * 8 + 8;
-        if (tuishu > time)
+        int sourceLength = source.Length;
+        int paddedLength = sourceLength / 8 * 8 + 8;
+        if (paddedLength > sourceLength)
         {
-            for (int i = 0; i < tuishu - time; i++)
+            for (int i = 0; i < paddedLength - sourceLength; i++)
             {
                 source = source + "0";
             }
@@ -336,8 +334,8 @@ public class NetworkMain : Singleton<NetworkMain>
         {
             keys[i] = Convert.ToByte(key[i]);
         }
-        byte[] sourcebyte = new byte[tuishu];
-        for (int a = 0; a < tuishu / 8; a++)
+        byte[] sourcebyte = new byte[paddedLength];
+        for (int a = 0; a < paddedLength / 8; a++)
         {
             byte[] shuju = new byte[8];
             int i = 0;
@@ -372,10 +370,8 @@ public class NetworkMain : Singleton<NetworkMain>
             using DESCryptoServiceProvider des = new DESCryptoServiceProvider();
             des.Mode = System.Security.Cryptography.CipherMode.ECB;
             des.Key = keys;
-            byte[] inBlock1 = shuju;
             using ICryptoTransform ict = des.CreateEncryptor();
-            byte[] ict1 = ict.TransformFinalBlock(inBlock1, 0, inBlock1.Length);
-            return ict1;
+            return ict.TransformFinalBlock(shuju, 0, shuju.Length);
         }
         catch (Exception e)
         {

@@ -153,21 +153,21 @@ public class Tools {
     public static void CreateItemNodeByType(int type,string filename,GameObject root)
      {
         switch (type) {
-            case 2:  //spine
+            case (int)ItemType.Spine:  //spine
                  //生成动画
-                var skeletonAnimation = SpineAnimation.Instance.CreateSpineAnimation(filename,root);
-                skeletonAnimation.AnimationState.SetAnimation(0, "standby", true);
+                var skeletonGraphic = SpineAnimation.Instance.CreateSpineAnimation(filename,root);
+                skeletonGraphic.AnimationState.SetAnimation(0, "standby", true);
                 root.transform.localScale = new Vector3(0.55f,0.55f,0.55f);
                 root.transform.localPosition = new Vector3(0,0,0);
             break;
 
             case 3: //图片
                 Sprite sprite = Resources.Load<Sprite>("atlas/avatar/" + filename);
-                Image img = root.GetComponent<Image>() as Image;
+                Image img = root.GetComponent<Image>();
                   
                 if(img == null)
                 {
-                    img = root.AddComponent<Image>() as Image;       
+                    img = root.AddComponent<Image>();       
                 }      
                 //显示小了           
                 img.transform.localScale = new Vector3(0.88f, 0.88f, 0.88f);
@@ -175,7 +175,7 @@ public class Tools {
                 break;
             case 4: //光效
                 Sprite frame = Resources.Load<Sprite>("atlas/glow/" + filename);
-                SpriteRenderer sr = root.AddComponent<SpriteRenderer>() as SpriteRenderer;
+                SpriteRenderer sr = root.AddComponent<SpriteRenderer>();
                 sr.sprite = frame;
                 break;
         }
@@ -242,8 +242,8 @@ public class Tools {
         switch (type)
         {
             case "1"://分裂间刻
-                float number1 = System.Convert.ToSingle(value);
-                propertyStr = BallLanguage.instance.str("string_fenliejuli") + "+" + (number1 * 100).ToString() + "%";
+                float splitDistance = System.Convert.ToSingle(value);
+                propertyStr = BallLanguage.instance.str("string_fenliejuli") + "+" + (splitDistance * 100).ToString() + "%";
                 break;
 
              case "2"://吃逗子临界值
@@ -251,13 +251,13 @@ public class Tools {
                 break;
 
             case "3":
-                float number2 = System.Convert.ToSingle(value);
-                propertyStr = BallLanguage.instance.str("string_dikangshuaijian") + "+" + (number2 * 100).ToString() + "%";
+                float decayResistance = System.Convert.ToSingle(value);
+                propertyStr = BallLanguage.instance.str("string_dikangshuaijian") + "+" + (decayResistance * 100).ToString() + "%";
                 break;
 
             case "4"://突爆吐渣的自身重量比
-                float number3 = System.Convert.ToSingle(value);
-                propertyStr = BallLanguage.instance.str("string_tubaozizhongliang") + "+" + (number3 * 100).ToString() + "%";
+                float burstWeightRatio = System.Convert.ToSingle(value);
+                propertyStr = BallLanguage.instance.str("string_tubaozizhongliang") + "+" + (burstWeightRatio * 100).ToString() + "%";
                 break;
 
             case "5":// 无敌时长
@@ -439,22 +439,22 @@ public class Tools {
 
     //根据重生双倍etc...状态获取颜色
      public static Color32 GetColorByState(int value){
-        Color32 color = new Color32((byte)88,(byte)196,(byte)59,(byte)255);
+        Color32 color = new Color32(88,196,59,255);
         switch (value){
             case 4://重生  绿色
-                color = new Color32((byte)88,(byte)196,(byte)59,(byte)255);
+                color = new Color32(88,196,59,255);
                 break;
             
             case 3://双倍金币 橙色
-                color = new Color32((byte)228,(byte)134,(byte)24,(byte)255);
+                color = new Color32(228,134,24,255);
                 break;
             
             case 2://定时宝箱  黄色
-                color = new Color32((byte)255,(byte)239,(byte)148,(byte)255);
+                color = new Color32(255,239,148,255);
                 break;
 
              case 1://禁用  灰色
-                color = new Color32((byte)152,(byte)152,(byte)152,(byte)255);
+                color = new Color32(152,152,152,255);
                 break;
 
         }
@@ -587,12 +587,12 @@ public class Tools {
     //播放旋转字动画
     public static void RunRollText(Transform trans,string stringValue)
     {
-        Transform roolTextNode = trans.Find("rollTextView");
-        if(roolTextNode == null){
+        Transform rollTextNode = trans.Find("rollTextView");
+        if(rollTextNode == null){
             return;
         }
 
-        roolTextNode.GetComponent<RollText>().play(stringValue);
+        rollTextNode.GetComponent<RollText>().play(stringValue);
     }
 
     //执行弹窗动作
