@@ -9,7 +9,7 @@ using UnityEngine.UI;
 public class FriendAddViewController : MonoBehaviour
 {
     public Text Placeholder;
-    public UIIputField inputField;
+    public InputField inputField;
     public string letter;
     public int OperateUid;
 

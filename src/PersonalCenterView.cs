@@ -16,7 +16,7 @@ public class PersonalCenterView : MonoBehaviour
     public Text uid;                                        // user的ID
     public Text HeadLevle;                                  // 头像等级
     public GameObject head_default;                         // 默认头像
-    public UIIputField inputField;                          // 个性签名
+    public InputField inputField;                           // 个性签名
     public Text skinNum;                                    // 皮肤数量
     public Text matchNum;                                   // 比赛数量
     public Text praiseNum;                                  // 获赞数量

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class PersonalModifyNameView : MonoBehaviour
 {
-    public UIIputField inputField;
+    public InputField inputField;
     // Start is called before the first frame update
     void Start()
     {
