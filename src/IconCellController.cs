@@ -10,13 +10,13 @@ public class IconCellController : MonoBehaviour {
 
     public Text online_state;
 
-    public Ball.lobby_rank_item cellData1;
-    public Ball.friend_item cellData2;
+    public Ball.lobby_rank_item rankData;
+    public Ball.friend_item friendData;
 
     public bool isSelectRank;
     void Start () {
         RefreshUI();
-        StartCoroutine(Tools.LoadUrlImage(usericon, isSelectRank ?  cellData1.AvatarUrl : cellData2.Purl));
+        StartCoroutine(Tools.LoadUrlImage(usericon, isSelectRank ?  rankData.AvatarUrl : friendData.Purl));
         MessageCenter.Listen (Ball.Type.UserOnlineState, OnMsgUserOnlineState);
     }
 
@@ -26,13 +26,13 @@ public class IconCellController : MonoBehaviour {
 	
     void RefreshUI(){
         state_bg.SetActive(!isSelectRank);
-        rank_icon.SetActive(isSelectRank ? cellData1.Rank <= 3 : false);
+        rank_icon.SetActive(isSelectRank ? rankData.Rank <= 3 : false);
         if(isSelectRank){
-            if(cellData1.Rank <= 3){
-                Tools.SetImageView(rank_icon, "icon_rank_"+cellData1.Rank,"rank",false);
+            if(rankData.Rank <= 3){
+                Tools.SetImageView(rank_icon, "icon_rank_"+rankData.Rank,"rank",false);
             }
         }else{
-            SetOnlineState(cellData2.OnlineState);
+            SetOnlineState(friendData.OnlineState);
         }
     }
 
@@ -56,12 +56,12 @@ public class IconCellController : MonoBehaviour {
         var bytes = (byte[]) datas[1];
         var data = Ball.user_online_state.Parser.ParseFrom(bytes);
         if(isSelectRank){
-            if(cellData1.Uid == data.UserId){
-                cellData1.OnlineState = data.OnlineState;
+            if(rankData.Uid == data.UserId){
+                rankData.OnlineState = data.OnlineState;
             }
         }else{
-            if(cellData2.Uid == data.UserId){
-                cellData2.OnlineState = data.OnlineState;
+            if(friendData.Uid == data.UserId){
+                friendData.OnlineState = data.OnlineState;
                 SetOnlineState(data.OnlineState);
             }
         }
@@ -69,6 +69,6 @@ public class IconCellController : MonoBehaviour {
     }
 
     public void OpenInfo(){
-        EventCenter.Trigger("popup_personal_center_view",isSelectRank ? cellData1.Uid : cellData2.Uid);
+        EventCenter.Trigger("popup_personal_center_view",isSelectRank ? rankData.Uid : friendData.Uid);
     }
 }

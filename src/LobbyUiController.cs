@@ -293,11 +293,11 @@ public class LobbyUiController : MonoBehaviour
             mCell.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
             if (isSelectRank)
             {
-                iconCtrl.cellData1 = (Ball.lobby_rank_item)arrayList[i];
+                iconCtrl.rankData = (Ball.lobby_rank_item)arrayList[i];
             }
             else
             {
-                iconCtrl.cellData2 = (Ball.friend_item)arrayList[i];
+                iconCtrl.friendData = (Ball.friend_item)arrayList[i];
             }
         }
     }
