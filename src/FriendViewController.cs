@@ -25,7 +25,7 @@ public class FriendViewController : MonoBehaviour {
     public GameObject CellPrefabs;
     public ArrayList searchList;
     public string findId = "";
-    public int CurScelect = 1;
+    public int CurSelect = 1;
     
     void Start(){
         Friend.Instance.isOpenFriendView = true;
@@ -58,7 +58,7 @@ public class FriendViewController : MonoBehaviour {
             applyBtn.SetActive(false);
             addFriendTips.SetActive(false);
             addfriendNode.SetActive(true);
-            CurScelect = 2;
+            CurSelect = 2;
             OnEvtRefreshList(null);
         }
     }
@@ -66,12 +66,12 @@ public class FriendViewController : MonoBehaviour {
     void OnMsgSearchFriend(params object[] datas){
         searchList.Clear();
         byte[] buffer = (byte[])datas[1];
-        Ball.search_friend mdg = Ball.search_friend.Parser.ParseFrom(buffer);
-        if(mdg.Code==1){
+        Ball.search_friend msg = Ball.search_friend.Parser.ParseFrom(buffer);
+        if(msg.Code==1){
             EventCenter.Trigger("msg_tips", BallLanguage.instance.str("search_friend_tips_0"));
         }else{
-            for(int i = 0;i < mdg.SearchList.Count;i++){
-                searchList.Add(mdg.SearchList[i]);
+            for(int i = 0;i < msg.SearchList.Count;i++){
+                searchList.Add(msg.SearchList[i]);
             }
             this.InitTableViewData(searchList);
             Title.text = BallLanguage.instance.str("search_result");
@@ -80,22 +80,22 @@ public class FriendViewController : MonoBehaviour {
     
     public void OnTab(){
         GameObject curNode = EventSystem.current.currentSelectedGameObject;
-        string spr1 = curNode.name == "friend_list_btn" ? "friendlist_btn_0" : "friendlist_btn_1";
-        string spr2 = curNode.name == "add_list_btn" ? "addlist_btn_0" : "addlist_btn_1";
-        Tools.SetImageView(friend_list_btn,spr1,"friend");
-        Tools.SetImageView(add_list_btn,spr2,"friend");
+        string friendListSprite = curNode.name == "friend_list_btn" ? "friendlist_btn_0" : "friendlist_btn_1";
+        string addListSprite = curNode.name == "add_list_btn" ? "addlist_btn_0" : "addlist_btn_1";
+        Tools.SetImageView(friend_list_btn,friendListSprite,"friend");
+        Tools.SetImageView(add_list_btn,addListSprite,"friend");
         addFriendTips.SetActive(curNode.name == "friend_list_btn" && Friend.Instance.friendList.Count == 0);
         applyBtn.SetActive(curNode.name == "friend_list_btn");
         addfriendNode.SetActive(curNode.name == "add_list_btn");
-        CurScelect = curNode.name == "friend_list_btn" ? 1 : 2;
+        CurSelect = curNode.name == "friend_list_btn" ? 1 : 2;
         Input.text = "";
         OnEvtRefreshList(null);
     }
     
     void OnEvtRefreshList(params object[] args){
         SetApplyText();
-        ArrayList tableData = CurScelect == 1 ? Friend.Instance.friendList : Friend.Instance.recommendList;
-        addFriendTips.SetActive(CurScelect == 1 && Friend.Instance.friendList.Count == 0);
+        ArrayList tableData = CurSelect == 1 ? Friend.Instance.friendList : Friend.Instance.recommendList;
+        addFriendTips.SetActive(CurSelect == 1 && Friend.Instance.friendList.Count == 0);
         this.InitTableViewData(tableData);
     }
 
@@ -155,10 +155,10 @@ public class FriendViewController : MonoBehaviour {
 
     public void SetApplyText()
     {
-        string str1 = "<color=#3188b5>" + BallLanguage.instance.str("apply_list") + "(</color>";
-        string str2 = "<color=#81d1fe>" + Friend.Instance.applyList.Count.ToString() + "</color>";
-        string str3 = "<color=#3188b5>)</color>";
-        apply_text.text = str1 + str2 + str3;
+        string head = "<color=#3188b5>" + BallLanguage.instance.str("apply_list") + "(</color>";
+        string count = "<color=#81d1fe>" + Friend.Instance.applyList.Count.ToString() + "</color>";
+        string tail = "<color=#3188b5>)</color>";
+        apply_text.text = head + count + tail;
     }
 
     public void OnClose(){
