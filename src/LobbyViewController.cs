@@ -295,8 +295,8 @@ public class LobbyViewController : MonoBehaviour
     // 每日抽奖抽中奖励界面
     private void OnPopupDrawRewardView(params object[] args)
     {
-        Ball.rewarditem[] SotreLotteryReward = (Ball.rewarditem[])args;
-        Tools.AddUiView("draw_reward", "draw").GetComponent<DrawRewardView>().RewardData = SotreLotteryReward;
+        Ball.rewarditem[] lotteryRewards = (Ball.rewarditem[])args;
+        Tools.AddUiView("draw_reward", "draw").GetComponent<DrawRewardView>().RewardData = lotteryRewards;
     }
 
     //打开个人中心

@@ -64,8 +64,8 @@ public class MatchingQualify : MonoBehaviour
         string level = BallLanguage.instance.str(PageData.LimitGrade);
         string descText0 = BallLanguage.instance.str("MatchingQualifyTips_0").Replace("#1",level).Replace("#2",PageData.Total.ToString());
         string process = PageData.CurProcess > PageData.Total ? PageData.Total.ToString() : PageData.CurProcess.ToString();
-        string Text0 = "  <color=#e8d977>" + process + "</color> / " + PageData.Total.ToString();
-        DescText0.text = descText0 + Text0;
+        string progressText = "  <color=#e8d977>" + process + "</color> / " + PageData.Total.ToString();
+        DescText0.text = descText0 + progressText;
         DescText1[0].text = BallLanguage.instance.str("MatchingQualifyTips_2").Replace("#1",BallLanguage.instance.str(PageData.HighestGrade.Split(new char[]{'_'})[0]));
         DescText1[1].text = BallLanguage.instance.str("MatchingQualifyTips_3");
 

@@ -53,11 +53,11 @@ public class RankDetailsCellController : MonoBehaviour {
 
     private void RunShinyEffectAction () {
         var ShinyEffect = cell_bg.GetComponent<ShinyEffectForUGUI> ();
-        Sequence seq1 = DOTween.Sequence();
-        Tweener t_Move1 = DOTween.To (() => ShinyEffect.location, (x) => ShinyEffect.location = x, 1f, 1.5f);
-        seq1.AppendInterval(cellData.Rank*0.1f+0.05f);
+        Sequence seq = DOTween.Sequence();
+        Tweener shine = DOTween.To (() => ShinyEffect.location, (x) => ShinyEffect.location = x, 1f, 1.5f);
+        seq.AppendInterval(cellData.Rank*0.1f+0.05f);
 
-        seq1.Append(t_Move1);
+        seq.Append(shine);
     }
 
     private void SetQualifyLevel(){

@@ -97,11 +97,11 @@ public class RankViewController : MonoBehaviour {
     }
 
     public void OnClose(){
-        Sequence seq1 = DOTween.Sequence();
+        Sequence seq = DOTween.Sequence();
         float rate = Screen.width/cocos.ball.DESIGN_WIDTH;
-        Tweener t_Move1 = anchor.transform.DOMoveX (-(555 * rate),0.5f);
-        seq1.Append(t_Move1);
-        seq1.OnComplete(()=>{
+        Tweener move = anchor.transform.DOMoveX (-(555 * rate),0.5f);
+        seq.Append(move);
+        seq.OnComplete(()=>{
             Destroy(gameObject);
         });
     }
