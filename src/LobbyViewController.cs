@@ -9,7 +9,7 @@ public class LobbyViewController : MonoBehaviour
     {
         AudioManager.PlayMusic("bg_lobby", true);
 
-        float screenAspect = (float)Screen.width / (float)Screen.height;
+        float screenAspect = (float)Screen.width / Screen.height;
         if (screenAspect > 1.775f)
         {
             float baseAspect = cocos.ball.DESIGN_WIDTH / cocos.ball.DESIGN_HEIGHT;

@@ -81,7 +81,6 @@ public class Me
 	}
 
 	void OnUserInfo(params object[] datas){
-		MessageHeader mh = (MessageHeader)datas[0];
 		byte[] bytes = (byte[])datas[1];
 
 		user_info msg = user_info.Parser.ParseFrom(bytes);

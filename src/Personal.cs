@@ -32,7 +32,6 @@ public class Personal
 	}
 
 	void OnPersonalCenterInfo(params object[] datas){
-		MessageHeader mh = (MessageHeader)datas[0];
 		byte[] bytes = (byte[])datas[1];
 
 		Ball.personal_center msg = Ball.personal_center.Parser.ParseFrom(bytes);
@@ -56,7 +55,6 @@ public class Personal
 
     //修改自己的个性签名
     void OnModifySign(params object[] datas){
-		MessageHeader mh = (MessageHeader)datas[0];
 		byte[] bytes = (byte[])datas[1];
 		Ball.modify_sign msg = Ball.modify_sign.Parser.ParseFrom(bytes);
 		
@@ -69,7 +67,6 @@ public class Personal
         EventCenter.Trigger("event_update_personal_center_view");
     }
     void OnModifyNickName(params object[] datas){
-		MessageHeader mh = (MessageHeader)datas[0];
 		byte[] bytes = (byte[])datas[1];
 		Ball.modify_nickname msg = Ball.modify_nickname.Parser.ParseFrom(bytes);
 		if(msg.Code == 0){
@@ -83,7 +80,6 @@ public class Personal
         EventCenter.Trigger("event_update_personal_center_view");
 	}
     void OnModifyUserPurl(params object[] datas){
-		MessageHeader mh = (MessageHeader)datas[0];
 		byte[] bytes = (byte[])datas[1];
 		Ball.modify_purl msg = Ball.modify_purl.Parser.ParseFrom(bytes);
 		if(msg.Code == 0){

@@ -77,8 +77,8 @@ public class SingleMatching : MonoBehaviour
         }else{
             desc_text[0].text = str.Split(new char[]{'#'})[0];
         }
-        slider.maxValue = (float)qualify_Level.ProtectTotalScore;
-        slider.value = (float)qualify_Level.ProtectScore;
+        slider.maxValue = qualify_Level.ProtectTotalScore;
+        slider.value = qualify_Level.ProtectScore;
         slider_value.text = qualify_Level.ProtectScore + "/" + qualify_Level.ProtectTotalScore;
 
         if(qualify_Level.ProtectScore >= qualify_Level.ProtectTotalScore)
