@@ -33,7 +33,7 @@ public class Friend
 		for(var i = 0; i < msg.FriendList.Count; i++)
 		{
 			friendList.Add(msg.FriendList[i]);
-			OnlineNum = (msg.FriendList[i].OnlineState == 1) ? OnlineNum : ++OnlineNum;
+			OnlineNum = (msg.FriendList[i].OnlineState == (int)FriendState.Unline) ? OnlineNum : ++OnlineNum;
 		}
 		
 		for(var i = 0; i < msg.RecommendList.Count; i++)
@@ -95,7 +95,7 @@ public class Friend
 		for(int i = 0; i < msg.FriendList.Count; i++)
 		{
 			friendList.Add(msg.FriendList[i]);
-            OnlineNum = (msg.FriendList[i].OnlineState == 1) ? OnlineNum : ++OnlineNum;
+            OnlineNum = (msg.FriendList[i].OnlineState == (int)FriendState.Unline) ? OnlineNum : ++OnlineNum;
         }
 
 		for(int i = 0; i < msg.ApplyList.Count; i++)

@@ -56,7 +56,7 @@ public class FriendCellController : MonoBehaviour
     {
         // State 1 gets the downline background, grey text, a half-alpha grade icon and the avatar
         // mask; every other state gets the brighter colours and the online background.
-        Tools.SetImageView(cellbg, state == 1 ? "downline_bg" : "online_bg", "friend", false);
+        Tools.SetImageView(cellbg, state == (int)FriendState.Unline ? "downline_bg" : "online_bg", "friend", false);
         Tools.SetImageView(gender, cellData.Sex == 1 ? "doubles_girl" : "doubles_boy", "common", false);
         Tools.SetImageView(state_icon, "state_" + state, "friend", false);
         // For a row that is neither a friend nor the player, the row that also shows the add
@@ -64,12 +64,12 @@ public class FriendCellController : MonoBehaviour
         stateNode.transform.localPosition = new Vector2(cellData.Isfriend || cellData.Uid == Me.userId ? 0 : -135, 0);
         stateText.color = Tools.GetColorByState(state);
         stateText.text = BallLanguage.instance.str("online_state_" + state);
-        userIconMask.SetActive(state == 1);
-        username.color = state == 1 ? new Color32(117, 138, 142, 255) : new Color32(214, 244, 255, 255);
-        level.color = state == 1 ? new Color32(117, 138, 142, 255) : new Color32(129, 210, 255, 255);
-        starNum.color= state == 1 ? new Color32(117, 138, 142, 255) : new Color32(129, 210, 255, 255);
-        star.GetComponent<Image>().color = state == 1 ? new Color32(117, 138, 142, 255) : new Color32(129, 210, 255, 255);
-        grade.GetComponent<Image>().color= state == 1 ? new Color32(255, 255, 255, 125) : new Color32(255, 255, 255, 255);
+        userIconMask.SetActive(state == (int)FriendState.Unline);
+        username.color = state == (int)FriendState.Unline ? new Color32(117, 138, 142, 255) : new Color32(214, 244, 255, 255);
+        level.color = state == (int)FriendState.Unline ? new Color32(117, 138, 142, 255) : new Color32(129, 210, 255, 255);
+        starNum.color= state == (int)FriendState.Unline ? new Color32(117, 138, 142, 255) : new Color32(129, 210, 255, 255);
+        star.GetComponent<Image>().color = state == (int)FriendState.Unline ? new Color32(117, 138, 142, 255) : new Color32(129, 210, 255, 255);
+        grade.GetComponent<Image>().color= state == (int)FriendState.Unline ? new Color32(255, 255, 255, 125) : new Color32(255, 255, 255, 255);
     }
     private void OnMsgUserOnlineState(params object[] datas)
     {

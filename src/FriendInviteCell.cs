@@ -33,12 +33,12 @@ public class FriendInviteCell : MonoBehaviour {
     }
 	
     private void SetOnlineState(int state){
-        state_bg.SetActive(state==4);
-        usericon_mask.SetActive(state ==1);
-        stateText.gameObject.SetActive(state!=4);
+        state_bg.SetActive(state==(int)FriendState.Online);
+        usericon_mask.SetActive(state ==(int)FriendState.Unline);
+        stateText.gameObject.SetActive(state!=(int)FriendState.Online);
         stateText.color = Tools.GetColorByState(state);
         stateText.text = BallLanguage.instance.str("online_state_"+state);
-        Color32 color = state ==1 ? new Color32(117,138,142,255) : new Color32(204,232,248,255);
+        Color32 color = state ==(int)FriendState.Unline ? new Color32(117,138,142,255) : new Color32(204,232,248,255);
         username.color = color;
         level.color = color;
     }

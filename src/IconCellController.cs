@@ -46,7 +46,7 @@ public class IconCellController : MonoBehaviour {
 
     private void SetOnlineState(int state){
         if(!isSelectRank){
-            mask.SetActive(state == 1);
+            mask.SetActive(state == (int)FriendState.Unline);
             online_state.color = Tools.GetColorByState(state);
             online_state.text = BallLanguage.instance.str("online_state_"+state);
         }

@@ -77,7 +77,7 @@ public class RankCellController : MonoBehaviour {
 
     private void SetOnlineState(int state){
         state_bg.SetActive(curIndex == 1);
-        usericon_mask.SetActive(curIndex == 1 && state ==1);
+        usericon_mask.SetActive(curIndex == 1 && state ==(int)FriendState.Unline);
         online_state.color = Tools.GetColorByState(state);
         online_state.text = BallLanguage.instance.str("online_state_"+state);
     }
