@@ -46,7 +46,7 @@ public class Matching : MonoBehaviour
         match_value_0.gameObject.SetActive(Me.gameMode != 3);
         match_value_1.gameObject.SetActive(Me.gameMode == 3);
         
-        if (Me.gameMode == 2 || Me.gameMode == 5)
+        if (Me.gameMode == (int)GameMode.Mode_Doubles || Me.gameMode == (int)GameMode.Mode_Double_Qualifying)
         {
             if (Team.Instance.isLeaderStart)
             {

@@ -27,7 +27,7 @@ public class MatchingLeisure : MonoBehaviour
 
     public void OnDoubleMode ()
     {
-        Me.gameMode = 2;
+        Me.gameMode = (int)GameMode.Mode_Doubles;
         //正常匹配流程
         if (Me.inst.inbangupmatch)
         {

@@ -94,7 +94,7 @@ public class MatchingQualify : MonoBehaviour
 
     public void OnDoubleMode ()
     {
-        Me.gameMode = 5;
+        Me.gameMode = (int)GameMode.Mode_Double_Qualifying;
         //正常匹配流程
         if (Me.inst.inbangupmatch)
         {

@@ -114,7 +114,7 @@ public class RankDetailsController : MonoBehaviour {
             Me.gameMode = 4;
             EventCenter.Trigger("popup_single_matching");
         }else if(curSelectMode == "double"){
-            Me.gameMode = 5;
+            Me.gameMode = (int)GameMode.Mode_Double_Qualifying;
             MessageProxy.RequestTeamInfo("create");
         }else{
             EventCenter.Trigger("popup_matching_leisure_view");

@@ -31,7 +31,7 @@ public class SingleMatching : MonoBehaviour
         UtilModel.Instance.guideEndPos = transform.Find("playBtn").position;
         //皮肤头像赋值
         string skinId =  Config.GetItem(Me.inst.cursprite).icon;
-        Tools.CreateItemNodeByType(2,skinId,skin);
+        Tools.CreateItemNodeByType((int)ItemType.Spine,skinId,skin);
         skin.transform.localScale = new Vector3(0.85f,0.85f,0.85f);
 
         //头像赋值
