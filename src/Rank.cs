@@ -11,9 +11,9 @@ public class Rank
 
     public ArrayList RankDetailList;
 
-    public Ball.lobby_rank_item MyRankInfo_0;
-    public Ball.lobby_rank_item MyRankInfo_1;
-    public Ball.lobby_rank_item MyRankInfo_2;
+    public Ball.lobby_rank_item MyQualifyRankInfo;
+    public Ball.lobby_rank_item MyFriendRankInfo;
+    public Ball.lobby_rank_item MyDetailRankInfo;
 
     public string rank_type;
 
@@ -35,21 +35,21 @@ public class Rank
 
         if (rsp.RankType == "qualify")
         {
-            MyRankInfo_0 = rsp.SelfRank;
+            MyQualifyRankInfo = rsp.SelfRank;
             AllRankList.Clear();
             for (int i =0;i< rsp.RankDatas.Count;i++)
                 AllRankList.Add(rsp.RankDatas[i]);
         }
         else if (rsp.RankType == "friend")
         {
-            MyRankInfo_1 = rsp.SelfRank;
+            MyFriendRankInfo = rsp.SelfRank;
             FriendRankList.Clear();
             for (int i = 0; i < rsp.RankDatas.Count; i++)
                 FriendRankList.Add(rsp.RankDatas[i]);
         }
         else
         {
-            MyRankInfo_2 = rsp.SelfRank;
+            MyDetailRankInfo = rsp.SelfRank;
             RankDetailList.Clear();
             for (int i = 0; i < rsp.RankDatas.Count; i++)
                 RankDetailList.Add(rsp.RankDatas[i]);

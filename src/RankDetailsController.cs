@@ -98,11 +98,11 @@ public class RankDetailsController : MonoBehaviour {
 
     private void SetMyRankInfo(){
         Tools.ClearAllChild(Mycell);
-        Tips.SetActive(Rank.Instance.MyRankInfo_2.Rank == 0);
-        if(Rank.Instance.MyRankInfo_2.Rank != 0){
+        Tips.SetActive(Rank.Instance.MyDetailRankInfo.Rank == 0);
+        if(Rank.Instance.MyDetailRankInfo.Rank != 0){
             var go = GameObject.Instantiate (CellPrefabs, Mycell.transform);
             RankDetailsCellController cell = go.GetComponent<RankDetailsCellController> ();
-            cell.cellData = Rank.Instance.MyRankInfo_2;
+            cell.cellData = Rank.Instance.MyDetailRankInfo;
             cell.isQualifyMode = curSelectMode == "single" || curSelectMode == "double";
             go.transform.localScale=new Vector3(1,1,1);
         }

@@ -39,7 +39,7 @@ public class RankViewController : MonoBehaviour {
     private void SetMyRankInfo(){
         StartCoroutine(Tools.LoadUrlImage(usericon, Me.inst.avatarUrl));
         userName.text = Tools.CheckNameDisplay(Me.userName, 7);
-        MyRankInfo = Rank.Instance.CurSelectIndex == 0 ? Rank.Instance.MyRankInfo_0 : Rank.Instance.MyRankInfo_1;
+        MyRankInfo = Rank.Instance.CurSelectIndex == 0 ? Rank.Instance.MyQualifyRankInfo : Rank.Instance.MyFriendRankInfo;
         rank_icon.SetActive(MyRankInfo.Rank <= 3 && MyRankInfo.Rank!=-1);
         NotListed.SetActive(MyRankInfo.Rank == -1);
         rank_text.gameObject.SetActive(MyRankInfo.Rank > 3 && MyRankInfo.Rank!=-1);
