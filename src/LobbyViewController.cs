@@ -9,7 +9,7 @@ public class LobbyViewController : MonoBehaviour
     {
         AudioManager.PlayMusic("bg_lobby", true);
 
-        float screenAspect = (float)Screen.width / (float)Screen.height;
+        float screenAspect = (float)Screen.width / Screen.height;
         if (screenAspect > 1.775f)
         {
             float baseAspect = cocos.ball.DESIGN_WIDTH / cocos.ball.DESIGN_HEIGHT;
@@ -295,8 +295,8 @@ public class LobbyViewController : MonoBehaviour
     // 每日抽奖抽中奖励界面
     private void OnPopupDrawRewardView(params object[] args)
     {
-        Ball.rewarditem[] SotreLotteryReward = (Ball.rewarditem[])args;
-        Tools.AddUiView("draw_reward", "draw").GetComponent<DrawRewardView>().RewardData = SotreLotteryReward;
+        Ball.rewarditem[] lotteryRewards = (Ball.rewarditem[])args;
+        Tools.AddUiView("draw_reward", "draw").GetComponent<DrawRewardView>().RewardData = lotteryRewards;
     }
 
     //打开个人中心

@@ -39,7 +39,7 @@ public class RankViewController : MonoBehaviour {
     private void SetMyRankInfo(){
         StartCoroutine(Tools.LoadUrlImage(usericon, Me.inst.avatarUrl));
         userName.text = Tools.CheckNameDisplay(Me.userName, 7);
-        MyRankInfo = Rank.Instance.CurSelectIndex == 0 ? Rank.Instance.MyRankInfo_0 : Rank.Instance.MyRankInfo_1;
+        MyRankInfo = Rank.Instance.CurSelectIndex == 0 ? Rank.Instance.MyQualifyRankInfo : Rank.Instance.MyFriendRankInfo;
         rank_icon.SetActive(MyRankInfo.Rank <= 3 && MyRankInfo.Rank!=-1);
         NotListed.SetActive(MyRankInfo.Rank == -1);
         rank_text.gameObject.SetActive(MyRankInfo.Rank > 3 && MyRankInfo.Rank!=-1);
@@ -97,11 +97,11 @@ public class RankViewController : MonoBehaviour {
     }
 
     public void OnClose(){
-        Sequence seq1 = DOTween.Sequence();
+        Sequence seq = DOTween.Sequence();
         float rate = Screen.width/cocos.ball.DESIGN_WIDTH;
-        Tweener t_Move1 = anchor.transform.DOMoveX (-(555 * rate),0.5f);
-        seq1.Append(t_Move1);
-        seq1.OnComplete(()=>{
+        Tweener move = anchor.transform.DOMoveX (-(555 * rate),0.5f);
+        seq.Append(move);
+        seq.OnComplete(()=>{
             Destroy(gameObject);
         });
     }

@@ -31,7 +31,7 @@ public class SingleMatching : MonoBehaviour
         UtilModel.Instance.guideEndPos = transform.Find("playBtn").position;
         //皮肤头像赋值
         string skinId =  Config.GetItem(Me.inst.cursprite).icon;
-        Tools.CreateItemNodeByType(2,skinId,skin);
+        Tools.CreateItemNodeByType((int)ItemType.Spine,skinId,skin);
         skin.transform.localScale = new Vector3(0.85f,0.85f,0.85f);
 
         //头像赋值
@@ -77,8 +77,8 @@ public class SingleMatching : MonoBehaviour
         }else{
             desc_text[0].text = str.Split(new char[]{'#'})[0];
         }
-        slider.maxValue = (float)qualify_Level.ProtectTotalScore;
-        slider.value = (float)qualify_Level.ProtectScore;
+        slider.maxValue = qualify_Level.ProtectTotalScore;
+        slider.value = qualify_Level.ProtectScore;
         slider_value.text = qualify_Level.ProtectScore + "/" + qualify_Level.ProtectTotalScore;
 
         if(qualify_Level.ProtectScore >= qualify_Level.ProtectTotalScore)
