@@ -133,9 +133,9 @@ public class BattlePass
                 bpt.questId = int.Parse(kv2.Key);
                 bpt.week = int.Parse(key.Split('k')[1]);
                 bpt.sortId = 2;
-                if (bpt.rewardState == 1)
+                if (bpt.rewardState == (int)RewardState.REWARD_STATE_CAN_GET)
                 {
-                    if (bpt.questType == 1 && highGradgePassLock) //高级花！
+                    if (bpt.questType == (int)RewardType.SEASON_WEEK_TASK_TYPE_SPECIAL && highGradgePassLock) //高级花！
                     {
                         bpt.sortId = 1;
                     }
@@ -145,7 +145,7 @@ public class BattlePass
                         bpt.sortId = 0;
                     }
                 }
-                else if (bpt.rewardState == 2)
+                else if (bpt.rewardState == (int)RewardState.REWARD_STATE_HAS_GOT)
                 {
                     bpt.sortId = 3;
                 }

@@ -110,7 +110,7 @@ public class ContinuityLoginController : MonoBehaviour {
                 //当前为  第七天奖励spine龙
                 Config.Item item = Config.GetItem(Convert.ToInt32(reward.Assets[0].ItemId.Split(':')[1]));
                 SpineNameStr = item.icon;
-                Tools.CreateItemNodeByType(2, SpineNameStr, rewardIcon[i]);
+                Tools.CreateItemNodeByType((int)ItemType.Spine, SpineNameStr, rewardIcon[i]);
                 rewardIcon[i].transform.localScale = new Vector3(0.25f, 0.25f, 0.25f);
 
                 SpineName.text = BallLanguage.instance.str(item.name);

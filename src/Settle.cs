@@ -63,7 +63,7 @@ public class Settle
 
         EventCenter.Trigger("popup_timeout");
         MessageProxy.ReqUserInfo();
-        BiLog.Instance.ClickStat(10028, rsp.Mode.ToString(), selfInfo.Rank.ToString());
+        BiLog.Instance.ClickStat(BILogEventType.GAME_OVER, rsp.Mode.ToString(), selfInfo.Rank.ToString());
     }
 
     private void OnMsgDieBalance(object[] datas)
@@ -78,6 +78,6 @@ public class Settle
 
         EventCenter.Trigger("popup_timeout");
         MessageProxy.ReqUserInfo();
-        BiLog.Instance.ClickStat(10028, "3", rsp.RankIndex.ToString());
+        BiLog.Instance.ClickStat(BILogEventType.GAME_OVER, "3", rsp.RankIndex.ToString());
     }
 }

@@ -181,7 +181,7 @@ public class SettleTopThreeController : MonoBehaviour
     {
         AudioManager.PlaySound("button");
         SceneManager.LoadScene("LobbyScene"); //返回排位大厅场景
-        BiLog.Instance.ClickStat(10029, "0");
+        BiLog.Instance.ClickStat(BILogEventType.GAME_SELECT_RESTART, "0");
     }
 
     /// <summary>
@@ -194,6 +194,6 @@ public class SettleTopThreeController : MonoBehaviour
         // and in logging "1" instead of "0" as the click stat argument.
         Settle.Instance.select_restart = true;
         SceneManager.LoadScene("LobbyScene");
-        BiLog.Instance.ClickStat(10029, "1");
+        BiLog.Instance.ClickStat(BILogEventType.GAME_SELECT_RESTART, "1");
     }
 }
