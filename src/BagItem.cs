@@ -30,13 +30,13 @@ public class BagItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IP
 
 	private void OnCountRefresh(params object[] datas)
 	{
-		int num = (int)datas[0];
-		int num2 = (int)datas[1];
-		if (num != this.skinId)
+		int itemId = (int)datas[0];
+		int removedCount = (int)datas[1];
+		if (itemId != this.skinId)
 		{
 			return;
 		}
-		this.count -= num2;
+		this.count -= removedCount;
 		if (this.count <= 0)
 		{
 			UnityEngine.Object.Destroy(base.gameObject);
@@ -48,14 +48,14 @@ public class BagItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IP
 
 	private void OnWearRefreshItem(params object[] datas)
 	{
-		int num = (int)datas[0];
-		this.weared = ((this.skinId == num) ? 1 : 0);
+		int wearSkinId = (int)datas[0];
+		this.weared = ((this.skinId == wearSkinId) ? 1 : 0);
 		this.imageNewObject.SetActive(this.isNew && this.weared == 0);
 		this.itemImageState.SetActive(this.weared != 0);
 		if (this.weared != 0)
 		{
 			this.SetItemSpine();
-			this.UpdateBagWearInfo(num);
+			this.UpdateBagWearInfo(wearSkinId);
 		}
 	}
 
@@ -168,8 +168,7 @@ public class BagItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IP
 		while (duration > 0)
 		{
 			this.remainTimeVal.text = Tools.GetFormatTimeExperienceCard(duration);
-			int num = duration - 1;
-			duration = num;
+			duration--;
 			yield return new WaitForSeconds(1f);
 		}
 		yield break;

@@ -22,12 +22,12 @@ public class BagPropItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 	private void OnCountRefresh(params object[] datas)
 	{
 		int itemId = (int)datas[0];
-		int num = (int)datas[1];
+		int removedCount = (int)datas[1];
 		if (itemId != this.itemId)
 		{
 			return;
 		}
-		this.count -= num;
+		this.count -= removedCount;
 		if (this.count <= 0)
 		{
 			BagViewController componentInParent = base.GetComponentInParent<BagViewController>();
@@ -84,8 +84,8 @@ public class BagPropItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 		{
 			this.imageSelectObject.SetActive(true);
 			componentInParent.SetItemSelectCellName(this.cellName);
-			GameObject rectTransform = Tools.AddUiView("PanelItemUse", "bag", null, false);
-			BagItemUse component = rectTransform.GetComponent<BagItemUse>();
+			GameObject itemUseView = Tools.AddUiView("PanelItemUse", "bag", null, false);
+			BagItemUse component = itemUseView.GetComponent<BagItemUse>();
 			if (component != null)
 			{
 				component.SetParams(this.itemId, this.count);

@@ -131,17 +131,17 @@ public class BagViewController : MonoBehaviour
             var item = Config.GetItem(skinitem.skinId);
             if (item != null)
             {
-                GameObject gameObject =  Instantiate(spritePerfab, transform.position, transform.rotation);
-                BagItem bagItem = gameObject.GetComponent<BagItem>();
+                GameObject cellObject =  Instantiate(spritePerfab, transform.position, transform.rotation);
+                BagItem bagItem = cellObject.GetComponent<BagItem>();
                 string cellName = "Cell" + item.itemType +"_" + (skinitem.keySkinId == 0 ? skinitem.skinId.ToString() : skinitem.keySkinId.ToString());
-                gameObject.name = cellName;
+                cellObject.name = cellName;
                 bagItem.SetItemInfo(selectedTabName, skinitem.weared, item.icon, skinitem.skinId, skinitem.keySkinId, skinitem.isNew, cellName, item.itemType, skinitem.count);
                 bagItem.imageNewObject.SetActive(skinitem.isNew && skinitem.weared == 0);
                 bagItem.itemImageState.SetActive(skinitem.weared != 0);
                 bagItem.itemName.text = BallLanguage.instance.str(item.name);
                 bagItem.itemFlagObject.SetActive(item.skin_quality > 1);
                 bagItem.skinCount.text = "已拥有 " + skinitem.count;
-                AddItemGrid(gameObject);
+                AddItemGrid(cellObject);
                 if (skinitem.weared != 0)
                 {
                     wearedTmpId = skinitem.skinId;
@@ -151,10 +151,10 @@ public class BagViewController : MonoBehaviour
                     selectedCellName = cellName;
                 }
                 Tools.CreateItemNodeByType(item.itemType, item.icon, bagItem.spineObject);
-                string flag = Tools.GetQualityIconByType(item.skin_quality);
-                if (flag != "")
+                string qualityIcon = Tools.GetQualityIconByType(item.skin_quality);
+                if (qualityIcon != "")
                 {
-                    var sprite = Resources.Load<Sprite>("zh/" + flag);
+                    var sprite = Resources.Load<Sprite>("zh/" + qualityIcon);
                     if(sprite)
                     {
                         bagItem.itemFlagObject.GetComponent<Image>().sprite = sprite;
@@ -176,17 +176,17 @@ public class BagViewController : MonoBehaviour
         for (int i = 0; i < items.Length; i++)
         {
             PropItem propItem = items[i];
-            GameObject gameObject =  Instantiate(itemCardPerfab, transform.position, transform.rotation);
-            BagPropItem bagPropItem = gameObject.GetComponent<BagPropItem>();
+            GameObject cellObject =  Instantiate(itemCardPerfab, transform.position, transform.rotation);
+            BagPropItem bagPropItem = cellObject.GetComponent<BagPropItem>();
             if (bagPropItem != null)
             {
                 if (bagPropItem.SetItemInfo(propItem.itemId, propItem.count))
                 {
-                    AddItemGrid(gameObject);
+                    AddItemGrid(cellObject);
                     continue;
                 }
             }
-            Destroy(gameObject);
+            Destroy(cellObject);
         }
     }
 
@@ -460,8 +460,8 @@ public class BagViewController : MonoBehaviour
                 EventCenter.Trigger("msg_tips", "当前皮肤为体验皮肤，不可出售");
                 return;
             }
-            GameObject obj = Tools.AddUiView("PanelSale", "bag");
-            obj.GetComponent<BagSaleBox>().SetParams(item.GetItemSkinId(), item.GetSkinCount() - 1);
+            GameObject saleBox = Tools.AddUiView("PanelSale", "bag");
+            saleBox.GetComponent<BagSaleBox>().SetParams(item.GetItemSkinId(), item.GetSkinCount() - 1);
         }
     }
 }

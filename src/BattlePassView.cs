@@ -298,9 +298,9 @@ public class BattlePassView : MonoBehaviour
         //设置每个cell的数据
         for (int i = 0; i < WeekListObjArray.Count; i++)
         {
-            BattlePassWeekCellView obj = (BattlePassWeekCellView) WeekListObjArray[i];
-            obj.SetCellData(i, (BattlePassWeek) dateArray[i]);
-            obj.SetSelect(curWeekClickIndex);
+            BattlePassWeekCellView cellView = (BattlePassWeekCellView) WeekListObjArray[i];
+            cellView.SetCellData(i, (BattlePassWeek) dateArray[i]);
+            cellView.SetSelect(curWeekClickIndex);
         }
 
         RefreshWeekChallengeList();
@@ -347,8 +347,8 @@ public class BattlePassView : MonoBehaviour
         //设置每个cell的数据
         for (int i = 0; i < weekChallengeObjArray.Count; i++)
         {
-            BattlePassChallengeCellView obj = (BattlePassChallengeCellView) weekChallengeObjArray[i];
-            obj.SetItemData(i, (BattlePassWeekTask) dataC[i]);
+            BattlePassChallengeCellView cellView = (BattlePassChallengeCellView) weekChallengeObjArray[i];
+            cellView.SetItemData(i, (BattlePassWeekTask) dataC[i]);
         }
     }
 
@@ -537,20 +537,20 @@ public class BattlePassView : MonoBehaviour
 
     public float getScrollView1OffSetX()
     {
-        float offY = 0;
+        float offX = 0;
         if (BattlePass.Instance.passLevel > 5)
         {
             if (BattlePass.Instance.passLevel >= tableCount - 3)
             {
-                offY = 94 * (tableCount - 4);
+                offX = 94 * (tableCount - 4);
             }
             else
             {
-                offY = (BattlePass.Instance.passLevel - 3) * 94;
+                offX = (BattlePass.Instance.passLevel - 3) * 94;
             }
         }
 
-        return -offY;
+        return -offX;
     }
 
     private void OnDestroy()

@@ -10,7 +10,7 @@ public class SettleRankDetailView : MonoBehaviour
     public GameObject settle_rank_detail_cell;
     public GameObject tipImage;
 
-    public SettleRankDetailCell ctor;
+    public SettleRankDetailCell selfCell;
 
     public ArrayList cellArray;
     public Ball.settle_rankinfo[] settleData;
@@ -19,7 +19,7 @@ public class SettleRankDetailView : MonoBehaviour
     {
         this.cellArray = new ArrayList();
         this.settleData = (Ball.settle_rankinfo[]) Settle.Instance.rankInfo.Clone();
-        this.ctor = settle_rank_detail_cell.GetComponent<SettleRankDetailCell>();
+        this.selfCell = settle_rank_detail_cell.GetComponent<SettleRankDetailCell>();
         this.cellPrefabs = Resources.Load("prefabs/view/settle/settle_rank_detail_cell") as GameObject;
 
         tipImage.SetActive(Settle.Instance.ShowAgainTips);
@@ -38,23 +38,23 @@ public class SettleRankDetailView : MonoBehaviour
             for (var i = 0; i < this.settleData.Length; i++)
             {
                 var cell = GameObject.Instantiate(cellPrefabs);
-                SettleRankDetailCell cellCotr = cell.GetComponent<SettleRankDetailCell>();
-                cellCotr.transform.SetParent(Content.transform);
+                SettleRankDetailCell cellCtrl = cell.GetComponent<SettleRankDetailCell>();
+                cellCtrl.transform.SetParent(Content.transform);
                 cell.transform.localScale = new Vector3(1, 1, 1);
-                cellArray.Add(cellCotr);
+                cellArray.Add(cellCtrl);
             }
         }
 
         for (var i = 0; i < cellArray.Count; i++)
         {
-            SettleRankDetailCell cellCotr = (SettleRankDetailCell)cellArray[i];
-            cellCotr.cellData = settleData[i];
-            cellCotr.RefreshUI();
+            SettleRankDetailCell cellCtrl = (SettleRankDetailCell)cellArray[i];
+            cellCtrl.cellData = settleData[i];
+            cellCtrl.RefreshUI();
             //刷新底部自己的数据只用来展示
             if (settleData[i].Uid == Me.userId)
             {
-                ctor.cellData = settleData[i];
-                ctor.RefreshUI();
+                selfCell.cellData = settleData[i];
+                selfCell.RefreshUI();
             }
         }
     }
