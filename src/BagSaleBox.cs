@@ -27,7 +27,7 @@ public class BagSaleBox : MonoBehaviour
 		this.textCountValue2.text = "/" + this.slider.maxValue.ToString();
 		this.buttonLess.interactable = (this.slider.value > 1f);
 		this.buttonMore.interactable = (this.slider.value < this.slider.maxValue);
-		this.textTotalPriceValue.text = (this.slider.value * (float)this.price).ToString();
+		this.textTotalPriceValue.text = (this.slider.value * this.price).ToString();
 	}
 
 	public void SetParams(int skinId, int totalCount)
@@ -39,7 +39,7 @@ public class BagSaleBox : MonoBehaviour
 			this.showNodeObject.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
 		}
 		this.slider.minValue = 0f;
-		this.slider.maxValue = (float)totalCount;
+		this.slider.maxValue = totalCount;
 		this.slider.value = 1f;
 		this.currSkinId = skinId;
 		this.price = Mathf.Max(0, item.value);

@@ -21,7 +21,7 @@ public class DrawDescCellView : MonoBehaviour
     {
         var data = (global::Ball.draw_info.Types.draw_reward)cellData[0];
         quality.text = BallLanguage.instance.str("item_quality_" + data.Quality);
-        probability.text = BallLanguage.instance.str("draw_desc_tips_0").Replace("#", ((float)data.Probability*100).ToString("G7"));
+        probability.text = BallLanguage.instance.str("draw_desc_tips_0").Replace("#", (data.Probability*100).ToString("G7"));
 
         int count = cellData.Count;
 

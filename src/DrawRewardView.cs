@@ -37,8 +37,8 @@ public class DrawRewardView : MonoBehaviour
                     break;
                 case 3: //头像
                     Image img = SpineObject.AddComponent<Image>();
-                    Sprite IconUrl = Resources.Load<Sprite>("atlas/avatar/" + itemData.icon);
-                    img.sprite = IconUrl;
+                    Sprite iconSprite = Resources.Load<Sprite>("atlas/avatar/" + itemData.icon);
+                    img.sprite = iconSprite;
                     break;
                 case 4:
                     break;
@@ -49,8 +49,7 @@ public class DrawRewardView : MonoBehaviour
             GameObject itemObj = Instantiate(ItemPrefabs, SpineObject.transform);
             Tools.SetImageByItemId(itemObj.transform.Find("icon").gameObject, itemId);
             Text count = itemObj.transform.Find("count").GetComponentInChildren<Text>();
-            int number = RewardData[0].Count;
-            count.text = number.ToString();
+            count.text = RewardData[0].Count.ToString();
             itemObj.transform.Find("icon").GetComponent<Image>().SetNativeSize();
         }
 

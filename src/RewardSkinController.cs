@@ -31,8 +31,7 @@ public class RewardSkinController : MonoBehaviour
         }else if(item.itemType == 4){//皮肤体验卡
 
 		}else if(item.itemType == 14) {//光环体验卡
-			int s = item.skin_id;
-            SkinId = s;
+            SkinId = item.skin_id;
             Tools.SetImageView(titleImg, "begin_experience", "", true);
             titleImg.GetComponent<Image>().SetNativeSize();
 			experience_time.text = "<color=#ffffffff>" + BallLanguage.instance.str("experience_time") + "</color>" + "<color=#ffff00ff>" + item.time + BallLanguage.instance.str("day") + "</color>";

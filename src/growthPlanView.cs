@@ -35,7 +35,7 @@ public class growthPlanView : MonoBehaviour
             redPointArray[i].SetActive(!(bool)GrowthPlan.Instance.growthList[i] && !(GrowthPlan.Instance.growthValue < (i + 1) * seqValue));
             itemScoreArray[i].text = ((i + 1) * seqValue).ToString();
         }
-        progressBar.value = (float)GrowthPlan.Instance.growthValue;
+        progressBar.value = GrowthPlan.Instance.growthValue;
         growth_value.text = GrowthPlan.Instance.growthValue.ToString();
         UpdateTableView();
     }
