@@ -34,10 +34,10 @@ public class BagItemUse : MonoBehaviour
 			Debug.Log("can not find itemConfig, itemId: " + skin_id);
 			return;
 		}
-		string text = BallLanguage.instance.str(item.name);
+		string skinName = BallLanguage.instance.str(item.name);
 		this.textItemCount.text = "拥有：" + count.ToString();
-		this.textItemName.text = text + BallLanguage.instance.str(itemName);
-		this.textItemDesc.text = BallLanguage.instance.str(desc).Replace("#", text).Replace("*", time.ToString()).Replace("&", value.ToString());
+		this.textItemName.text = skinName + BallLanguage.instance.str(itemName);
+		this.textItemDesc.text = BallLanguage.instance.str(desc).Replace("#", skinName).Replace("*", time.ToString()).Replace("&", value.ToString());
 	}
 
 	public void SetParams(int itemId, int count)

@@ -44,13 +44,13 @@ public class BagPropItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 	private void SetItemNameCount(int itemType, int count, string itemName, int skin_id)
 	{
 		this.itemTextCount.text = "拥有数量：" + count.ToString();
-		string text = "";
+		string skinName = "";
 		if (itemType == 14)
 		{
 			Config.Item item = Config.GetItem(skin_id);
-			text = ((item == null) ? "" : BallLanguage.instance.str(item.name));
+			skinName = ((item == null) ? "" : BallLanguage.instance.str(item.name));
 		}
-		this.itemTextName.text = text + BallLanguage.instance.str(itemName);
+		this.itemTextName.text = skinName + BallLanguage.instance.str(itemName);
 	}
 
 	public bool SetItemInfo(int itemId, int count)

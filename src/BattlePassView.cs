@@ -279,13 +279,13 @@ public class BattlePassView : MonoBehaviour
             
         }
 
-        ArrayList dateArray = BattlePass.Instance.weekInfoArray;
+        ArrayList weekArray = BattlePass.Instance.weekInfoArray;
 
-        if (WeekListObjArray.Count != dateArray.Count)
+        if (WeekListObjArray.Count != weekArray.Count)
         {
             WeekListObjArray.Clear();
             Tools.ClearAllChild(tableContent2);
-            for (int i = 0; i < dateArray.Count; i++)
+            for (int i = 0; i < weekArray.Count; i++)
             {
                 GameObject cell = Instantiate(cellPrefabs2);
                 BattlePassWeekCellView view = cell.GetComponent<BattlePassWeekCellView>();
@@ -299,7 +299,7 @@ public class BattlePassView : MonoBehaviour
         for (int i = 0; i < WeekListObjArray.Count; i++)
         {
             BattlePassWeekCellView cellView = (BattlePassWeekCellView) WeekListObjArray[i];
-            cellView.SetCellData(i, (BattlePassWeek) dateArray[i]);
+            cellView.SetCellData(i, (BattlePassWeek) weekArray[i]);
             cellView.SetSelect(curWeekClickIndex);
         }
 
@@ -327,14 +327,14 @@ public class BattlePassView : MonoBehaviour
         }
         
         
-        ArrayList dataC = BattlePass.Instance.weekChallengeListDic["week" + (curWeekClickIndex + 1)];
+        ArrayList challengeArray = BattlePass.Instance.weekChallengeListDic["week" + (curWeekClickIndex + 1)];
 
-        if (weekChallengeObjArray.Count != dataC.Count)
+        if (weekChallengeObjArray.Count != challengeArray.Count)
         {
             weekChallengeObjArray.Clear();
             Tools.ClearAllChild(tableContent3);
 
-            for (int i = 0; i < dataC.Count; i++)
+            for (int i = 0; i < challengeArray.Count; i++)
             {
                 GameObject cellObj = Instantiate(cellPrefabs3);
                 BattlePassChallengeCellView view = cellObj.GetComponent<BattlePassChallengeCellView>();
@@ -348,7 +348,7 @@ public class BattlePassView : MonoBehaviour
         for (int i = 0; i < weekChallengeObjArray.Count; i++)
         {
             BattlePassChallengeCellView cellView = (BattlePassChallengeCellView) weekChallengeObjArray[i];
-            cellView.SetItemData(i, (BattlePassWeekTask) dataC[i]);
+            cellView.SetItemData(i, (BattlePassWeekTask) challengeArray[i]);
         }
     }
 

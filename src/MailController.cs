@@ -180,12 +180,12 @@ public class MailController : MonoBehaviour
         mailCellPanel.GetComponent<RectTransform> ().sizeDelta = new Vector2 (357, 100 * msgs.Count);
         for (int i = 0; i < msgs.Count; i++)
         {
-            mailmsg temp = msgs [i];
-            if (!mailDatas.ContainsKey (temp.Id))
+            mailmsg mail = msgs [i];
+            if (!mailDatas.ContainsKey (mail.Id))
             {
-                mailDatas.Add (temp.Id, temp);
+                mailDatas.Add (mail.Id, mail);
             }
-            initMailCell (temp, msgid);
+            initMailCell (mail, msgid);
         }
     }
 

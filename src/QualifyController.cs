@@ -57,16 +57,16 @@ public class QualifyInheritController : MonoBehaviour
 
         if (Tools.GetStarNumByLevel(levelList[0]) != 0)
         {
-            var fd = GameObject.Find("season_inherit/DW_" + index + "/rankIcon/star").transform;
+            var starObj = GameObject.Find("season_inherit/DW_" + index + "/rankIcon/star").transform;
             //隐藏所有星星
-            for (int i = 0; i < fd.childCount; i++)
+            for (int i = 0; i < starObj.childCount; i++)
             {
-                fd.GetChild(i).gameObject.SetActive(false);
+                starObj.GetChild(i).gameObject.SetActive(false);
             }
             //显示几颗星星
             for (int j = 0; j < System.Convert.ToInt32(levelList[2]); j++)
             {
-                fd.Find("star" + Tools.GetStarNumByLevel(levelList[0]) + "_" + j).gameObject.SetActive(true);
+                starObj.Find("star" + Tools.GetStarNumByLevel(levelList[0]) + "_" + j).gameObject.SetActive(true);
             }
         }
         else 

@@ -29,25 +29,25 @@ public class RewardController : MonoBehaviour
 
     void SetRewardPosition(int length, GameObject itemNode, int index)
     {
-        int index1 = Mathf.FloorToInt(length / 2);
-        float index2 = length / 2f;
+        int firstRowCount = Mathf.FloorToInt(length / 2);
+        float halfLength = length / 2f;
         if (length <= 5)
         {
-            itemNode.transform.localPosition = new Vector2((float)((index - index2 + 0.5) * 150), 0f);
+            itemNode.transform.localPosition = new Vector2((float)((index - halfLength + 0.5) * 150), 0f);
         }
         else
         {
-            if (index < index1)
+            if (index < firstRowCount)
             {
-                itemNode.transform.localPosition = new Vector2((float)((index - (index1 - 1) / 2f) * 150), 60f);
+                itemNode.transform.localPosition = new Vector2((float)((index - (firstRowCount - 1) / 2f) * 150), 60f);
             }
             else if (length % 2 == 0)
             {
-                itemNode.transform.localPosition = new Vector2((float)((index - index1 - (index1 - 1) / 2f) * 150), -70f);
+                itemNode.transform.localPosition = new Vector2((float)((index - firstRowCount - (firstRowCount - 1) / 2f) * 150), -70f);
             }
             else
             {
-                itemNode.transform.localPosition = new Vector2((float)((index - index1 - (index1 - 1) / 2f - 0.5) * 150), -70f);
+                itemNode.transform.localPosition = new Vector2((float)((index - firstRowCount - (firstRowCount - 1) / 2f - 0.5) * 150), -70f);
             }
         }
     }

@@ -108,14 +108,14 @@ public class SettleQualifyController : MonoBehaviour
         Tools.SetImageView(rankIcon, str[0], "qualifying");
         rank_value.text = BallLanguage.instance.str(str[0]) + str[1];
 
-        var grand = GameObject.Find("settle_qualifying/rank_Icon/star").transform;
-        for (var i = 0; i < grand.childCount; i++)
-            grand.GetChild(i).gameObject.SetActive(false);
+        var starObj = GameObject.Find("settle_qualifying/rank_Icon/star").transform;
+        for (var i = 0; i < starObj.childCount; i++)
+            starObj.GetChild(i).gameObject.SetActive(false);
 
         if (Tools.GetStarNumByLevel(str[0]) != 0)
         {
             for (int i = 0, icount = Convert.ToInt32(str[2]); i < icount; i++)
-                grand.Find("star" + Tools.GetStarNumByLevel(str[0]) + "_" + i)
+                starObj.Find("star" + Tools.GetStarNumByLevel(str[0]) + "_" + i)
                     .gameObject.SetActive(true);
         }
         else //大师
