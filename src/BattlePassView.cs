@@ -279,13 +279,13 @@ public class BattlePassView : MonoBehaviour
             
         }
 
-        ArrayList dateArray = BattlePass.Instance.weekInfoArray;
+        ArrayList weekArray = BattlePass.Instance.weekInfoArray;
 
-        if (WeekListObjArray.Count != dateArray.Count)
+        if (WeekListObjArray.Count != weekArray.Count)
         {
             WeekListObjArray.Clear();
             Tools.ClearAllChild(tableContent2);
-            for (int i = 0; i < dateArray.Count; i++)
+            for (int i = 0; i < weekArray.Count; i++)
             {
                 GameObject cell = Instantiate(cellPrefabs2);
                 BattlePassWeekCellView view = cell.GetComponent<BattlePassWeekCellView>();
@@ -298,9 +298,9 @@ public class BattlePassView : MonoBehaviour
         //设置每个cell的数据
         for (int i = 0; i < WeekListObjArray.Count; i++)
         {
-            BattlePassWeekCellView obj = (BattlePassWeekCellView) WeekListObjArray[i];
-            obj.SetCellData(i, (BattlePassWeek) dateArray[i]);
-            obj.SetSelect(curWeekClickIndex);
+            BattlePassWeekCellView cellView = (BattlePassWeekCellView) WeekListObjArray[i];
+            cellView.SetCellData(i, (BattlePassWeek) weekArray[i]);
+            cellView.SetSelect(curWeekClickIndex);
         }
 
         RefreshWeekChallengeList();
@@ -327,14 +327,14 @@ public class BattlePassView : MonoBehaviour
         }
         
         
-        ArrayList dataC = BattlePass.Instance.weekChallengeListDic["week" + (curWeekClickIndex + 1)];
+        ArrayList challengeArray = BattlePass.Instance.weekChallengeListDic["week" + (curWeekClickIndex + 1)];
 
-        if (weekChallengeObjArray.Count != dataC.Count)
+        if (weekChallengeObjArray.Count != challengeArray.Count)
         {
             weekChallengeObjArray.Clear();
             Tools.ClearAllChild(tableContent3);
 
-            for (int i = 0; i < dataC.Count; i++)
+            for (int i = 0; i < challengeArray.Count; i++)
             {
                 GameObject cellObj = Instantiate(cellPrefabs3);
                 BattlePassChallengeCellView view = cellObj.GetComponent<BattlePassChallengeCellView>();
@@ -347,8 +347,8 @@ public class BattlePassView : MonoBehaviour
         //设置每个cell的数据
         for (int i = 0; i < weekChallengeObjArray.Count; i++)
         {
-            BattlePassChallengeCellView obj = (BattlePassChallengeCellView) weekChallengeObjArray[i];
-            obj.SetItemData(i, (BattlePassWeekTask) dataC[i]);
+            BattlePassChallengeCellView cellView = (BattlePassChallengeCellView) weekChallengeObjArray[i];
+            cellView.SetItemData(i, (BattlePassWeekTask) challengeArray[i]);
         }
     }
 
@@ -537,20 +537,20 @@ public class BattlePassView : MonoBehaviour
 
     public float getScrollView1OffSetX()
     {
-        float offY = 0;
+        float offX = 0;
         if (BattlePass.Instance.passLevel > 5)
         {
             if (BattlePass.Instance.passLevel >= tableCount - 3)
             {
-                offY = 94 * (tableCount - 4);
+                offX = 94 * (tableCount - 4);
             }
             else
             {
-                offY = (BattlePass.Instance.passLevel - 3) * 94;
+                offX = (BattlePass.Instance.passLevel - 3) * 94;
             }
         }
 
-        return -offY;
+        return -offX;
     }
 
     private void OnDestroy()
