@@ -98,14 +98,14 @@ public class BallController : MonoBehaviour
         ballName.text = Tools.CheckNameDisplay(playerInfo.Name, 7);
 
         //名字颜色
-        if (GameModel.Instance.Mode != 2 && GameModel.Instance.Mode != 5)
+        if (GameModel.Instance.Mode != (int)Define.MODE.TeamMode && GameModel.Instance.Mode != (int)Define.MODE.TeamMatching)
         {
             ballName.color = (GameModel.Instance.IsMyMate(userId) || userId == Me.userId) ? Color.white : Color.red;
         }
 
         //处理队伍名称
-        ballTeamName.gameObject.SetActive(GameModel.Instance.Mode == 2 || GameModel.Instance.Mode == 5);
-        if (GameModel.Instance.Mode == 2 || GameModel.Instance.Mode == 5)
+        ballTeamName.gameObject.SetActive(GameModel.Instance.Mode == (int)Define.MODE.TeamMode || GameModel.Instance.Mode == (int)Define.MODE.TeamMatching);
+        if (GameModel.Instance.Mode == (int)Define.MODE.TeamMode || GameModel.Instance.Mode == (int)Define.MODE.TeamMatching)
         {
             Color32 color = (GameModel.Instance.IsMyMate(userId) || userId == Me.userId) ? new Color32(113, 255, 94, 255) : new Color32(255, 0, 0, 255);
             ballTeamName.color = color;

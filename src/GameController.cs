@@ -21,7 +21,7 @@ public class GameController : MonoBehaviour {
         buffPt = new cocos.Point(transform.localPosition.x,transform.localPosition.y);
         showPt = new cocos.Point(transform.localPosition.x,transform.localPosition.y);
         
-        if(GameModel.Instance.Mode != 3){
+        if(GameModel.Instance.Mode != (int)Define.MODE.KingMode){
             Tools.SetSprite(Background,"game_bg","bg");
         }
         MessageProxy.ReqItem();

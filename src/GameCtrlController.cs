@@ -12,8 +12,8 @@ public class GameCtrlController : MonoBehaviour
 
     private void Start()
     {
-        CtrlSkillNormal.SetActive(GameModel.Instance.Mode != 3);
-        CtrlSkillSurvival.SetActive(GameModel.Instance.Mode == 3);
+        CtrlSkillNormal.SetActive(GameModel.Instance.Mode != (int)Define.MODE.KingMode);
+        CtrlSkillSurvival.SetActive(GameModel.Instance.Mode == (int)Define.MODE.KingMode);
         OnEvtSetting(null);
         EventCenter.Listen("playbtn_statechange", OnEvtSetting);
     }

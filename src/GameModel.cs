@@ -105,7 +105,7 @@ class GameModel
             return false;
         var my = Players.playerDict[Me.userId];
         var mte = Players.playerDict[uid];
-        return my.GroupInfo.GroupId == mte.GroupInfo.GroupId && (Mode==2||Mode==5);
+        return my.GroupInfo.GroupId == mte.GroupInfo.GroupId && (Mode==(int)Define.MODE.TeamMode||Mode==(int)Define.MODE.TeamMatching);
 
   }
 }

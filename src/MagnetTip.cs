@@ -4,7 +4,7 @@ public class MagnetTip : UnityEngine.MonoBehaviour
 	public UnityEngine.UI.Text magnet_level;
 	private void Start()
 	{
-		this.magnet_tip.SetActive(GameModel.Instance.Mode == 1);
+		this.magnet_tip.SetActive(GameModel.Instance.Mode == (int)Define.MODE.SoloMode);
 		this.showMagnetTip();
 		EventCenter.Listen
 
@@ -56,7 +56,7 @@ public class MagnetTip : UnityEngine.MonoBehaviour
 	}
 	private void onEvtHideUI(object[] args)
 	{
-		if (GameModel.Instance.Mode == 1)
+		if (GameModel.Instance.Mode == (int)Define.MODE.SoloMode)
 		{
 			this.magnet_tip.SetActive
 

@@ -255,7 +255,7 @@ public class PlayerController : UnityEngine.MonoBehaviour
 		{
 			if (Me.userId == death.Uid && 
 
-			GameModel.Instance.Mode == 3)
+			GameModel.Instance.Mode == (int)Define.MODE.KingMode)
 			{
 				AudioManager.PlaySound
 

@@ -120,7 +120,7 @@ public class RankChangeTipsController : MonoBehaviour
         gameObject.transform.localScale = new Vector2(1f, 1f);
         Text TipsText = gameObject.GetComponent<Text>();
         TipsText.fontSize = 20;
-        string text2 = ((game_tip.Mode == 2 || game_tip.Mode == 5) ? GameModel.Instance.Players.playerDict[game_tip.Uid].GroupInfo.GroupName : GameModel.Instance.Players.playerDict[game_tip.Uid].Name);
+        string text2 = ((game_tip.Mode == (int)Define.MODE.TeamMode || game_tip.Mode == (int)Define.MODE.TeamMatching) ? GameModel.Instance.Players.playerDict[game_tip.Uid].GroupInfo.GroupName : GameModel.Instance.Players.playerDict[game_tip.Uid].Name);
         string text3 = "<color=#ff9c00ff>" + Tools.CheckNameDisplay(text2, 7) + "</color>";
         string str = "<color=#fff9c4ff>" + BallLanguage.instance.str("killAndWeightTips_1") + "</color>";
         string text4 = "<color=#ff9c00ff>" + TipsTypeDict[game_tip.Type] + "</color>";

@@ -115,8 +115,8 @@ public class ThornController : MonoBehaviour
         {
             return;
         }
-        float num = (GameModel.Instance.Mode == 3) ? 1.5873016f : 0.568f;
-        string name = ((GameModel.Instance.Mode == 3) ? "thorn" : "thorn1");
+        float num = (GameModel.Instance.Mode == (int)Define.MODE.KingMode) ? 1.5873016f : 0.568f;
+        string name = ((GameModel.Instance.Mode == (int)Define.MODE.KingMode) ? "thorn" : "thorn1");
         float x = GameModel.Instance.View.ScreenX(thornInfo.X);
         float y = GameModel.Instance.View.ScreenY(thornInfo.Y);
         GameObject gameObject = new GameObject();
