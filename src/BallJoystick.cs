@@ -42,7 +42,7 @@ public class BallJoystick : MonoBehaviour, IPointerDownHandler, IEventSystemHand
     {
         touching = false;
         Point a = cc.p(eventData.position.x, eventData.position.y);
-        if (Mathf.Abs(a.x - holdDownPos.x) <= 10f && Mathf.Abs(a.y - holdDownPos.y) <= 10f)
+        if (Mathf.Abs(a.x - holdDownPos.x) <= offset && Mathf.Abs(a.y - holdDownPos.y) <= offset)
         {
             MessageProxy.StopBall();
             cc.pZeroIn(lastMoveDir);

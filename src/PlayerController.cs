@@ -274,7 +274,7 @@ public class PlayerController : UnityEngine.MonoBehaviour
 			if (speed.Factor == 0f)
 			{
 				this.BallViewMark
-				(speed.BallId, 1, true);
+				(speed.BallId, (int)BallDefines.BallMarkKind.FREEzE, true);
 			}
 		}
 		else
@@ -282,7 +282,7 @@ public class PlayerController : UnityEngine.MonoBehaviour
 			this.playerData.setBallSpeedFactor
 
 			(speed.Uid, speed.BallId, 1f);
-			this.BallViewMark(speed.BallId, 1, false);
+			this.BallViewMark(speed.BallId, (int)BallDefines.BallMarkKind.FREEzE, false);
 		}
 	}
 	private void OnMoveBall(params object[] datas)
@@ -496,12 +496,12 @@ public class PlayerController : UnityEngine.MonoBehaviour
 	private void OnBurnBegin(params object[] datas)
 	{
 		Ball.burn_begin burn = (Ball.burn_begin)datas[0];
-		this.BallViewMark(burn.BallId, 0, true);
+		this.BallViewMark(burn.BallId, (int)BallDefines.BallMarkKind.BURN, true);
 	}
 	private void OnBurnEnd(params object[] datas)
 	{
 		Ball.burn_end burn = (Ball.burn_end)datas[0];
-		this.BallViewMark(burn.BallId, 0, false);
+		this.BallViewMark(burn.BallId, (int)BallDefines.BallMarkKind.BURN, false);
 	}
 	private void OnUseSkill(params object[] datas)
 	{
@@ -552,7 +552,7 @@ public class PlayerController : UnityEngine.MonoBehaviour
 					for (int i = 0; i < allBall.Count; i++)
 					{
 						this.BallViewMark
-						(allBall[i].ballId, 4, isBegin);
+						(allBall[i].ballId, (int)BallDefines.BallMarkKind.INVINCIBLE, isBegin);
 					}
 					return;
 				}
@@ -561,7 +561,7 @@ public class PlayerController : UnityEngine.MonoBehaviour
 					for (int j = 0; j < allBall.Count; j++)
 					{
 						this.BallViewMark
-						(allBall[j].ballId, 5, isBegin);
+						(allBall[j].ballId, (int)BallDefines.BallMarkKind.MAGNET, isBegin);
 					}
 				}
 			}

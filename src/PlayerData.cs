@@ -200,7 +200,7 @@ internal class PlayerData
 		ballData.mergeable = mergeable;
 		ballData.push = new Point(0, 0);
 		ballData.move = new Point(0, 0);
-		ballData.face = 0;
+		ballData.face = (int)BallDefines.BallFaceKind.STANDBY;
         ballData.ratio2Screen = radius / (this._screenRect.height - 800);
 		
 		this._calcGroupMassCenter(ballGroup);
@@ -670,7 +670,7 @@ internal class PlayerData
             var ballArr = ballGroup.ballArr;
 
 			for (var i = 0; i < ballArr.Count; i++) {
-				ballArr[i].face = 0;
+				ballArr[i].face = (int)BallDefines.BallFaceKind.STANDBY;
 			}
 		}
 		
@@ -1084,8 +1084,8 @@ internal class PlayerData
 			return;
 		}
 		
-		this._setBallFace(pt1, 1);
-		this._setBallFace(pt2, 2);
+		this._setBallFace(pt1, (int)BallDefines.BallFaceKind.ATTACK);
+		this._setBallFace(pt2, (int)BallDefines.BallFaceKind.FLEE);
 	}
 	
 	public void _setBallFace(BallData ballData, int face) {
