@@ -97,11 +97,11 @@ public class BeanController : MonoBehaviour {
         GameObject beanObj = beanViewDict[beanId];
         
         beanObj.transform.DOLocalMove(new Vector3(ssx,ssy,5),0.2f).OnKill(() =>{
-            this.UpdateTweenED(beanObj);
+            this.OnAttractTweenEnd(beanObj);
         });
     }
     
-    public void UpdateTweenED(GameObject beanObj){
+    public void OnAttractTweenEnd(GameObject beanObj){
         beanObj.SetActive(false);
     }
     

@@ -13,7 +13,7 @@ public class GameReviveController : MonoBehaviour
     public int reviveGemNum = 20;
     public int revivetime = 0;
 
-    public bool isSelecGemtRevive = false;
+    public bool isSelectGemRevive = false;
 
     void Start()
     {
@@ -73,7 +73,7 @@ public class GameReviveController : MonoBehaviour
             }
             else
             {
-                if (isSelecGemtRevive)
+                if (isSelectGemRevive)
                 {
                     EventCenter.Trigger("msg_tips", BallLanguage.instance.str("game_revivetips_3"));
                 }
@@ -92,7 +92,7 @@ public class GameReviveController : MonoBehaviour
         AudioManager.PlaySound("button");
         if (Me.inst.diamond >= reviveGemNum)
         {
-            isSelecGemtRevive = true;
+            isSelectGemRevive = true;
             MessageProxy.ResetBall(true);
         }
         else

@@ -10,7 +10,7 @@ public class MagnetTip : UnityEngine.MonoBehaviour
 
 		("player_enter", new EventDispatch.Callback
 
-		(this.onPlayerEner));
+		(this.onPlayerEnter));
 		EventCenter.Listen
 
 		("player_die", new EventDispatch.Callback
@@ -22,7 +22,7 @@ public class MagnetTip : UnityEngine.MonoBehaviour
 
 		(this.onEvtHideUI));
 	}
-	private void onPlayerEner(object[] args)
+	private void onPlayerEnter(object[] args)
 	{
 		this.showMagnetTip();
 	}
@@ -74,7 +74,7 @@ public class MagnetTip : UnityEngine.MonoBehaviour
 
 		("player_enter", new EventDispatch.Callback
 
-		(this.onPlayerEner));
+		(this.onPlayerEnter));
 		EventCenter.Ignore
 
 		("player_die", new EventDispatch.Callback

@@ -44,14 +44,14 @@ public class RankChangeTipsController : MonoBehaviour
     private void Start()
     {
         InvokeRepeating("CheckKillTips", 0.5f, 1f);
-        MessageCenter.Listen(Ball.Type.GameTip, OnMsgkillAndWeightTips);
+        MessageCenter.Listen(Ball.Type.GameTip, OnMsgKillAndWeightTips);
         EventCenter.Listen("evt_rank_change_tips", OnEvtRankChangeTips);
     }
 
     private void OnDestroy()
     {
         CancelInvoke("CheckKillTips");
-        MessageCenter.Ignore(Ball.Type.GameTip, OnMsgkillAndWeightTips);
+        MessageCenter.Ignore(Ball.Type.GameTip, OnMsgKillAndWeightTips);
         EventCenter.Ignore("evt_rank_change_tips", OnEvtRankChangeTips);
     }
 
@@ -103,7 +103,7 @@ public class RankChangeTipsController : MonoBehaviour
         sequence.AppendCallback(ClearRankChangeTips);
     }
 
-    private void OnMsgkillAndWeightTips(object[] arr)
+    private void OnMsgKillAndWeightTips(object[] arr)
     {
         byte[] bytes = (byte[])arr[1];
         global::Ball.game_tip game_tip = global::Ball.game_tip.Parser.ParseFrom(bytes);

@@ -58,7 +58,7 @@ namespace cocos
         /// <summary>
         /// Returns the smaller int, and b on a tie, the same as the float min.
         /// </summary>
-        public static int mminax(int a, int b)
+        public static int min(int a, int b)
         {
             if (a < b)
                 return a;
@@ -229,14 +229,14 @@ namespace cocos
             }
             if (from.y != toY)
             {
-                float dissY = toY - from.y;
-                if (Math.abs(dissY) < epsilon)
+                float disY = toY - from.y;
+                if (Math.abs(disY) < epsilon)
                 {
                     from.y = toY;
                 }
                 else
                 {
-                    from.y = from.y + dissY * ratio;
+                    from.y = from.y + disY * ratio;
                 }
             }
         }
