@@ -206,8 +206,8 @@ public class GameUiController : MonoBehaviour
             Mykill.text = die.Battle.KillCount + "杀";
             Mykill.transform.DOKill();
             Sequence mySequence = DOTween.Sequence();
-            Tweener t2 = Mykill.transform.DOScale(new Vector2(1f, 1f), 0.8f);
-            mySequence.Join(t2);
+            Tweener scaleUp = Mykill.transform.DOScale(new Vector2(1f, 1f), 0.8f);
+            mySequence.Join(scaleUp);
             mySequence.AppendInterval(3f);
             mySequence.OnComplete(HideMykill);
         }
@@ -441,26 +441,26 @@ public class GameUiController : MonoBehaviour
                 if (pos != null)
                 {
                     rankPosAry[i].SetActive(true);
-                    cocos.Point p2 = new cocos.Point((float)pos.cx / cocos.ball.BOARD_WIDTH * 200f, (float)pos.cy / cocos.ball.BOARD_HEIGHT * 200f);
-                    rankPosAry[i].GetComponent<RectTransform>().anchoredPosition = new Vector3((float)p2.x, (float)p2.y);
+                    cocos.Point mapPos = new cocos.Point(pos.cx / cocos.ball.BOARD_WIDTH * 200f, pos.cy / cocos.ball.BOARD_HEIGHT * 200f);
+                    rankPosAry[i].GetComponent<RectTransform>().anchoredPosition = new Vector3(mapPos.x, mapPos.y);
                 }
             }
         }
         cocos.Rect rect = playerData.getGroupRect(Me.userId);
         cocos.Point dir = playerData.getGroupDir(Me.userId);
-        cocos.Rect pos2 = playerData.getGroupRect(myMateuid);
+        cocos.Rect matePos = playerData.getGroupRect(myMateuid);
         if (rect != null)
         {
-            mypos.GetComponent<RectTransform>().anchoredPosition = new Vector3((float)rect.cx / cocos.ball.BOARD_WIDTH * 200f, (float)rect.cy / cocos.ball.BOARD_HEIGHT * 200f);
+            mypos.GetComponent<RectTransform>().anchoredPosition = new Vector3(rect.cx / cocos.ball.BOARD_WIDTH * 200f, rect.cy / cocos.ball.BOARD_HEIGHT * 200f);
             float angle = cocos.utils.getAngle(dir, new cocos.Point(0f, 1f));
             mypos.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, -angle));
         }
-        mate_pos.SetActive(pos2 != null);
-        if (pos2 != null)
+        mate_pos.SetActive(matePos != null);
+        if (matePos != null)
         {
             myMateIsActive = gamePlayers.playerDict.ContainsKey(myMateuid) && !gamePlayers.playerDict[myMateuid].Disconnect;
             mate_pos.GetComponent<Image>().color = myMateIsActive ? new Color32(0, 255, 0, 255) : new Color32(127, 127, 127, 255);
-            mate_pos.GetComponent<RectTransform>().anchoredPosition = new Vector3((float)pos2.cx / cocos.ball.BOARD_WIDTH * 200f, (float)pos2.cy / cocos.ball.BOARD_HEIGHT * 200f);
+            mate_pos.GetComponent<RectTransform>().anchoredPosition = new Vector3(matePos.cx / cocos.ball.BOARD_WIDTH * 200f, matePos.cy / cocos.ball.BOARD_HEIGHT * 200f);
         }
 
 

@@ -32,30 +32,30 @@ public class KillTipsController : MonoBehaviour
         Image bgImage = bg.GetComponent<Image>();
         Image killImage = kill_Image.GetComponent<Image>();
         Sequence sequence = DOTween.Sequence();
-        Tweener t = noteboardblue.transform.DOLocalMoveX(-251f, 0.35f, false);
-        Tweener t2 = noteboardpink.transform.DOLocalMoveX(251f, 0.35f, false);
-        Tweener t3 = DOTween.To(() => tipsImg.color, delegate (Color x)
+        Tweener blueMove = noteboardblue.transform.DOLocalMoveX(-251f, 0.35f, false);
+        Tweener pinkMove = noteboardpink.transform.DOLocalMoveX(251f, 0.35f, false);
+        Tweener tipsFade = DOTween.To(() => tipsImg.color, delegate (Color x)
         {
             tipsImg.color = x;
         }, new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue), 0.35f);
-        Tweener t4 = tipsImg.transform.DOScale(new Vector3(1f, 1f, 1f), 0.25f);
-        Tweener t5 = DOTween.To(() => bgImage.color, delegate (Color x)
+        Tweener tipsScale = tipsImg.transform.DOScale(new Vector3(1f, 1f, 1f), 0.25f);
+        Tweener bgFade = DOTween.To(() => bgImage.color, delegate (Color x)
         {
             bgImage.color = x;
         }, new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue), 0.1f);
-        Tweener t6 = DOTween.To(() => killImage.color, delegate (Color x)
+        Tweener killFade = DOTween.To(() => killImage.color, delegate (Color x)
         {
             killImage.color = x;
         }, new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue), 0.1f);
-        Tweener t7 = killImage.transform.DOScale(new Vector3(1f, 1f, 1f), 0.1f);
+        Tweener killScale = killImage.transform.DOScale(new Vector3(1f, 1f, 1f), 0.1f);
         AudioManager.PlaySound("killtips");
-        sequence.Append(t);
-        sequence.Join(t2);
-        sequence.Join(t3);
-        sequence.Join(t4);
-        sequence.Append(t5);
-        sequence.Append(t6);
-        sequence.Join(t7);
+        sequence.Append(blueMove);
+        sequence.Join(pinkMove);
+        sequence.Join(tipsFade);
+        sequence.Join(tipsScale);
+        sequence.Append(bgFade);
+        sequence.Append(killFade);
+        sequence.Join(killScale);
         sequence.OnComplete(OnClose);
     }
 

@@ -8,19 +8,19 @@ public class KillTipsNoticController : MonoBehaviour
 
     private void Start()
     {
-        Text component = base.transform.GetComponent<Text>();
+        Text tipsText = base.transform.GetComponent<Text>();
         CanvasGroup group = base.transform.GetComponent<CanvasGroup>();
-        string text = "<color=#ffffffff>" + Tools.CheckNameDisplay(tipsItem.enemyName, 7) + "</color>";
-        string str2 = "<color=#ff0000ff>击杀了</color>";
-        string text2 = "<color=#ffffffff>" + Tools.CheckNameDisplay(tipsItem.killName, 7) + "</color>";
-        component.text = text + str2 + text2;
+        string killer = "<color=#ffffffff>" + Tools.CheckNameDisplay(tipsItem.enemyName, 7) + "</color>";
+        string killed = "<color=#ff0000ff>击杀了</color>";
+        string victim = "<color=#ffffffff>" + Tools.CheckNameDisplay(tipsItem.killName, 7) + "</color>";
+        tipsText.text = killer + killed + victim;
         Sequence sequence = DOTween.Sequence();
-        Tweener t = DOTween.To(() => group.alpha, delegate (float x)
+        Tweener fade = DOTween.To(() => group.alpha, delegate (float x)
         {
             group.alpha = x;
         }, 0f, 2f);
         sequence.AppendInterval(8f);
-        sequence.Append(t);
+        sequence.Append(fade);
         sequence.AppendCallback(ClearTips);
     }
 

@@ -57,8 +57,8 @@ public class RankChangeTipsController : MonoBehaviour
 
     private void CheckKillTips()
     {
-        bool flag = PlayerPrefs.GetString("killtips_switch", "ON") == "ON";
-        if (GameModel.Instance.killTipsAry.Count > 0 && !GameObject.Find("killbroadcast") && flag)
+        bool killTipsOn = PlayerPrefs.GetString("killtips_switch", "ON") == "ON";
+        if (GameModel.Instance.killTipsAry.Count > 0 && !GameObject.Find("killbroadcast") && killTipsOn)
         {
             KillTipsItem tipsItem = (KillTipsItem)GameModel.Instance.killTipsAry[0];
             GameModel.Instance.killTipsAry.RemoveAt(0);
@@ -76,8 +76,8 @@ public class RankChangeTipsController : MonoBehaviour
 
     private void OnGameKillTips(KillTipsItem tipsItem)
     {
-        global::UnityEngine.Object @object = Resources.Load("prefabs/view/game/killbroadcast");
-        GameObject gameObject = global::UnityEngine.Object.Instantiate(@object as GameObject);
+        Object prefab = Resources.Load("prefabs/view/game/killbroadcast");
+        GameObject gameObject = Object.Instantiate(prefab as GameObject);
         gameObject.name = "killbroadcast";
         gameObject.transform.SetParent(GameObject.Find("common_view").transform);
         SetViewAdapter(gameObject);
@@ -86,13 +86,13 @@ public class RankChangeTipsController : MonoBehaviour
 
     private void OnEvtRankChangeTips(object[] args)
     {
-        int num = (int)args[0];
+        int tipsType = (int)args[0];
         GameObject gameObject = new GameObject("RankChangeTips");
         gameObject.transform.SetParent(GameObject.Find("common_view").transform);
         gameObject.transform.localPosition = new Vector3(0f, 150f, 0f);
         gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
         Image image = gameObject.AddComponent<Image>();
-        Tools.SetImageView(gameObject, "game_popup_text" + num, "", true);
+        Tools.SetImageView(gameObject, "game_popup_text" + tipsType, "", true);
         image.SetNativeSize();
         Sequence sequence = DOTween.Sequence();
         sequence.AppendInterval(2f);
@@ -106,33 +106,33 @@ public class RankChangeTipsController : MonoBehaviour
     private void OnMsgKillAndWeightTips(object[] arr)
     {
         byte[] bytes = (byte[])arr[1];
-        global::Ball.game_tip game_tip = global::Ball.game_tip.Parser.ParseFrom(bytes);
-        if (!GameModel.Instance.Players.playerDict.ContainsKey(game_tip.Uid))
+        Ball.game_tip tip = Ball.game_tip.Parser.ParseFrom(bytes);
+        if (!GameModel.Instance.Players.playerDict.ContainsKey(tip.Uid))
         {
             return;
         }
         ClearKillAndWeightTips();
-        string text = ((game_tip.Type >= 5) ? BallLanguage.instance.str("weight_1") : BallLanguage.instance.str("kill"));
+        string unit = ((tip.Type >= 5) ? BallLanguage.instance.str("weight_1") : BallLanguage.instance.str("kill"));
         GameObject original = Resources.Load("prefabs/common/Label") as GameObject;
-        GameObject gameObject = global::UnityEngine.Object.Instantiate(original, GameObject.Find("common_view").transform);
+        GameObject gameObject = Object.Instantiate(original, GameObject.Find("common_view").transform);
         gameObject.name = "KillAndWeightTips";
         gameObject.transform.localPosition = new Vector2(0f, 150f);
         gameObject.transform.localScale = new Vector2(1f, 1f);
         Text TipsText = gameObject.GetComponent<Text>();
         TipsText.fontSize = 20;
-        string text2 = ((game_tip.Mode == (int)Define.MODE.TeamMode || game_tip.Mode == (int)Define.MODE.TeamMatching) ? GameModel.Instance.Players.playerDict[game_tip.Uid].GroupInfo.GroupName : GameModel.Instance.Players.playerDict[game_tip.Uid].Name);
-        string text3 = "<color=#ff9c00ff>" + Tools.CheckNameDisplay(text2, 7) + "</color>";
-        string str = "<color=#fff9c4ff>" + BallLanguage.instance.str("killAndWeightTips_1") + "</color>";
-        string text4 = "<color=#ff9c00ff>" + TipsTypeDict[game_tip.Type] + "</color>";
-        string str2 = "<color=#fff9c4ff>" + text + "</color>";
-        TipsText.text = text3 + str + text4 + str2;
+        string shownName = ((tip.Mode == (int)Define.MODE.TeamMode || tip.Mode == (int)Define.MODE.TeamMatching) ? GameModel.Instance.Players.playerDict[tip.Uid].GroupInfo.GroupName : GameModel.Instance.Players.playerDict[tip.Uid].Name);
+        string nameText = "<color=#ff9c00ff>" + Tools.CheckNameDisplay(shownName, 7) + "</color>";
+        string reachedText = "<color=#fff9c4ff>" + BallLanguage.instance.str("killAndWeightTips_1") + "</color>";
+        string countText = "<color=#ff9c00ff>" + TipsTypeDict[tip.Type] + "</color>";
+        string unitText = "<color=#fff9c4ff>" + unit + "</color>";
+        TipsText.text = nameText + reachedText + countText + unitText;
         Sequence sequence = DOTween.Sequence().SetLink(gameObject);
-        Tweener t = DOTween.To(() => TipsText.color, delegate (Color x)
+        Tweener fade = DOTween.To(() => TipsText.color, delegate (Color x)
         {
             TipsText.color = x;
         }, new Color(TipsText.color.r, TipsText.color.g, TipsText.color.b, 0f), 0.5f);
         sequence.AppendInterval(2f);
-        sequence.Append(t);
+        sequence.Append(fade);
         sequence.AppendCallback(ClearKillAndWeightTips);
     }
 
