@@ -20,8 +20,8 @@ public class BallJoystick : MonoBehaviour, IPointerDownHandler, IEventSystemHand
 
     private void Start()
     {
-        bgCircle.transform.position = new Vector3((float)Screen.width * 0.2f, (float)Screen.height * 0.3f, 0f);
-        ctrlBall.transform.position = new Vector3((float)Screen.width * 0.2f, (float)Screen.height * 0.3f, 1f);
+        bgCircle.transform.position = new Vector3(Screen.width * 0.2f, Screen.height * 0.3f, 0f);
+        ctrlBall.transform.position = new Vector3(Screen.width * 0.2f, Screen.height * 0.3f, 1f);
         holdDownPos = new Point();
         lastMoveDir = new Point();
         currmoveDir = new Point();
@@ -32,8 +32,8 @@ public class BallJoystick : MonoBehaviour, IPointerDownHandler, IEventSystemHand
     public void OnPointerDown(PointerEventData eventData)
     {
         touching = true;
-        Point out_point = cc.p(eventData.position.x, eventData.position.y);
-        cc.pIn(holdDownPos, out_point);
+        Point downPoint = cc.p(eventData.position.x, eventData.position.y);
+        cc.pIn(holdDownPos, downPoint);
         bgCircle.transform.position = new Vector3(eventData.position.x, eventData.position.y, 0f);
         ctrlBall.transform.position = new Vector3(eventData.position.x, eventData.position.y, 1f);
     }
@@ -41,8 +41,8 @@ public class BallJoystick : MonoBehaviour, IPointerDownHandler, IEventSystemHand
     public void OnPointerUp(PointerEventData eventData)
     {
         touching = false;
-        Point a = cc.p(eventData.position.x, eventData.position.y);
-        if (Mathf.Abs(a.x - holdDownPos.x) <= offset && Mathf.Abs(a.y - holdDownPos.y) <= offset)
+        Point upPoint = cc.p(eventData.position.x, eventData.position.y);
+        if (Mathf.Abs(upPoint.x - holdDownPos.x) <= offset && Mathf.Abs(upPoint.y - holdDownPos.y) <= offset)
         {
             MessageProxy.StopBall();
             cc.pZeroIn(lastMoveDir);
@@ -52,8 +52,8 @@ public class BallJoystick : MonoBehaviour, IPointerDownHandler, IEventSystemHand
             timer = false;
             CancelInvoke("setInterval");
         }
-        bgCircle.transform.position = new Vector3((float)Screen.width * 0.2f, (float)Screen.height * 0.3f, 0f);
-        ctrlBall.transform.position = new Vector3((float)Screen.width * 0.2f, (float)Screen.height * 0.3f, 1f);
+        bgCircle.transform.position = new Vector3(Screen.width * 0.2f, Screen.height * 0.3f, 0f);
+        ctrlBall.transform.position = new Vector3(Screen.width * 0.2f, Screen.height * 0.3f, 1f);
     }
 
     public void OnDrag(PointerEventData eventData)
@@ -63,36 +63,36 @@ public class BallJoystick : MonoBehaviour, IPointerDownHandler, IEventSystemHand
             return;
         }
         Point point = cc.p(eventData.position.x, eventData.position.y);
-        Point b = cc.pSub(point, holdDownPos);
-        float num = cc.pLengthSQ(b);
-        cc.pNormalizeIn(b);
-        cc.pIn(currmoveDir, b);
-        if (num < 3600f)
+        Point dir = cc.pSub(point, holdDownPos);
+        float distanceSQ = cc.pLengthSQ(dir);
+        cc.pNormalizeIn(dir);
+        cc.pIn(currmoveDir, dir);
+        if (distanceSQ < 3600f)
         {
             ctrlBall.transform.position = new Vector3(point.x, point.y, 1f);
         }
         else
         {
-            Point b2 = cc.pAdd(holdDownPos, cc.pMult(b, 60f));
-            ctrlBall.transform.position = new Vector3(b2.x, b2.y, 1f);
+            Point edge = cc.pAdd(holdDownPos, cc.pMult(dir, 60f));
+            ctrlBall.transform.position = new Vector3(edge.x, edge.y, 1f);
         }
-        if (!timer && num > 900f)
+        if (!timer && distanceSQ > 900f)
         {
             timer = true;
             InvokeRepeating("setInterval", 0f, 0.1f);
             MessageProxy.MoveBall(currmoveDir.x, currmoveDir.y);
-            cc.pIn(lastMoveDir, b);
+            cc.pIn(lastMoveDir, dir);
         }
     }
 
     private void setInterval()
     {
-        Point point = lastMoveDir;
-        Point point2 = currmoveDir;
-        if (point2.x != point.x || point2.y != point.y)
+        Point lastDir = lastMoveDir;
+        Point currDir = currmoveDir;
+        if (currDir.x != lastDir.x || currDir.y != lastDir.y)
         {
-            MessageProxy.MoveBall(point2.x, point2.y);
-            cc.pIn(point, point2);
+            MessageProxy.MoveBall(currDir.x, currDir.y);
+            cc.pIn(lastDir, currDir);
         }
     }
 

@@ -41,9 +41,9 @@ public class BeanController : MonoBehaviour {
 
     public void OnNewBean(params object[] datas){
         byte[] buffer = (byte[])datas[1];
-        Ball.new_bean mdg = Ball.new_bean.Parser.ParseFrom(buffer);
-        for(int i = 0;i < mdg.Beans.Count;i ++){
-            Ball.bean_info info = mdg.Beans[i];
+        Ball.new_bean msg = Ball.new_bean.Parser.ParseFrom(buffer);
+        for(int i = 0;i < msg.Beans.Count;i ++){
+            Ball.bean_info info = msg.Beans[i];
             if(beanViewDict.ContainsKey(info.BeanId)){
                 GameObject view = beanViewDict[info.BeanId];
                 float ssx = GameModel.Instance.View.ScreenX(info.X);
@@ -61,10 +61,10 @@ public class BeanController : MonoBehaviour {
     
     public void OnEatBean(params object[] datas){
         byte[] buffer = (byte[])datas[1];
-        Ball.eat_bean mdg = Ball.eat_bean.Parser.ParseFrom(buffer);
-        int uid = mdg.Uid;
-        RepeatedField<Ball.eat_bean.Types.eat_info> eatList = mdg.Eat;
-        bool attract  = mdg.Attract;
+        Ball.eat_bean msg = Ball.eat_bean.Parser.ParseFrom(buffer);
+        int uid = msg.Uid;
+        RepeatedField<Ball.eat_bean.Types.eat_info> eatList = msg.Eat;
+        bool attract  = msg.Attract;
         for(int i = 0;i < eatList.Count;i++){
             Ball.eat_bean.Types.eat_info _info = eatList[i];
             Ball.ball_info _ball = _info.Ball;

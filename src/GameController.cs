@@ -30,8 +30,8 @@ public class GameController : MonoBehaviour {
     
     void onMsgResetBall(params object[] arr){
         byte[] buffer = (byte[])arr[1];
-        Ball.reset_ball mdg = Ball.reset_ball.Parser.ParseFrom(buffer);
-        if(mdg.Uid == Me.userId){
+        Ball.reset_ball msg = Ball.reset_ball.Parser.ParseFrom(buffer);
+        if(msg.Uid == Me.userId){
             isResetBall = true;
         }
             
@@ -70,28 +70,28 @@ public class GameController : MonoBehaviour {
             scale = cocos.ball.DESIGN_WIDTH /  a;
             GameBoard.transform.localScale = new Vector2(scale,scale);
         }
-        bool isVSetScreenRect = false;
+        bool isSetScreenRect = false;
         cocos.Point mPt = cocos.cc.p(cx,cy);
-        cocos.Point fllow2 = this.buffPt;
-        cocos.Point fllow3 = this.showPt;
+        cocos.Point buff = this.buffPt;
+        cocos.Point show = this.showPt;
         if(!inited || isResetBall){
-            fllow2.x = fllow3.x = mPt.x;
-            fllow2.y = fllow3.y = mPt.y;
-            isVSetScreenRect = true;
+            buff.x = show.x = mPt.x;
+            buff.y = show.y = mPt.y;
+            isSetScreenRect = true;
         }else{
-            if(fllow2.x != mPt.x || fllow2.y != mPt.y){
-                cocos.utils.followVec2(fllow2, mPt.x, mPt.y, 0.5f, 0.1f);
+            if(buff.x != mPt.x || buff.y != mPt.y){
+                cocos.utils.followVec2(buff, mPt.x, mPt.y, 0.5f, 0.1f);
             }
-            if(fllow3.x != fllow2.x || fllow3.y != fllow2.y){
-                cocos.utils.followVec2(fllow3, fllow2.x, fllow2.y, 0.2f, 0.2f);
-                isVSetScreenRect = true;
+            if(show.x != buff.x || show.y != buff.y){
+                cocos.utils.followVec2(show, buff.x, buff.y, 0.2f, 0.2f);
+                isSetScreenRect = true;
             }
         }
         
-        float backgroundX = GameModel.Instance.View.ScreenX(fllow3.x);
-        float backgroundY = GameModel.Instance.View.ScreenY(fllow3.y);
+        float backgroundX = GameModel.Instance.View.ScreenX(show.x);
+        float backgroundY = GameModel.Instance.View.ScreenY(show.y);
 
-        if(isVSetScreenRect || scale != 0){
+        if(isSetScreenRect || scale != 0){
             SetScreenRect();
             GameBoard.transform.localPosition = new Vector2(-backgroundX * GameBoard.transform.localScale.x, -backgroundY * GameBoard.transform.localScale.x);
         }

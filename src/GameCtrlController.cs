@@ -42,20 +42,20 @@ public class GameCtrlController : MonoBehaviour
 
     private void OnEvtSetting(object[] arr)
     {
-        float num = Convert.ToSingle(PlayerPrefs.GetFloat("spitBtnSize", 0.75f));
-        float num2 = Convert.ToSingle(PlayerPrefs.GetFloat("splitBtnSize", 0.75f));
-        string @string = PlayerPrefs.GetString("spitBtnPos", "0.75,0.32");
-        string string2 = PlayerPrefs.GetString("splitBtnPos", "0.94,0.32");
-        float num3 = Convert.ToSingle(@string.Split(',')[0], CultureInfo.InvariantCulture);
-        float num4 = Convert.ToSingle(@string.Split(',')[1], CultureInfo.InvariantCulture);
-        float num5 = Convert.ToSingle(string2.Split(',')[0], CultureInfo.InvariantCulture);
-        float num6 = Convert.ToSingle(string2.Split(',')[1], CultureInfo.InvariantCulture);
-        num += 0.35f;
-        num2 += 0.35f;
-        BtnSpit.transform.localScale = new Vector3(num, num, num);
-        BtnSplit.transform.localScale = new Vector3(num2, num2, num2);
-        BtnSpit.transform.position = new Vector2(num3 * (float)Screen.width, num4 * (float)Screen.height * 0.45f);
-        BtnSplit.transform.position = new Vector2(num5 * (float)Screen.width, num6 * (float)Screen.height * 0.45f);
+        float spitSize = PlayerPrefs.GetFloat("spitBtnSize", 0.75f);
+        float splitSize = PlayerPrefs.GetFloat("splitBtnSize", 0.75f);
+        string spitPos = PlayerPrefs.GetString("spitBtnPos", "0.75,0.32");
+        string splitPos = PlayerPrefs.GetString("splitBtnPos", "0.94,0.32");
+        float spitX = Convert.ToSingle(spitPos.Split(',')[0], CultureInfo.InvariantCulture);
+        float spitY = Convert.ToSingle(spitPos.Split(',')[1], CultureInfo.InvariantCulture);
+        float splitX = Convert.ToSingle(splitPos.Split(',')[0], CultureInfo.InvariantCulture);
+        float splitY = Convert.ToSingle(splitPos.Split(',')[1], CultureInfo.InvariantCulture);
+        spitSize += 0.35f;
+        splitSize += 0.35f;
+        BtnSpit.transform.localScale = new Vector3(spitSize, spitSize, spitSize);
+        BtnSplit.transform.localScale = new Vector3(splitSize, splitSize, splitSize);
+        BtnSpit.transform.position = new Vector2(spitX * Screen.width, spitY * Screen.height * 0.45f);
+        BtnSplit.transform.position = new Vector2(splitX * Screen.width, splitY * Screen.height * 0.45f);
     }
 
     public void SpraySpore()

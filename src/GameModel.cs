@@ -104,8 +104,8 @@ class GameModel
         if(!Players.playerDict.ContainsKey(Me.userId) || !Players.playerDict.ContainsKey(uid))
             return false;
         var my = Players.playerDict[Me.userId];
-        var mte = Players.playerDict[uid];
-        return my.GroupInfo.GroupId == mte.GroupInfo.GroupId && (Mode==(int)Define.MODE.TeamMode||Mode==(int)Define.MODE.TeamMatching);
+        var mate = Players.playerDict[uid];
+        return my.GroupInfo.GroupId == mate.GroupInfo.GroupId && (Mode==(int)Define.MODE.TeamMode||Mode==(int)Define.MODE.TeamMatching);
 
   }
 }

@@ -42,39 +42,39 @@ public class ThornController : MonoBehaviour
     private void OnNewThorn(object[] datas)
     {
         byte[] bytes = (byte[])datas[1];
-        RepeatedField<thorn_info> repeatedField = new_thorn.Parser.ParseFrom(bytes).Thorns;
-        for (int i = 0; i < repeatedField.Count; i++)
+        RepeatedField<thorn_info> thorns = new_thorn.Parser.ParseFrom(bytes).Thorns;
+        for (int i = 0; i < thorns.Count; i++)
         {
-            thorn_info thorn_info = repeatedField[i];
-            AddThornView(thorn_info);
+            thorn_info thorn = thorns[i];
+            AddThornView(thorn);
         }
     }
 
     private void OnEatThorn(object[] datas)
     {
         byte[] bytes = (byte[])datas[1];
-        eat_thorn eat_thorn = eat_thorn.Parser.ParseFrom(bytes);
-        int uid = eat_thorn.Uid;
+        eat_thorn eat = eat_thorn.Parser.ParseFrom(bytes);
+        int uid = eat.Uid;
         player_info playerInfo = GameModel.Instance.Players.GetPlayerInfo(uid);
-        DelThorn(eat_thorn.ThornId);
+        DelThorn(eat.ThornId);
         if (playerInfo == null)
         {
             return;
         }
-        ball_info nowBallInfo = eat_thorn.Ball;
+        ball_info nowBallInfo = eat.Ball;
         playerData.setBallPosition(uid, nowBallInfo.BallId, nowBallInfo.X, nowBallInfo.Y, false);
         playerData.setBallRadius(uid, nowBallInfo.BallId, nowBallInfo.Radius, false);
         playerData.setBallPushDir(uid, nowBallInfo.BallId, 0f, 0f);
-        RepeatedField<ball_info> balls = eat_thorn.Balls;
+        RepeatedField<ball_info> balls = eat.Balls;
         for (int i = 0; i < balls.Count; i++)
         {
-            ball_info ball_info = balls[i];
-            playerData.addBall(uid, ball_info.BallId, ball_info.X, ball_info.Y, ball_info.Radius, ball_info.Mergeable);
-            playerData.setBallPushDir(uid, ball_info.BallId, ball_info.PushX, ball_info.PushY);
-            playerData.setBallParentSpeed(uid, ball_info.BallId, nowBallInfo.BallId);
-            EventCenter.Trigger("add_ball", playerInfo, ball_info);
+            ball_info ball = balls[i];
+            playerData.addBall(uid, ball.BallId, ball.X, ball.Y, ball.Radius, ball.Mergeable);
+            playerData.setBallPushDir(uid, ball.BallId, ball.PushX, ball.PushY);
+            playerData.setBallParentSpeed(uid, ball.BallId, nowBallInfo.BallId);
+            EventCenter.Trigger("add_ball", playerInfo, ball);
         }
-        EventCenter.Trigger("ball_hud", uid, System.Math.Round((double)eat_thorn.ThornWeight));
+        EventCenter.Trigger("ball_hud", uid, System.Math.Round(eat.ThornWeight));
         if (uid == Me.userId)
         {
             AudioManager.PlaySound("stab_ball");
@@ -115,7 +115,7 @@ public class ThornController : MonoBehaviour
         {
             return;
         }
-        float num = (GameModel.Instance.Mode == (int)Define.MODE.KingMode) ? 1.5873016f : 0.568f;
+        float scale = (GameModel.Instance.Mode == (int)Define.MODE.KingMode) ? 1.5873016f : 0.568f;
         string name = ((GameModel.Instance.Mode == (int)Define.MODE.KingMode) ? "thorn" : "thorn1");
         float x = GameModel.Instance.View.ScreenX(thornInfo.X);
         float y = GameModel.Instance.View.ScreenY(thornInfo.Y);
@@ -124,7 +124,7 @@ public class ThornController : MonoBehaviour
         Sprite sprite = Resources.Load<Sprite>("atlas/game_board/" + name);
         gameObject.AddComponent<SpriteRenderer>().sprite = sprite;
         gameObject.transform.SetParent(base.transform);
-        gameObject.transform.localScale = new Vector3(num, num, num);
+        gameObject.transform.localScale = new Vector3(scale, scale, scale);
         gameObject.transform.localPosition = new Vector3(x, y, 9f);
         thornViewDict.Add(thornInfo.ThornId, gameObject);
     }
