@@ -276,7 +276,7 @@ internal class PlayerData
 				return ballArr[0];
 			} else {
 				float r = 0;
-				BallData ballData2 = null;
+				BallData largest = null;
 				
 				for (int i = 0; i < len; i++)
                 {
@@ -285,11 +285,11 @@ internal class PlayerData
 					if (ballData.radius > r)
                     {
 						r = ballData.radius;
-						ballData2 = ballData;
+						largest = ballData;
 					}
 				}
 				
-				return ballData2;
+				return largest;
 			}
 		}
 		
@@ -315,7 +315,7 @@ internal class PlayerData
             var ptdir = cc.pMult(dir, Math.max(500, Math.max(groupRect.width, groupRect.height)));
             var ptTarget = ballGroup.moving ? cc.pAdd(ballGroup.massCenter, ptdir) : ballGroup.massCenter;
 			double r = 100000000.0;
-			BallData ballData2 = null;
+			BallData nearest = null;
 			
 			for (int i = 0; i < len; i++)
             {
@@ -325,11 +325,11 @@ internal class PlayerData
 				if (d < r)
                 {
 					r = d;
-					ballData2 = ballData;
+					nearest = ballData;
 				}
 			}
 			
-			return ballData2;
+			return nearest;
 		}
 		
 		return null;
@@ -491,14 +491,14 @@ internal class PlayerData
 		if (ballGroups.TryGetValue(uid, out ballGroup)) {
 			var ballMap = ballGroup.ballMap;
 			BallData ballData;
-			BallData ballData2;
+			BallData parentBall;
             
             ballMap.TryGetValue(ballId, out ballData);
-            ballMap.TryGetValue(parentBallId, out ballData2);
+            ballMap.TryGetValue(parentBallId, out parentBall);
 
-            if (ballData != null && ballData2 != null)
+            if (ballData != null && parentBall != null)
             {
-                ballData.parentSpeed = ballData2.speed;
+                ballData.parentSpeed = parentBall.speed;
 			}
 		}
 	}
@@ -1059,33 +1059,33 @@ internal class PlayerData
 	}
 	/** 视线比较 */
 	public void _compareBallFace(BallData myBall, BallData otherBall) {
-		var pt1 = otherBall.radius > myBall.radius ? otherBall : myBall;
-		var pt2 = otherBall.radius > myBall.radius ? myBall : otherBall;
-        var realPt1 = pt1.realPt;
-        var realPt2 = pt2.realPt;
+		var bigBall = otherBall.radius > myBall.radius ? otherBall : myBall;
+		var smallBall = otherBall.radius > myBall.radius ? myBall : otherBall;
+        var realPt1 = bigBall.realPt;
+        var realPt2 = smallBall.realPt;
         var dx = Math.abs(realPt1.x - realPt2.x);
 		var dy = Math.abs(realPt1.y - realPt2.y);
-        var screenSize = pt1.radius * 2 + 234;
+        var screenSize = bigBall.radius * 2 + 234;
 
         if (dx > screenSize || dy > screenSize)
         {
 			return;
 		}
 		
-		if (pt1.radius / pt2.radius < 1.1)
+		if (bigBall.radius / smallBall.radius < 1.1)
         {
 			return;
 		}
 		
-        double r = pt1.radius * 1.5;
+        double r = bigBall.radius * 1.5;
 		
 		if (dx > r || dy > r)
         {
 			return;
 		}
 		
-		this._setBallFace(pt1, (int)BallDefines.BallFaceKind.ATTACK);
-		this._setBallFace(pt2, (int)BallDefines.BallFaceKind.FLEE);
+		this._setBallFace(bigBall, (int)BallDefines.BallFaceKind.ATTACK);
+		this._setBallFace(smallBall, (int)BallDefines.BallFaceKind.FLEE);
 	}
 	
 	public void _setBallFace(BallData ballData, int face) {
