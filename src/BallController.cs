@@ -136,9 +136,6 @@ public class BallController : MonoBehaviour
             this.arrow.transform.localScale = new Vector3(1.5f, 1.5f, 1.5f);
         }
 
-        string selfPath = this.transform.name + "/spine";
-        GameObject go = GameObject.Find(selfPath);
-
         //动作
         SkeletonDataAsset asset = Resources.Load("spine/" + spineName + "_SkeletonData") as SkeletonDataAsset;
 
@@ -193,18 +190,18 @@ public class BallController : MonoBehaviour
                     {
                         // 1. 无敌标记
                         this.MarkDefense = new GameObject("MarkDefense");
-                        Sprite s8 = Resources.Load<Sprite>("atlas/skill_effect/Invincible_01");
-                        SpriteRenderer Sprenderer = this.MarkDefense.AddComponent<SpriteRenderer>();
-                        Sprenderer.sprite = s8;
-                        Sprenderer.sortingOrder = 1;
+                        Sprite sprite = Resources.Load<Sprite>("atlas/skill_effect/Invincible_01");
+                        SpriteRenderer markRenderer = this.MarkDefense.AddComponent<SpriteRenderer>();
+                        markRenderer.sprite = sprite;
+                        markRenderer.sortingOrder = 1;
                         this.MarkDefense.transform.SetParent(this.transform);
                         this.MarkDefense.transform.localScale = new Vector3(1.6f, 1.6f, 1.6f);
                         this.MarkDefense.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 
                         // 2. 闪烁
                         DOTween.To(
-                            () => Sprenderer.color, 
-                            x => Sprenderer.color = x, 
+                            () => markRenderer.color, 
+                            x => markRenderer.color = x, 
                             new Color32(255, 255, 255, 0), 
                             0.5f).SetLoops(-1, LoopType.Yoyo).SetLink(this.MarkDefense);
                     }

@@ -334,7 +334,7 @@ public class PlayerController : UnityEngine.MonoBehaviour
 
 			{
 				eat.SmallUid,
-				-System.Math.Round((double)ball.weight)
+				-System.Math.Round(ball.weight)
 			});
 		}
 		this.playerData.delBall
@@ -428,15 +428,15 @@ public class PlayerController : UnityEngine.MonoBehaviour
 		<Ball.ball_info> newBalls = split.NewBalls;
 		for (int j = 0; j < newBalls.Count; j++)
 		{
-			Ball.ball_info ball2 = newBalls[j];
-			int ballId2 = ball2.BallId;
+			Ball.ball_info newBall = newBalls[j];
+			int newBallId = newBall.BallId;
 			this.playerData.addBall
-			(uid, ballId2, ball2.X, ball2.Y, 
-			ball2.Radius, ball2.Mergeable);
+			(uid, newBallId, newBall.X, newBall.Y, 
+			newBall.Radius, newBall.Mergeable);
 			this.playerData.setBallPushDir
-			(uid, ballId2, ball2.PushX, ball2.PushY);
+			(uid, newBallId, newBall.PushX, newBall.PushY);
 			this.AddBallView
-			(playerInfo, ball2);
+			(playerInfo, newBall);
 		}
 	}
 	private void OnMergeBall(params object[] datas)
@@ -506,7 +506,7 @@ public class PlayerController : UnityEngine.MonoBehaviour
 	private void OnUseSkill(params object[] datas)
 	{
 		int uid = (int)datas[0];
-		int dataid = (int)datas[1];
+		int skillId = (int)datas[1];
 		bool isBegin = (bool)datas[2];
 		_ = (int)datas[3];
 		_ = (bool)datas[4];
@@ -514,7 +514,7 @@ public class PlayerController : UnityEngine.MonoBehaviour
 
 		this.playerData.getAllBall(uid);
 		BallData largest = this.playerData.getLargestBall(uid);
-		if (dataid == 1018)
+		if (skillId == 1018)
 		{
 			this.playerData.setBallSpeedAdd1
 			(uid, isBegin ? 10 : 0);
@@ -527,7 +527,7 @@ public class PlayerController : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			if (dataid == 1019)
+			if (skillId == 1019)
 			{
 				this.playerData.setBallSpeedAdd2
 				(uid, isBegin ? 10 : 0);
@@ -547,7 +547,7 @@ public class PlayerController : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				if (dataid == 1012)
+				if (skillId == 1012)
 				{
 					for (int i = 0; i < allBall.Count; i++)
 					{
@@ -556,7 +556,7 @@ public class PlayerController : UnityEngine.MonoBehaviour
 					}
 					return;
 				}
-				if (dataid == 1001)
+				if (skillId == 1001)
 				{
 					for (int j = 0; j < allBall.Count; j++)
 					{
@@ -618,15 +618,15 @@ public class PlayerController : UnityEngine.MonoBehaviour
 		ballView.transform.localPosition = 
 
 		new UnityEngine.Vector3(x, y, 8f);
-		BallController ballc = 
+		BallController ballController = 
 
 		ballView.GetComponent<BallController>();
-		ballc.userId = player.Uid;
+		ballController.userId = player.Uid;
 		BallData ballData = this.playerData.
 		getBall(player.Uid, ball.BallId);
 		if (ballData != null)
 		{
-			ballc.ballData = ballData;
+			ballController.ballData = ballData;
 			this.ballViewDict.Add(ball.BallId, ballView);
 			return;
 		}

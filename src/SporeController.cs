@@ -139,11 +139,11 @@ public class SporeController : UnityEngine.MonoBehaviour
 		(sporeInfo.SporeId) && !this.movingSporeDic.
 		ContainsKey(sporeInfo.SporeId))
 		{
-			string icon_Id = 
+			string icon = 
 			Config.GetItem(sporeInfo.SporeSkinId).icon;
 			UnityEngine.Sprite sprite = 
 			UnityEngine.Resources.Load<UnityEngine.Sprite>
-			("atlas/avatar/" + icon_Id);
+			("atlas/avatar/" + icon);
 			UnityEngine.GameObject gameObject = 
 			new UnityEngine.GameObject();
 			gameObject.name = "spore_" + sporeInfo.SporeId;
@@ -177,14 +177,14 @@ public class SporeController : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				float x2 = GameModel.Instance.View.
+				float x = GameModel.Instance.View.
 				ScreenX(sporeInfo.X);
-				float y2 = GameModel.Instance.View.
+				float y = GameModel.Instance.View.
 				ScreenY(sporeInfo.Y);
 				this.staticSporeDic.Add
 				(sporeInfo.SporeId, sporeItem);
 				gameObject.transform.localPosition = 
-				new UnityEngine.Vector3(x2, y2, 6f);
+				new UnityEngine.Vector3(x, y, 6f);
 			}
 		}
 	}
@@ -201,11 +201,11 @@ public class SporeController : UnityEngine.MonoBehaviour
 		}
 		if (this.movingSporeDic.ContainsKey(sporeId))
 		{
-			SporeController.SporeItem spore2 = 
+			SporeController.SporeItem spore = 
 			this.movingSporeDic[sporeId];
 			this.movingSporeDic.Remove(sporeId);
 			UnityEngine.Object.Destroy
-			(spore2.sporeView);
+			(spore.sporeView);
 		}
 	}
 	private void Update()
@@ -220,7 +220,7 @@ public class SporeController : UnityEngine.MonoBehaviour
 	public void stepUpdate()
 	{
 		System.Collections.Generic.Dictionary
-		<int,SporeController.SporeItem> dictionary = 
+		<int,SporeController.SporeItem> stoppedSpores = 
 		new System.Collections.Generic.Dictionary
 		<int,SporeController.SporeItem>();
 		foreach (System.Collections.Generic.KeyValuePair
@@ -235,7 +235,7 @@ public class SporeController : UnityEngine.MonoBehaviour
 			Point sporePoint = new Point(x, y);
 			if (this.playerData.checkCollectionSpore(ballId, sporePoint))
 			{
-				dictionary.Add(keyValuePair.Key, sporeItem);
+				stoppedSpores.Add(keyValuePair.Key, sporeItem);
 				UnityEngine.Object.Destroy(sporeItem.sporeView);
 			}
 			else
@@ -246,16 +246,16 @@ public class SporeController : UnityEngine.MonoBehaviour
 				utils.followVec2
 				(sporePoint, destPos.x, destPos.y, 
 				ball.SPORE_SPEED, 0.5f);
-				float x2 = GameModel.Instance.View.
+				float viewX = GameModel.Instance.View.
 				ScreenX(sporePoint.x);
-				float y2 = GameModel.Instance.View.
+				float viewY = GameModel.Instance.View.
 				ScreenY(sporePoint.y);
 				sporeItem.sporeView.transform.localPosition = 
-				new UnityEngine.Vector3(x2, y2, 6f);
+				new UnityEngine.Vector3(viewX, viewY, 6f);
 				if (sporePoint.x == destPos.x && 
 				sporePoint.y == destPos.y)
 				{
-					dictionary.Add(keyValuePair.Key, 
+					stoppedSpores.Add(keyValuePair.Key, 
 					sporeItem);
 					if (!this.staticSporeDic.ContainsKey
 					(keyValuePair.Key))
@@ -267,13 +267,13 @@ public class SporeController : UnityEngine.MonoBehaviour
 			}
 		}
 		foreach (System.Collections.Generic.KeyValuePair
-		<int, SporeController.SporeItem> keyValuePair2 in dictionary)
+		<int, SporeController.SporeItem> stopped in stoppedSpores)
 		{
-			if (this.movingSporeDic.ContainsKey(keyValuePair2.Key))
+			if (this.movingSporeDic.ContainsKey(stopped.Key))
 			{
-				this.movingSporeDic.Remove(keyValuePair2.Key);
+				this.movingSporeDic.Remove(stopped.Key);
 			}
 		}
-		dictionary.Clear();
+		stoppedSpores.Clear();
 	}
 }
