@@ -230,7 +230,7 @@ public class BallController : MonoBehaviour
         }
     }
 
-    public void Balldash(float cx, float cy)
+    public void BallDash(float cx, float cy)
     {
 
     }

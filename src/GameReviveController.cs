@@ -32,10 +32,10 @@ public class GameReviveController : MonoBehaviour
     {
         ReviveData = (Ball.player_die)arr[0];
         revivetime = ReviveData.ReviveTime;
-        string s1 = "<color=#fff0acff>" + BallLanguage.instance.str("game_revivetips_1") + "</color>";
-        string s2 = "<color=#ff7e00ff>" + ReviveData.EnemyName + "</color>";
-        string s3 = "<color=#fff0acff>" + BallLanguage.instance.str("game_revivetips_2") + "</color>";
-        rivalname.GetComponent<Text>().text = s1 + s2 + s3;
+        string tipsHead = "<color=#fff0acff>" + BallLanguage.instance.str("game_revivetips_1") + "</color>";
+        string enemyName = "<color=#ff7e00ff>" + ReviveData.EnemyName + "</color>";
+        string tipsTail = "<color=#fff0acff>" + BallLanguage.instance.str("game_revivetips_2") + "</color>";
+        rivalname.GetComponent<Text>().text = tipsHead + enemyName + tipsTail;
         gem_num.GetComponent<Text>().text = "x " + reviveGemNum;
         InvokeRepeating("countdown", 0.01f, 1f);
     }

@@ -93,7 +93,7 @@ public class GameUiController : MonoBehaviour
     public long ranktipstime = GameTime.GetTimeStamp();
 
     public int LastRank = 0;
-    public float LastWeigh = 0f;
+    public float LastWeight = 0f;
 
     void Start()
     {
@@ -328,7 +328,7 @@ public class GameUiController : MonoBehaviour
         {
             indexfirst = true;
             LastRank = myRankinfo.rank;
-            LastWeigh = myRankinfo.weight;
+            LastWeight = myRankinfo.weight;
         }
         else
         {
@@ -345,9 +345,9 @@ public class GameUiController : MonoBehaviour
                 }
             }
             LastRank = myRankinfo.rank;
-            LastWeigh = myRankinfo.weight;
+            LastWeight = myRankinfo.weight;
         }
-        if (weight_300 == false && LastWeigh>=300f)
+        if (weight_300 == false && LastWeight>=300f)
         {
             weight_300 = true;
         }

@@ -13,7 +13,7 @@ public class GameViewController : MonoBehaviour
         EventCenter.Listen("popup_settle_topthree", OnSettleTopThree);
         EventCenter.Listen("popup_settle_team_first", OnSettleTeamFirst);
         EventCenter.Listen("popup_settle_ranking", OnSettleRanking);
-        EventCenter.Listen("popup_settle_qualifing", OnSettleQualifing);
+        EventCenter.Listen("popup_settle_qualifing", OnSettleQualifying);
         EventCenter.Listen("popup_add_friend", OnPopupAddFriendView);
     }
 
@@ -27,7 +27,7 @@ public class GameViewController : MonoBehaviour
         EventCenter.Ignore("popup_settle_topthree", OnSettleTopThree);
         EventCenter.Ignore("popup_settle_team_first", OnSettleTeamFirst);
         EventCenter.Ignore("popup_settle_ranking", OnSettleRanking);
-        EventCenter.Ignore("popup_settle_qualifing", OnSettleQualifing);
+        EventCenter.Ignore("popup_settle_qualifing", OnSettleQualifying);
         EventCenter.Ignore("popup_add_friend", OnPopupAddFriendView);
     }
 
@@ -82,7 +82,7 @@ public class GameViewController : MonoBehaviour
         Tools.AddUiView("settle_rank_detail", "settle");
     }
 
-    void OnSettleQualifing(object[] arr)
+    void OnSettleQualifying(object[] arr)
     {
         Tools.AddUiView("settle_qualifying", "settle");
     }

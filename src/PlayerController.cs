@@ -490,7 +490,7 @@ public class PlayerController : UnityEngine.MonoBehaviour
 		{
 			this.ballViewDict[dash.BallId].
 			GetComponent<BallController>().
-			Balldash(dash.Cx, dash.Cy);
+			BallDash(dash.Cx, dash.Cy);
 		}
 	}
 	private void OnBurnBegin(params object[] datas)
