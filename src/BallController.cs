@@ -98,14 +98,14 @@ public class BallController : MonoBehaviour
         ballName.text = Tools.CheckNameDisplay(playerInfo.Name, 7);
 
         //名字颜色
-        if (GameModel.Instance.Mode != 2 && GameModel.Instance.Mode != 5)
+        if (GameModel.Instance.Mode != (int)Define.MODE.TeamMode && GameModel.Instance.Mode != (int)Define.MODE.TeamMatching)
         {
             ballName.color = (GameModel.Instance.IsMyMate(userId) || userId == Me.userId) ? Color.white : Color.red;
         }
 
         //处理队伍名称
-        ballTeamName.gameObject.SetActive(GameModel.Instance.Mode == 2 || GameModel.Instance.Mode == 5);
-        if (GameModel.Instance.Mode == 2 || GameModel.Instance.Mode == 5)
+        ballTeamName.gameObject.SetActive(GameModel.Instance.Mode == (int)Define.MODE.TeamMode || GameModel.Instance.Mode == (int)Define.MODE.TeamMatching);
+        if (GameModel.Instance.Mode == (int)Define.MODE.TeamMode || GameModel.Instance.Mode == (int)Define.MODE.TeamMatching)
         {
             Color32 color = (GameModel.Instance.IsMyMate(userId) || userId == Me.userId) ? new Color32(113, 255, 94, 255) : new Color32(255, 0, 0, 255);
             ballTeamName.color = color;
@@ -135,9 +135,6 @@ public class BallController : MonoBehaviour
             this.arrow.transform.localPosition = new Vector3(0, 1.3f, 0);
             this.arrow.transform.localScale = new Vector3(1.5f, 1.5f, 1.5f);
         }
-
-        string selfPath = this.transform.name + "/spine";
-        GameObject go = GameObject.Find(selfPath);
 
         //动作
         SkeletonDataAsset asset = Resources.Load("spine/" + spineName + "_SkeletonData") as SkeletonDataAsset;
@@ -193,18 +190,18 @@ public class BallController : MonoBehaviour
                     {
                         // 1. 无敌标记
                         this.MarkDefense = new GameObject("MarkDefense");
-                        Sprite s8 = Resources.Load<Sprite>("atlas/skill_effect/Invincible_01");
-                        SpriteRenderer Sprenderer = this.MarkDefense.AddComponent<SpriteRenderer>();
-                        Sprenderer.sprite = s8;
-                        Sprenderer.sortingOrder = 1;
+                        Sprite sprite = Resources.Load<Sprite>("atlas/skill_effect/Invincible_01");
+                        SpriteRenderer markRenderer = this.MarkDefense.AddComponent<SpriteRenderer>();
+                        markRenderer.sprite = sprite;
+                        markRenderer.sortingOrder = 1;
                         this.MarkDefense.transform.SetParent(this.transform);
                         this.MarkDefense.transform.localScale = new Vector3(1.6f, 1.6f, 1.6f);
                         this.MarkDefense.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 
                         // 2. 闪烁
                         DOTween.To(
-                            () => Sprenderer.color, 
-                            x => Sprenderer.color = x, 
+                            () => markRenderer.color, 
+                            x => markRenderer.color = x, 
                             new Color32(255, 255, 255, 0), 
                             0.5f).SetLoops(-1, LoopType.Yoyo).SetLink(this.MarkDefense);
                     }
@@ -233,7 +230,7 @@ public class BallController : MonoBehaviour
         }
     }
 
-    public void Balldash(float cx, float cy)
+    public void BallDash(float cx, float cy)
     {
 
     }

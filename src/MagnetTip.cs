@@ -4,13 +4,13 @@ public class MagnetTip : UnityEngine.MonoBehaviour
 	public UnityEngine.UI.Text magnet_level;
 	private void Start()
 	{
-		this.magnet_tip.SetActive(GameModel.Instance.Mode == 1);
+		this.magnet_tip.SetActive(GameModel.Instance.Mode == (int)Define.MODE.SoloMode);
 		this.showMagnetTip();
 		EventCenter.Listen
 
 		("player_enter", new EventDispatch.Callback
 
-		(this.onPlayerEner));
+		(this.onPlayerEnter));
 		EventCenter.Listen
 
 		("player_die", new EventDispatch.Callback
@@ -22,7 +22,7 @@ public class MagnetTip : UnityEngine.MonoBehaviour
 
 		(this.onEvtHideUI));
 	}
-	private void onPlayerEner(object[] args)
+	private void onPlayerEnter(object[] args)
 	{
 		this.showMagnetTip();
 	}
@@ -56,7 +56,7 @@ public class MagnetTip : UnityEngine.MonoBehaviour
 	}
 	private void onEvtHideUI(object[] args)
 	{
-		if (GameModel.Instance.Mode == 1)
+		if (GameModel.Instance.Mode == (int)Define.MODE.SoloMode)
 		{
 			this.magnet_tip.SetActive
 
@@ -74,7 +74,7 @@ public class MagnetTip : UnityEngine.MonoBehaviour
 
 		("player_enter", new EventDispatch.Callback
 
-		(this.onPlayerEner));
+		(this.onPlayerEnter));
 		EventCenter.Ignore
 
 		("player_die", new EventDispatch.Callback
