@@ -72,7 +72,7 @@ class GameModel
             MessageProxy.ReqItem();
         }else
             EventCenter.Trigger("game_start", null);
-        BiLog.Instance.ClickStat(10026, msg.Mode.ToString());
+        BiLog.Instance.ClickStat(BILogEventType.GAME_START, msg.Mode.ToString());
 		
 		Sid = msg.Sid;
         Mode = msg.Mode;

@@ -133,7 +133,7 @@ public class GameUiController : MonoBehaviour
 
         InvokeRepeating("Countdown", 0.1f, 1f);
         InvokeRepeating("RefreshRankInfo", 0.1f, 1f);
-        BiLog.Instance.ClickStat(10027, GameModel.Instance.Mode.ToString());
+        BiLog.Instance.ClickStat(BILogEventType.ENTER_GAME_SCENE, GameModel.Instance.Mode.ToString());
     }
     void OnDestroy()
     {
