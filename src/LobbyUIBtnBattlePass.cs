@@ -23,7 +23,7 @@ public class LobbyUIBtnBattlePass : MonoBehaviour {
 
     public void OnBtn()
     {
-        BiLog.Instance.ClickStatJustOnce(20015);
+        BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_BATTLEPASS);
         Tools.AddUiView("battlePassView", "battlePass");
     }
 

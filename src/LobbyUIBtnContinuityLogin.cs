@@ -23,7 +23,7 @@ public class LobbyUIBtnContinuityLogin : MonoBehaviour {
 
     public void OnBtn()
     {
-        BiLog.Instance.ClickStatJustOnce(20013);
+        BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_CONTINUITY_LOGIN);
         MessageProxy.ReqContinuityLoginData("open");
     }
 

@@ -15,7 +15,7 @@ public class LobbyUIBtnDraw : MonoBehaviour {
 	
     public void OnBtn()
     {
-        BiLog.Instance.ClickStatJustOnce(20016);
+        BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_DRAW);
         MessageProxy.ReqDrawInfo("open");
     }
 }

@@ -22,7 +22,7 @@ public class LobbyUIBtnTask : MonoBehaviour {
 
     public void OnBtn()
     {
-        BiLog.Instance.ClickStatJustOnce(20014);
+        BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_GROWTHPLAN);
         Tools.AddUiView("growthPlanView", "growthPlan");
     }
 

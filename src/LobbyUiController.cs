@@ -39,7 +39,7 @@ public class LobbyUiController : MonoBehaviour
         RefreshUI(null);
         toggle.onValueChanged.AddListener(OnValueChanged);
 
-        BiLog.Instance.ClickStatJustOnce(10023);
+        BiLog.Instance.ClickStatJustOnce(BILogEventType.ENTER_LOBBY_SCENE);
 
         EventCenter.Listen("game_start", OnGameStart);
         EventCenter.Listen("update_user_info", RefreshUI);
@@ -107,7 +107,7 @@ public class LobbyUiController : MonoBehaviour
     /// </summary>
     public void OnLeisure()
     {
-        BiLog.Instance.ClickStatJustOnce(20010);
+        BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_LEISURE);
         EventCenter.Trigger("popup_matching_leisure_view");
     }
 
@@ -116,7 +116,7 @@ public class LobbyUiController : MonoBehaviour
     /// </summary>
     public void OnRankMode()
     {
-        BiLog.Instance.ClickStatJustOnce(20011);
+        BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_QUALITY);
         MessageProxy.ReqMatchingQualify();
     }
 
@@ -125,7 +125,7 @@ public class LobbyUiController : MonoBehaviour
     /// </summary>
     public void OnClickChicken()
     {
-        BiLog.Instance.ClickStatJustOnce(20012);
+        BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_SURVIVAL);
         EventCenter.Trigger("msg_tips", BallLanguage.instance.str("ComingSoon"));
     }
 
@@ -138,7 +138,7 @@ public class LobbyUiController : MonoBehaviour
     /// </summary>
     public void OnButtonClickHead()
     {
-        BiLog.Instance.ClickStatJustOnce(20003);
+        BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_HEAD);
         EventCenter.Trigger("popup_personal_center_view");
     }
 
@@ -152,26 +152,26 @@ public class LobbyUiController : MonoBehaviour
 
     public void OnButtonClickFriend()
     {
-        BiLog.Instance.ClickStatJustOnce(20009);
+        BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_FRIEND);
         MessageProxy.ReqFriendInfo("open");
     }
 
     public void OnButtonClickSetting()
     {
-        BiLog.Instance.ClickStatJustOnce(20006);
+        BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_SETTING);
         Tools.AddUiView("Setting");
     }
 
     public void OnButtonClickMail()
     {
-        BiLog.Instance.ClickStatJustOnce(20007);
+        BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_MAIL);
         Tools.AddUiView("Mail", "lobby", transform);
         MailModel.Instance.ReqMailList(Me.userId, "getAllMsg", 0);
     }
 
     public void OnButtonClickBag()
     {
-        BiLog.Instance.ClickStatJustOnce(20008);
+        BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_BAG);
         MessageProxy.ReqBagInfo();
     }
 
@@ -183,11 +183,11 @@ public class LobbyUiController : MonoBehaviour
     {
         if (type == "exp")
         {
-            BiLog.Instance.ClickStatJustOnce(20018);
+            BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_DOUBLE_EXP);
         }
         else
         {
-            BiLog.Instance.ClickStatJustOnce(20017);
+            BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_DOUBLE_CHIP);
         }
         ExpCardTips.SetActive(type == "exp" && !ExpCardTips.activeSelf);
         ChipCardTips.SetActive(type == "chip" && !ChipCardTips.activeSelf);
@@ -264,18 +264,18 @@ public class LobbyUiController : MonoBehaviour
     {
         if (isSelectRank)
         {
-            BiLog.Instance.ClickStatJustOnce(20004);
+            BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_ALLRANKING);
             EventCenter.Trigger("popup_rangking");
         }
         else
         {
-            BiLog.Instance.ClickStatJustOnce(20005);
+            BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_CLICK_FRIEND_RANKING);
             EventCenter.Trigger("popup_friendlistview");
         }
     }
     void OnValueChanged(bool value)
     {
-        BiLog.Instance.ClickStatJustOnce(20001);
+        BiLog.Instance.ClickStatJustOnce(BIBtnEventType.BTN_RANK_SWITCH);
         isSelectRank = value;
         InitTableViewData(null);
     }

@@ -79,7 +79,7 @@ public class Matching : MonoBehaviour
         game_cancel data = game_cancel.Parser.ParseFrom (bytes);
         if(data.Code == 0)
         {
-            BiLog.Instance.ClickStat(10025, Me.gameMode.ToString());
+            BiLog.Instance.ClickStat(BILogEventType.GAME_MATCH_CANCEL, Me.gameMode.ToString());
             Trigger("msg_tips", BallLanguage.instance.str("matchdescribe_5"));
             Trigger("lobby_guide_visible", true);
             Destroy (this.gameObject);
@@ -102,7 +102,7 @@ public class Matching : MonoBehaviour
         }
         CancelInvoke ("MatchingTime");
         InvokeRepeating ("MatchingTime", 0.1f, 1f);
-        BiLog.Instance.ClickStat(10024, Me.gameMode.ToString());
+        BiLog.Instance.ClickStat(BILogEventType.GAME_MATCH_START, Me.gameMode.ToString());
     }
 
     public void MatchingTime ()
