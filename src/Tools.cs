@@ -369,39 +369,39 @@ public class Tools {
 
     public static int GetStarNumByLevel(string level)
     {
-        int num = 0;
+        int starNum = 0;
         switch (level)
         {
             case "Bronze":
-                num = 3;
+                starNum = 3;
                 break;
 
             case "Silver":
-                num = 4;
+                starNum = 4;
                 break;
 
             case "Gold":
-                num = 4;
+                starNum = 4;
                 break;
 
             case "Platinum":
-                num = 4;
+                starNum = 4;
                 break;
 
             case "Diamond":
-                num = 5;
+                starNum = 5;
                 break;
 
             case "Star":
-                num = 5;
+                starNum = 5;
                 break;
 
             case "Master":
-                num = 0;
+                starNum = 0;
                 break;
         }
 
-        return num;
+        return starNum;
     }
 
     //加载UI界面并插入到场景

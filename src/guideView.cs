@@ -84,11 +84,11 @@ public class guideView : MonoBehaviour {
         Me.inst.haveShowGuide = true;
         Sequence s = DOTween.Sequence();
         Tweener tweener = guideMainView.transform.GetComponent<Image>().DOColor(new Color32(0, 0, 0, 0), 0.1f);
-        Tweener t1 = transform.DOScale(new Vector3(0.05f, 0.025f, 0), 0.5f);
-        Tweener t2 = transform.DOMove(UtilModel.Instance.guideEndPos, 0.5f);
+        Tweener shrink = transform.DOScale(new Vector3(0.05f, 0.025f, 0), 0.5f);
+        Tweener moveAway = transform.DOMove(UtilModel.Instance.guideEndPos, 0.5f);
         s.Append(tweener);
-        s.Append(t1);
-        s.Join(t2);
+        s.Append(shrink);
+        s.Join(moveAway);
         s.OnComplete(OnClose);
     }
     public void OnClose()
