@@ -61,11 +61,11 @@ public class BagItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IP
 
 	private void UpdateBagWearInfo(int skinId)
 	{
-		BagViewController componentInParent = base.GetComponentInParent<BagViewController>();
-		if (componentInParent)
+		BagViewController bagView = base.GetComponentInParent<BagViewController>();
+		if (bagView)
 		{
-			componentInParent.UpdateWearInfo(skinId);
-			componentInParent.UpdateBagButtonState();
+			bagView.UpdateWearInfo(skinId);
+			bagView.UpdateBagButtonState();
 		}
 	}
 
@@ -80,15 +80,15 @@ public class BagItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IP
 	public void OnPointerClick(PointerEventData eventData)
 	{
 		this.SetItemSpine();
-		BagViewController componentInParent = base.GetComponentInParent<BagViewController>();
-		if (componentInParent)
+		BagViewController bagView = base.GetComponentInParent<BagViewController>();
+		if (bagView)
 		{
-			componentInParent.SetSkinSelectCellName(this.cellName);
-			componentInParent.UpdateBagButtonState();
+			bagView.SetSkinSelectCellName(this.cellName);
+			bagView.UpdateBagButtonState();
 			this.imageSelectObject.SetActive(true);
 			if (this.type == "tabspore")
 			{
-				componentInParent.RunSporeAction(this.skinType, this.spineName);
+				bagView.RunSporeAction(this.skinType, this.spineName);
 			}
 		}
 	}
@@ -118,19 +118,19 @@ public class BagItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IP
 
 	public void SetItemSpine()
 	{
-		BagViewController componentInParent = base.GetComponentInParent<BagViewController>();
-		if (componentInParent == null)
+		BagViewController bagView = base.GetComponentInParent<BagViewController>();
+		if (bagView == null)
 		{
 			return;
 		}
 		if (this.type == "tabsprite")
 		{
-			Tools.CreateItemNodeByType(this.skinType, this.spineName, componentInParent.spineObject);
+			Tools.CreateItemNodeByType(this.skinType, this.spineName, bagView.spineObject);
 			return;
 		}
 		if (this.type == "tabspore")
 		{
-			Tools.CreateItemNodeByType(this.skinType, this.spineName, componentInParent.sporeObject);
+			Tools.CreateItemNodeByType(this.skinType, this.spineName, bagView.sporeObject);
 		}
 	}
 

@@ -30,10 +30,10 @@ public class BagPropItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 		this.count -= removedCount;
 		if (this.count <= 0)
 		{
-			BagViewController componentInParent = base.GetComponentInParent<BagViewController>();
-			if (componentInParent != null && BagModel.instance.PropItems.Length == 0)
+			BagViewController bagView = base.GetComponentInParent<BagViewController>();
+			if (bagView != null && BagModel.instance.PropItems.Length == 0)
 			{
-				componentInParent.itemTips.SetActive(true);
+				bagView.itemTips.SetActive(true);
 			}
 			UnityEngine.Object.Destroy(base.gameObject);
 			return;
@@ -79,16 +79,16 @@ public class BagPropItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 
 	public void OnPointerClick(PointerEventData eventData)
 	{
-		BagViewController componentInParent = base.GetComponentInParent<BagViewController>();
-		if (componentInParent)
+		BagViewController bagView = base.GetComponentInParent<BagViewController>();
+		if (bagView)
 		{
 			this.imageSelectObject.SetActive(true);
-			componentInParent.SetItemSelectCellName(this.cellName);
+			bagView.SetItemSelectCellName(this.cellName);
 			GameObject itemUseView = Tools.AddUiView("PanelItemUse", "bag", null, false);
-			BagItemUse component = itemUseView.GetComponent<BagItemUse>();
-			if (component != null)
+			BagItemUse itemUse = itemUseView.GetComponent<BagItemUse>();
+			if (itemUse != null)
 			{
-				component.SetParams(this.itemId, this.count);
+				itemUse.SetParams(this.itemId, this.count);
 			}
 		}
 	}

@@ -43,9 +43,9 @@ public class BattlePassWeekCellView : MonoBehaviour, IPointerClickHandler
             value = "battle_pass_lock";
         }
 
-        ArrayList array = BattlePass.Instance.weekChallengeListDic["week" + (cellIndex + 1)];
+        ArrayList challenges = BattlePass.Instance.weekChallengeListDic["week" + (cellIndex + 1)];
 
-        if (cellData.finishCount == array.Count && cellData.finishCount != 0)
+        if (cellData.finishCount == challenges.Count && cellData.finishCount != 0)
         {
             value = "battle_pass_week_finish";
         }
