@@ -39,11 +39,11 @@ public class RewardController : MonoBehaviour
         {
             if (index < firstRowCount)
             {
-                itemNode.transform.localPosition = new Vector2((float)((index - (firstRowCount - 1) / 2f) * 150), 60f);
+                itemNode.transform.localPosition = new Vector2((index - (firstRowCount - 1) / 2f) * 150, 60f);
             }
             else if (length % 2 == 0)
             {
-                itemNode.transform.localPosition = new Vector2((float)((index - firstRowCount - (firstRowCount - 1) / 2f) * 150), -70f);
+                itemNode.transform.localPosition = new Vector2((index - firstRowCount - (firstRowCount - 1) / 2f) * 150, -70f);
             }
             else
             {
